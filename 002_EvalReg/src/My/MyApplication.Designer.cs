@@ -1,0 +1,9 @@
+namespace EvalReg.My {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "10.0.0.0")]
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+    internal class MyApplication : global::Microsoft.VisualBasic.ApplicationServices.ApplicationBase {
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public MyApplication() {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace EvalReg.My {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "10.0.0.0")]
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+    internal class MyComputer : global::Microsoft.VisualBasic.Devices.Computer {
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.Diagnostics.DebuggerHiddenAttribute()]
+        public MyComputer() : 
+                base() {
+        }
+    }
+}
