@@ -74,6 +74,27 @@ namespace EvalReg
             }
         }
 
+        // The keyed, reversible encoding of the values kept in the registry: TripleDES (key = MD5 of the key text), Base64.
+        public string Encrypt(ref string text, ref string key)
+        {
+            byte[] buffer = System.Text.Encoding.UTF8.GetBytes(text);
+            return Convert.ToBase64String(TripleDes(key).CreateEncryptor().TransformFinalBlock(buffer, 0, buffer.Length));
+        }
+
+        public string Decrypt(ref string text, ref string key)
+        {
+            byte[] buffer = Convert.FromBase64String(text);
+            return System.Text.Encoding.UTF8.GetString(TripleDes(key).CreateDecryptor().TransformFinalBlock(buffer, 0, buffer.Length));
+        }
+
+        private System.Security.Cryptography.TripleDESCryptoServiceProvider TripleDes(string key)
+        {
+            System.Security.Cryptography.TripleDESCryptoServiceProvider des = new System.Security.Cryptography.TripleDESCryptoServiceProvider();
+            des.Key = new System.Security.Cryptography.MD5CryptoServiceProvider().ComputeHash(System.Text.Encoding.UTF8.GetBytes(key));
+            des.Mode = System.Security.Cryptography.CipherMode.ECB;
+            return des;
+        }
+
         public string GetVolumeSerial(string strDriveLetter)
         {
             string result = "";

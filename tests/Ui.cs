@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    // Answers the modal dialogs and message boxes (under Mono a MessageBox is a Form too) that code under test opens,
+    // and returns what each showed: a message box's message, else the texts of the form and its visible controls.
+    static class Ui
+    {
+        // Runs `run`; each modal form it opens is handed to `onDialog`, which must answer or close it.
+        public static List<string> CloseModals(Action run, Action<Form> onDialog)
+        {
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.Modal && f.Visible && seen.Add(f))
+                        {
+                            texts.Add(TextOf(f));
+                            onDialog(f);
+                        }
+                };
+                timer.Start();
+                run();
+            }
+            return texts;
+        }
+
+        // Runs `run`, answering every dialog and message box it opens with `answer`.
+        public static List<string> Answer(Action run, DialogResult answer = DialogResult.OK)
+        {
+            return CloseModals(run, f => f.DialogResult = answer);
+        }
+
+        static string TextOf(Control c)
+        {
+            FieldInfo message = c.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (message != null)
+                return (string)message.GetValue(c);
+            return string.Join("\n", new[] { c.Text }.Concat(c.Controls.Cast<Control>().Where(x => x.Visible).Select(TextOf)));
+        }
+    }
+}
