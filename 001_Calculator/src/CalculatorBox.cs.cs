@@ -433,7 +433,7 @@ namespace Calculator
 
                 if (e.KeyChar == Convert.ToChar(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator))
                 {
-                    if (txtCalculator.Text.Remove(0, 1).IndexOf(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator) >= 0)
+                    if (txtCalculator.Text.Remove(0, 1).IndexOf(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator) < 0)
                     {
                         return;
                     }

@@ -244,7 +244,7 @@ namespace UpDownTimer
         }
 
         /// <summary>
-        /// The caret position picks the field. Positions 0 to 3 select hours, 4 and 5 minutes, 6 to
+        /// The caret position picks the field. Positions 0 to 2 select hours, 3 to 5 minutes, 6 to
         /// 8 seconds, and 9 onward AM/PM.
         /// </summary>
         private void txtTime_MouseClick(object sender, MouseEventArgs e)
@@ -263,7 +263,7 @@ namespace UpDownTimer
                     txtTime.SelectionLength = 2;
                 }
                 else
-                    if (iMouseSelectionIndex > 3)//minutes
+                    if (iMouseSelectionIndex > 2)//minutes
                     {
                         txtTime.SelectionStart = 3;
                         txtTime.SelectionLength = 2;
