@@ -102,7 +102,7 @@ namespace Calculator
 			// 
 			this.btnClear.Location = new System.Drawing.Point(1, 23);
 			this.btnClear.Name = "btnClear";
-			this.btnClear.Size = new System.Drawing.Size(21, 21);
+			this.btnClear.Size = new System.Drawing.Size(21, 23);
 			this.btnClear.TabIndex = 1;
 			this.btnClear.TabStop = false;
 			this.btnClear.Text = "C";
@@ -112,7 +112,7 @@ namespace Calculator
 			// 
 			this.btnBack.Location = new System.Drawing.Point(23, 23);
 			this.btnBack.Name = "btnBack";
-			this.btnBack.Size = new System.Drawing.Size(21, 21);
+			this.btnBack.Size = new System.Drawing.Size(21, 23);
 			this.btnBack.TabIndex = 2;
 			this.btnBack.TabStop = false;
 			this.btnBack.Text = "\u2190";
@@ -122,7 +122,7 @@ namespace Calculator
 			// 
 			this.btnDivide.Location = new System.Drawing.Point(45, 23);
 			this.btnDivide.Name = "btnDivide";
-			this.btnDivide.Size = new System.Drawing.Size(21, 21);
+			this.btnDivide.Size = new System.Drawing.Size(21, 23);
 			this.btnDivide.TabIndex = 3;
 			this.btnDivide.TabStop = false;
 			this.btnDivide.Text = "/";
@@ -132,7 +132,7 @@ namespace Calculator
 			// 
 			this.btnMultiply.Location = new System.Drawing.Point(67, 23);
 			this.btnMultiply.Name = "btnMultiply";
-			this.btnMultiply.Size = new System.Drawing.Size(21, 21);
+			this.btnMultiply.Size = new System.Drawing.Size(21, 23);
 			this.btnMultiply.TabIndex = 4;
 			this.btnMultiply.TabStop = false;
 			this.btnMultiply.Text = "*";
@@ -140,9 +140,9 @@ namespace Calculator
 			// 
 			// btn7
 			// 
-			this.btn7.Location = new System.Drawing.Point(1, 45);
+			this.btn7.Location = new System.Drawing.Point(1, 47);
 			this.btn7.Name = "btn7";
-			this.btn7.Size = new System.Drawing.Size(21, 21);
+			this.btn7.Size = new System.Drawing.Size(21, 23);
 			this.btn7.TabIndex = 5;
 			this.btn7.TabStop = false;
 			this.btn7.Text = "7";
@@ -150,9 +150,9 @@ namespace Calculator
 			// 
 			// btn8
 			// 
-			this.btn8.Location = new System.Drawing.Point(23, 45);
+			this.btn8.Location = new System.Drawing.Point(23, 47);
 			this.btn8.Name = "btn8";
-			this.btn8.Size = new System.Drawing.Size(21, 21);
+			this.btn8.Size = new System.Drawing.Size(21, 23);
 			this.btn8.TabIndex = 6;
 			this.btn8.TabStop = false;
 			this.btn8.Text = "8";
@@ -160,9 +160,9 @@ namespace Calculator
 			// 
 			// btn9
 			// 
-			this.btn9.Location = new System.Drawing.Point(45, 45);
+			this.btn9.Location = new System.Drawing.Point(45, 47);
 			this.btn9.Name = "btn9";
-			this.btn9.Size = new System.Drawing.Size(21, 21);
+			this.btn9.Size = new System.Drawing.Size(21, 23);
 			this.btn9.TabIndex = 7;
 			this.btn9.TabStop = false;
 			this.btn9.Text = "9";
@@ -170,9 +170,9 @@ namespace Calculator
 			// 
 			// btnSubtract
 			// 
-			this.btnSubtract.Location = new System.Drawing.Point(67, 45);
+			this.btnSubtract.Location = new System.Drawing.Point(67, 47);
 			this.btnSubtract.Name = "btnSubtract";
-			this.btnSubtract.Size = new System.Drawing.Size(21, 21);
+			this.btnSubtract.Size = new System.Drawing.Size(21, 23);
 			this.btnSubtract.TabIndex = 8;
 			this.btnSubtract.TabStop = false;
 			this.btnSubtract.Text = "-";
@@ -180,9 +180,9 @@ namespace Calculator
 			// 
 			// btn4
 			// 
-			this.btn4.Location = new System.Drawing.Point(1, 67);
+			this.btn4.Location = new System.Drawing.Point(1, 71);
 			this.btn4.Name = "btn4";
-			this.btn4.Size = new System.Drawing.Size(21, 21);
+			this.btn4.Size = new System.Drawing.Size(21, 23);
 			this.btn4.TabIndex = 9;
 			this.btn4.TabStop = false;
 			this.btn4.Text = "4";
@@ -190,9 +190,9 @@ namespace Calculator
 			// 
 			// btn5
 			// 
-			this.btn5.Location = new System.Drawing.Point(23, 67);
+			this.btn5.Location = new System.Drawing.Point(23, 71);
 			this.btn5.Name = "btn5";
-			this.btn5.Size = new System.Drawing.Size(21, 21);
+			this.btn5.Size = new System.Drawing.Size(21, 23);
 			this.btn5.TabIndex = 10;
 			this.btn5.TabStop = false;
 			this.btn5.Text = "5";
@@ -200,9 +200,9 @@ namespace Calculator
 			// 
 			// btn6
 			// 
-			this.btn6.Location = new System.Drawing.Point(45, 67);
+			this.btn6.Location = new System.Drawing.Point(45, 71);
 			this.btn6.Name = "btn6";
-			this.btn6.Size = new System.Drawing.Size(21, 21);
+			this.btn6.Size = new System.Drawing.Size(21, 23);
 			this.btn6.TabIndex = 11;
 			this.btn6.TabStop = false;
 			this.btn6.Text = "6";
@@ -210,9 +210,9 @@ namespace Calculator
 			// 
 			// btnAdd
 			// 
-			this.btnAdd.Location = new System.Drawing.Point(67, 67);
+			this.btnAdd.Location = new System.Drawing.Point(67, 71);
 			this.btnAdd.Name = "btnAdd";
-			this.btnAdd.Size = new System.Drawing.Size(21, 21);
+			this.btnAdd.Size = new System.Drawing.Size(21, 23);
 			this.btnAdd.TabIndex = 12;
 			this.btnAdd.TabStop = false;
 			this.btnAdd.Text = "+";
@@ -220,9 +220,9 @@ namespace Calculator
 			// 
 			// btn1
 			// 
-			this.btn1.Location = new System.Drawing.Point(1, 89);
+			this.btn1.Location = new System.Drawing.Point(1, 95);
 			this.btn1.Name = "btn1";
-			this.btn1.Size = new System.Drawing.Size(21, 21);
+			this.btn1.Size = new System.Drawing.Size(21, 23);
 			this.btn1.TabIndex = 13;
 			this.btn1.TabStop = false;
 			this.btn1.Text = "1";
@@ -230,9 +230,9 @@ namespace Calculator
 			// 
 			// btn2
 			// 
-			this.btn2.Location = new System.Drawing.Point(23, 89);
+			this.btn2.Location = new System.Drawing.Point(23, 95);
 			this.btn2.Name = "btn2";
-			this.btn2.Size = new System.Drawing.Size(21, 21);
+			this.btn2.Size = new System.Drawing.Size(21, 23);
 			this.btn2.TabIndex = 14;
 			this.btn2.TabStop = false;
 			this.btn2.Text = "2";
@@ -240,9 +240,9 @@ namespace Calculator
 			// 
 			// btn3
 			// 
-			this.btn3.Location = new System.Drawing.Point(45, 89);
+			this.btn3.Location = new System.Drawing.Point(45, 95);
 			this.btn3.Name = "btn3";
-			this.btn3.Size = new System.Drawing.Size(21, 21);
+			this.btn3.Size = new System.Drawing.Size(21, 23);
 			this.btn3.TabIndex = 15;
 			this.btn3.TabStop = false;
 			this.btn3.Text = "3";
@@ -250,9 +250,9 @@ namespace Calculator
 			// 
 			// btnEquals
 			// 
-			this.btnEquals.Location = new System.Drawing.Point(67, 89);
+			this.btnEquals.Location = new System.Drawing.Point(67, 95);
 			this.btnEquals.Name = "btnEquals";
-			this.btnEquals.Size = new System.Drawing.Size(21, 43);
+			this.btnEquals.Size = new System.Drawing.Size(21, 47);
 			this.btnEquals.TabIndex = 16;
 			this.btnEquals.TabStop = false;
 			this.btnEquals.Text = "=";
@@ -260,9 +260,9 @@ namespace Calculator
 			// 
 			// btn0
 			// 
-			this.btn0.Location = new System.Drawing.Point(1, 111);
+			this.btn0.Location = new System.Drawing.Point(1, 119);
 			this.btn0.Name = "btn0";
-			this.btn0.Size = new System.Drawing.Size(43, 21);
+			this.btn0.Size = new System.Drawing.Size(43, 23);
 			this.btn0.TabIndex = 17;
 			this.btn0.TabStop = false;
 			this.btn0.Text = "0";
@@ -270,9 +270,9 @@ namespace Calculator
 			// 
 			// btnDot
 			// 
-			this.btnDot.Location = new System.Drawing.Point(45, 111);
+			this.btnDot.Location = new System.Drawing.Point(45, 119);
 			this.btnDot.Name = "btnDot";
-			this.btnDot.Size = new System.Drawing.Size(21, 21);
+			this.btnDot.Size = new System.Drawing.Size(21, 23);
 			this.btnDot.TabIndex = 18;
 			this.btnDot.TabStop = false;
 			this.btnDot.Text = ".";
@@ -280,7 +280,9 @@ namespace Calculator
 			// 
 			// frmCalculator
 			// 
-			this.ClientSize = new System.Drawing.Size(89, 133);
+			// Set before the size: Mono keeps a titled window's width when the border is removed.
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+			this.ClientSize = new System.Drawing.Size(89, 143);
 			this.Controls.Add(this.lblDisplay);
 			this.Controls.Add(this.btnClear);
 			this.Controls.Add(this.btnBack);
@@ -300,7 +302,6 @@ namespace Calculator
 			this.Controls.Add(this.btnEquals);
 			this.Controls.Add(this.btn0);
 			this.Controls.Add(this.btnDot);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.KeyPreview = true;
 			this.Name = "frmCalculator";
 			this.ShowInTaskbar = false;
