@@ -85,7 +85,7 @@ namespace Tests
         }
 
         [Fact]
-        public void OperatorsChainAndDigitsStartANewNumber()
+        public void OperatorsChainAndTheDecimalKeyEntersAFraction()
         {
             CalculatorBox box;
             using (var f = NewForm(out box))
