@@ -13,6 +13,10 @@ namespace DBAccessHelp
             _hasMasterList = pHasMasterList;
         }
 
+        public Field(string pName, bool pIsNullable) : this(pName, pIsNullable, false)
+        {
+        }
+
         /// <summary>
         /// Defaults: empty name, nullable, no master list, no validator.
         /// </summary>

@@ -14,13 +14,6 @@ using DBAccessHelp;
 
 namespace LanteLio {
     /// <summary>
-    /// Strongly-typed collection for the Call class.
-    /// </summary>
-    [Serializable]
-    public partial class CallCollection : ActiveList<Call, CallCollection> {
-        public CallCollection() { }
-    }
-    /// <summary>
     /// This is an ActiveRecord class which wraps the call table.
     /// </summary>
     [Serializable]

@@ -753,7 +753,7 @@ namespace LanteLio
                     // medical_bill_id as text. It is filled from every row in the table at the
                     // time of first access. Rows added later do not appear until the process
                     // restarts.
-                    MasterList<long, string> master = _fields["medical_bill_insurance_id"].CreateMasterList<long, string>();
+                    MasterList<long, string> master = (MasterList<long, string>)_fields["medical_bill_insurance_id"].CreateMasterList<long, string>();
                     MedicalBillInsuranceCollection list = new MedicalBillInsuranceController().FetchAll();
                     foreach (MedicalBillInsurance obj in list)                    
                     {

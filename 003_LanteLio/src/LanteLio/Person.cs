@@ -11,50 +11,6 @@ using DBAccessHelp;
 namespace LanteLio
 {
 	/// <summary>
-	/// Strongly-typed collection for the Person class.
-	/// </summary>
-	[Serializable]
-	public partial class PersonCollection : ActiveList<Person, PersonCollection>
-	{	   
-		public PersonCollection() {}
-        
-        /// <summary>
-		/// Filters an existing collection based on the set criteria. This is an in-memory filter
-		/// </summary>
-        /// <returns>PersonCollection</returns>
-		public PersonCollection Filter()
-		{
-            for (int i = this.Count - 1; i > -1; i--)
-            {
-                Person o = this[i];
-                foreach (SubSonic.Where w in this.wheres)
-                {
-                    bool remove = false;
-                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(w.ColumnName);
-                    if (pi.CanRead)
-                    {
-                        object val = pi.GetValue(o, null);
-                        switch (w.Comparison) {
-                            case SubSonic.Comparison.Equals:
-                                if (!val.Equals(w.ParameterValue))
-                                {
-                                    remove = true;
-                                }
-                                break;
-                        }
-                    }
-                    if (remove)
-                    {
-                        this.Remove(o);
-                        break;
-                    }
-                }
-            }
-            return this;
-		}
-		
-	}
-	/// <summary>
 	/// This is an ActiveRecord class which wraps the person table.
 	/// </summary>
 	[Serializable]

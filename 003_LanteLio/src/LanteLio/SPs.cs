@@ -1,4 +1,3 @@
-using BusinessLogicLayer;
 using System.Data.Common;
 using SubSonic;
 

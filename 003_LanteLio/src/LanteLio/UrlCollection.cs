@@ -1,4 +1,3 @@
-using BusinessLogicLayer;
 using DBAccessHelp;
 using System;
 using System.Data;
