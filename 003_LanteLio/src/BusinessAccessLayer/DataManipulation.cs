@@ -5,15 +5,12 @@ using System.Windows.Forms;
 using SubSonic;
 using LanteLio;
 using System.IO;
-using Utilities;
 using Calculator;
 using DBAccessHelp;
 using System.Collections;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using log4net;
 using System.Data.SQLite;
-using MedicalBillsPlus.Properties;
+using ElsaVio.Properties;
 
 namespace BusinessAccessLayer
 {
@@ -22,7 +19,7 @@ namespace BusinessAccessLayer
         #region attributes
 
         private General objgeneral=null;
-        private Logger objlogger = null;
+        private Logger objlogger = new Logger();
         private string resultMessage = "";
         /// <summary>
         /// Static like the ids below: the document type, title, URL, person name and combo are
@@ -944,7 +941,7 @@ namespace BusinessAccessLayer
                  dateTime.Text = medicalbill.ServiceDate.ToString().Remove(medicalbill.ServiceDate.ToString().IndexOf(" "));
                  calculator.Text = convertCurrency(medicalbill.AmtCharge.ToString());
                  totalOwed.Text = convertCurrency(medicalbill.TotalAmtOwed.ToString());
-                 cmbProvider.Text = medicalbill.ProviderName;
+                 cmbProvider.Text = new Provider(medicalbill.ProviderId).ProviderName;
                  notes.Text = medicalbill.Notes;
                  amtadjustment.Text = convertCurrency(medicalbill.AmtAdjusted.ToString());
              }
@@ -1665,6 +1662,7 @@ namespace BusinessAccessLayer
         /// </summary>
         private void CreateEmptyDataBaseFile()
         {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\MedicalBillsPlus");
             SQLiteConnection.CreateFile(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\MedicalBillsPlus\mbplus.db");
             string fileName1 = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\MedicalBillsPlus\mbplus.db";
             SQLiteConnection sqlConn = new SQLiteConnection("Data Source=" + fileName1);

@@ -1,7 +1,6 @@
 using System;
 using LanteLio;
 using DBAccessHelp;
-using StringManipulate;
 using SubSonic;
 using System.Collections;
 

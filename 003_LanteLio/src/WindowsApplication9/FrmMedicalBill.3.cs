@@ -78,7 +78,7 @@ namespace WindowsApplication9
                 // labels and text boxes.
                 if (SpnEditMode)
                 {
-                  int suc= objDataManipulation.UpdateMedicalBill(Convert.ToInt32(objDataManipulation.MedicalBillId),Convert.ToInt32(objPerson.PersonId),ProviderId,txtEpisodeOfCare.Text,MedicalCatId,CmbMedicalCategory.Text,
+                  objDataManipulation.UpdateMedicalBill(Convert.ToInt32(objDataManipulation.MedicalBillId),Convert.ToInt32(objPerson.PersonId),ProviderId,txtEpisodeOfCare.Text,MedicalCatId,CmbMedicalCategory.Text,
                       StatusId,Convert.ToDateTime(dtservicedate.Text),txtServiceName.Text,objgeneral.currency(txtamtcharged.Text),objgeneral.currency(txtPaidatVisit.Text),txtcheck.Text,objgeneral.currency(txtAmtAdjusted.Text),
                       objgeneral.currency("0.00"),objgeneral.currency(txtTolls.Text),objgeneral.currency(txtParkings.Text),0,objgeneral.currency(lblInsTot.Text.Replace("$", "")),
                       objgeneral.currency(lblMyTot.Text.Replace("$", "")),objgeneral.currency(txtTotalOwned.Text.Replace("$", "")),txtNotes.Text);
@@ -488,7 +488,7 @@ namespace WindowsApplication9
 
                 if (MyEditMode)
                 {
-                   int suc= objDataManipulation.UpdateMedicalBill(Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), ProviderId, txtEpisodeOfCare.Text, MedicalCatId, CmbMedicalCategory.Text,
+                   objDataManipulation.UpdateMedicalBill(Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), ProviderId, txtEpisodeOfCare.Text, MedicalCatId, CmbMedicalCategory.Text,
                        StatusId, Convert.ToDateTime(dtservicedate.Text), txtServiceName.Text, objgeneral.currency(txtamtcharged.Text), objgeneral.currency(txtPaidatVisit.Text), txtcheck.Text, objgeneral.currency(txtAmtAdjusted.Text),
                         objgeneral.currency("0.00"), objgeneral.currency(txtTolls.Text), objgeneral.currency(txtParkings.Text), 0, objgeneral.currency(lblInsTot.Text.Replace("$", "")),
                         objgeneral.currency(lblMyTot.Text.Replace("$", "")), objgeneral.currency(txtTotalOwned.Text.Replace("$", "")), txtNotes.Text);
