@@ -1691,7 +1691,7 @@ namespace BusinessAccessLayer
             //user does not use AppLocalattion, revert to default app
             try
             {
-                if (!Settings.Default.UserConnectionString.Contains(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\MedicalBillsPlus\\"))
+                if (!Settings.Default.UserConnectionString.Replace('/', '\\').Contains((Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\MedicalBillsPlus\\").Replace('/', '\\')))
                 {
                     string fileName = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\MedicalBillsPlus\mbplus.db";
                     Settings.Default.UserConnectionString = "Data Source=" + fileName;

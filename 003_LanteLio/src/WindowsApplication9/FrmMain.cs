@@ -245,9 +245,9 @@ namespace WindowsApplication9
 				// The lookup returns null when no URL was registered for this text, for example
 				// for the person items, which are added with "".
 				currUrl = urlTable[menuItem.Text] as string;
-				// The clicked text is stored as the person name even for items that are not
-				// people, such as report or database entries.
-				this.objDataManipulation.PersonName=menuItem.Text;
+				// Only an item of the family member popup names a person to make active.
+				if (popupMenu != null && popupMenu.MenuItems.Contains(menuItem))
+					this.objDataManipulation.PersonName=menuItem.Text;
 			}
 		}
 		
@@ -2723,6 +2723,7 @@ namespace WindowsApplication9
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FrmMain";
             this.Load += new System.EventHandler(this.FrmMain_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmMain_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
@@ -2885,7 +2886,7 @@ namespace WindowsApplication9
             {
 
                 dlgSaveFile.Title = "ElsaVio";
-                dlgSaveFile.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\ElsaVio";
+                dlgSaveFile.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\MedicalBillsPlus";
             DialogResult result = dlgSaveFile.ShowDialog();
             if (result==DialogResult.OK)
             {
@@ -2947,7 +2948,7 @@ namespace WindowsApplication9
 
                 
 				openFileDialog1.Title="ElsaVio";
-				openFileDialog1.InitialDirectory=Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\ElsaVio";
+				openFileDialog1.InitialDirectory=Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\MedicalBillsPlus";
 				// The dialog result is not checked. After a cancel, FileName keeps whatever the
 				// dialog last held, and an empty name skips the switch.
 				openFileDialog1.ShowDialog();
@@ -2980,7 +2981,7 @@ namespace WindowsApplication9
 			dlgSaveFile.Title="ElsaVio";
 				// The suggested name has no extension; the dialog filter governs what extension is
 				// appended.
-				dlgSaveFile.FileName=Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\ElsaVio\\mbplusbak";
+				dlgSaveFile.FileName=Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\MedicalBillsPlus\\mbplusbak";
 			DialogResult result = dlgSaveFile.ShowDialog();
 			Configuration config=
                 ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
@@ -3797,6 +3798,12 @@ namespace WindowsApplication9
 			// to the top.
 			taskItem16.Dock=DockStyle.Top;
 			basetoolTip.SetToolTip(this.lnkHealthVault, "Microsoft HealthVault");
+		}
+
+		private void FrmMain_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			// Closed other than by CloseItem (by hand, Exit): the first FrmMain may be hidden, so end the program.
+			if (!IsExit) Application.Exit();
 		}
 
 		private void lnkHealthVault_Click(object sender, EventArgs e)

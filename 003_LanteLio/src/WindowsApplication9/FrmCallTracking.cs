@@ -1,0 +1,10 @@
+namespace WindowsApplication9
+{
+	/// <summary>
+	/// Placeholder for the Call Tracking screen, which a later issue writes; until
+	/// then it shows the task pane it inherits from FrmMain.
+	/// </summary>
+	public class FrmCallTracking : FrmMain
+	{
+	}
+}
