@@ -81,6 +81,10 @@ namespace DBAccessHelp
                         j++;
                     }
                 } // for
+                // Mono never lists the new-row line among SelectedRows, so a grid that does not add
+                // rows itself gets a plain blank last row in its place for NewMode to select.
+                if (!this.AllowUserToAddRows)
+                    this.Rows.Add();
             }
         } // PullData()
 

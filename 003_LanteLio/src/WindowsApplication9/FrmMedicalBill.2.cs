@@ -16,9 +16,6 @@ namespace WindowsApplication9
             try
             {
                 bool  remarks = false;
-                // Set before the branch so the save path below ends by opening a blank insurance
-                // entry. It is cleared again near the end of the save path.
-                InsNeWModeDone = true;
                
                 InsEditMode = false;
                 // EditMode and InsertMode describe the main bill, not the insurance section. Both
@@ -129,6 +126,7 @@ namespace WindowsApplication9
                         DBAccessHelp.IDataRows objRows = dbahDataGridView1.DataMembers;
                         DBAccessHelp.IDataRow objRow = objRows[objRows.Count - 1];
                         objDataManipulation.MedicalBillId = Convert.ToInt32(objRow.GetValue(LanteLio.MedicalBill.Fields[LanteLio.MedicalBill.Columns.MedicalBillId]));
+                        MedicalBillId = Convert.ToInt32(objDataManipulation.MedicalBillId);
                         InsertMode = false;
                         // Marks a brand-new bill, so MainEditMode is cleared at the very end even
                         // though the insurance entry reopens.
@@ -200,8 +198,8 @@ namespace WindowsApplication9
                     // total labels.
                     Calc();
 
-                    // This is always true here, because it was set at the top. The insurance
-                    // section therefore always ends in blank-entry mode after the bill is saved.
+                    // This is always true here, because it was set at the start of this path. The
+                    // insurance section therefore always ends in blank-entry mode after the bill is saved.
                     if (InsNeWModeDone == true)
                     {
                         MainEditMode = true;
@@ -407,7 +405,7 @@ namespace WindowsApplication9
             try
             {
                 // When the bill has no insurance rows, cancelling an insert just resets the empty
-                // form. Otherwise the main Edit button is turned off.
+                // form. Otherwise the insurance Edit button is turned off.
                 if (objDataManipulation.CheckMedicalBillInsurance(lblInsTot, txtTotalDiscounts, objDataManipulation.MedicalBillId) == false)
                 {
                     if (InsInsertMode == true)
@@ -423,7 +421,7 @@ namespace WindowsApplication9
                     }
                     else
                     {
-                        btnEdit.Enabled = false;
+                        btnInsEdit.Enabled = false;
                     }
                 }
                 MainEditMode = false;
@@ -460,7 +458,7 @@ namespace WindowsApplication9
 
                 if (objDataManipulation.CheckMedicalBillInsurance(lblInsTot, txtTotalDiscounts, objDataManipulation.MedicalBillId) == false)
                 {
-                    btnEdit.Enabled = false;
+                    btnInsEdit.Enabled = false;
                 }
                 MainEditMode = false;
             }
@@ -476,13 +474,13 @@ namespace WindowsApplication9
             try
             {
                 MainEditMode = true;
-                // The notes section reuses the main bill's InsertMode and EditMode flags, so the
-                // next save takes the matching bill path.
+                // The notes section reuses the main bill's EditMode flag, so the next save updates
+                // the shown bill with the new notes.
                 txtNotes.Text = "";
                 txtNotes.Visible = true;
                 lbrNotes.Visible = false;
-                InsertMode = true;
-                EditMode = false;
+                InsertMode = false;
+                EditMode = true;
                 btnNotesCancel.Enabled = true;
                 btnNotesEnter.Enabled = true;
                 btnNotesEdit.Enabled = false;
@@ -566,9 +564,7 @@ namespace WindowsApplication9
                 }
                 else
                 {
-                    // This sets the insurance flag, not SpenNewModeDone. It is left set by this
-                    // path, because only SpenNewModeDone is cleared below.
-                    InsNeWModeDone = true;
+                    SpenNewModeDone = true;
                     MainEditMode = false;
                     Calc();
 
@@ -645,6 +641,7 @@ namespace WindowsApplication9
                         DBAccessHelp.IDataRows objRows = dbahDataGridView1.DataMembers;
                         DBAccessHelp.IDataRow objRow = objRows[objRows.Count - 1];
                         objDataManipulation.MedicalBillId = Convert.ToInt32(objRow.GetValue(LanteLio.MedicalBill.Fields[LanteLio.MedicalBill.Columns.MedicalBillId]));
+                        MedicalBillId = Convert.ToInt32(objDataManipulation.MedicalBillId);
                         InsertMode = false;
                         remarks = true;
                     }

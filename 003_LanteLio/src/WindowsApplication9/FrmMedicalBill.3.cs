@@ -161,7 +161,7 @@ namespace WindowsApplication9
                         return;
                     }
                     else
-                        btnEdit.Enabled = false;
+                        btnSpenEdit.Enabled = false;
                 }
                 MainEditMode = false;
                 if (SpnInsertMode)
@@ -232,7 +232,7 @@ namespace WindowsApplication9
                 }
                 
                 
-                  InsNeWModeDone = true;
+                  MyPayNewModeDone = true;
                   MainEditMode = false;
                   Calc();
                   int SelectedIndex = 0;
@@ -306,6 +306,7 @@ namespace WindowsApplication9
                     IDataRows objRows = dbahDataGridView1.DataMembers;
                     IDataRow objRow = objRows[objRows.Count - 1];
                     objDataManipulation.MedicalBillId = Convert.ToInt32(objRow.GetValue(LanteLio.MedicalBill.Fields[LanteLio.MedicalBill.Columns.MedicalBillId]));
+                    MedicalBillId = Convert.ToInt32(objDataManipulation.MedicalBillId);
                     InsertMode = false; 
                     // Marks that a new bill was just created. MainEditMode is then cleared at the
                     // end even though a payment entry is opened.
@@ -532,6 +533,7 @@ namespace WindowsApplication9
                 // The payment total is recomputed after the write. Then the remaining balance of
                 // the reimbursement account is shown.
                 objDataManipulation.CheckMedicalBillPayment(lblMyTot, objDataManipulation.MedicalBillId);
+                Mytotal = lblMyTot.Text;
                 objDataManipulation.SpendingLeft(txtRmbAmtRemaining, cmbRmbSpending.Text);
                 MyDisableControls();
                 objDataManipulation.EditMode(btnsMyNew, btnsMyEdit, btnsMyEnter, btnsMyCancel, dbahDataGridView2,SelectedIndex);
@@ -600,10 +602,10 @@ namespace WindowsApplication9
                     MyEditMode = false;
                 }
 
-                // If the bill still has no payments after the cancel, bill Edit is disabled.
+                // If the bill still has no payments after the cancel, payment Edit is disabled.
                 if (!objDataManipulation.CheckMedicalBillPayment(lblMyTot, objDataManipulation.MedicalBillId))
                 {
-                    btnEdit.Enabled = false;
+                    btnsMyEdit.Enabled = false;
                 }
                 MainEditMode = false;
             }

@@ -205,8 +205,8 @@ namespace WindowsApplication9
                 // edits target this bill.
                 if (objDataManipulation.CheckMedicalBill() == true)
                 {
-                    IDataRow datarow = dbahDataGridView1.SelectedRow;
                     dbahDataGridView1.Rows[0].Selected = true;
+                    IDataRow datarow = dbahDataGridView1.SelectedRow;
 
                     MedicalBillId = Convert.ToInt32(datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.MedicalBillId]));
                     txtEpisodeOfCare.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.ServiceControlNbr]).ToString();
