@@ -498,6 +498,11 @@ namespace LanteLio
 
 		public string GetFormattedValue(DBAccessHelp.Field Field)
 		{
+			// The type shows as its name (0 is no type) and the amount as dollars, as a person's insurance shows its amounts.
+			if (Field.Name == Columns.SpendingAccountTypeId)
+				return SpendingAccountTypeId == 0 ? "" : Convert.ToString(new SpendingAccountType(SpendingAccountTypeId).SpendingAccountTypeX);
+			if (Field.Name == Columns.SpendingAmount)
+				return "$" + SpendingAmount.ToString("#0.00");
 			return Convert.ToString(this.GetColumnValue(Field.Name));
 		}
 
