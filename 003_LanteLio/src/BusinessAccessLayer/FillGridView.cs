@@ -7,7 +7,8 @@ using DBAccessHelp;
 namespace BusinessAccessLayer
 {
     /// <summary>
-    /// Fills the DBAH grids with the records of a table, in id order, so the last row is the newest.
+    /// Fills the DBAH grids with the records of a table, in id order (the order the queries return),
+    /// so the last row is the newest.
     /// </summary>
     class FillGridView
     {
