@@ -51,5 +51,12 @@ namespace BusinessAccessLayer
             grid.DataMembers = new MedicalBillSpendingController().FetchByQuery(q);
             grid.PullData();
         }
+
+        public void FillProviderList(DBAHDataGridView grid)
+        {
+            grid.Fields = Provider.Fields;
+            grid.DataMembers = new ProviderController().FetchAll();
+            grid.PullData();
+        }
     }
 }

@@ -526,6 +526,9 @@ namespace LanteLio
 
 		public string GetFormattedValue(DBAccessHelp.Field Field)
 		{
+			// The type shows as its description, as a bill shows its provider; 0 is no type.
+			if (Field.Name == Columns.ProviderTypeId)
+				return ProviderTypeId == 0 ? "" : Convert.ToString(new ProviderType(ProviderTypeId).ProviderTypeDesc);
 			return Convert.ToString(this.GetColumnValue(Field.Name));
 		}
 
