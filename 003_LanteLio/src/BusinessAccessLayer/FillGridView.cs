@@ -17,7 +17,7 @@ namespace BusinessAccessLayer
         public void FillMedicalBillList(DBAHDataGridView grid, string personName)
         {
             Person person = new Person(Person.Columns.PersonName, personName);
-            Query q = new Query("medical_bill").WHERE("person_id", person.PersonId).AND("flag", Comparison.Equals, 0).ORDER_BY("medical_bill_id");
+            Query q = new Query("medical_bill").WHERE("person_id", person.PersonId).AND("flag", Comparison.Equals, 0);
             grid.Fields = MedicalBill.Fields;
             grid.DataMembers = new MedicalBillController().FetchByQuery(q);
             grid.PullData();
@@ -26,7 +26,7 @@ namespace BusinessAccessLayer
         public void FillMedicalBillPaymentList(DBAHDataGridView grid, string personName, int medicalBillId, Label lblCount)
         {
             Person person = new Person(Person.Columns.PersonName, personName);
-            Query q = new Query("medical_bill_payment").WHERE("person_id", person.PersonId).AND("medical_bill_id", medicalBillId).ORDER_BY("medical_bill_payment_id");
+            Query q = new Query("medical_bill_payment").WHERE("person_id", person.PersonId).AND("medical_bill_id", medicalBillId);
             MedicalBillPaymentCollection payments = new MedicalBillPaymentController().FetchByQuery(q);
             grid.Fields = MedicalBillPayment.Fields;
             grid.DataMembers = payments;
@@ -37,7 +37,7 @@ namespace BusinessAccessLayer
         public void FillMedicalBillInsuranceList(DBAHDataGridView grid, string personName, int medicalBillId)
         {
             Person person = new Person(Person.Columns.PersonName, personName);
-            Query q = new Query("medical_bill_insurance").WHERE("person_id", person.PersonId).AND("medical_bill_id", medicalBillId).ORDER_BY("medical_bill_insurance_id");
+            Query q = new Query("medical_bill_insurance").WHERE("person_id", person.PersonId).AND("medical_bill_id", medicalBillId);
             grid.Fields = MedicalBillInsurance.Fields;
             grid.DataMembers = new MedicalBillInsuranceController().FetchByQuery(q);
             grid.PullData();
@@ -46,9 +46,24 @@ namespace BusinessAccessLayer
         public void FillMedicalBillSpendingList(DBAHDataGridView grid, string personName, int medicalBillId)
         {
             Person person = new Person(Person.Columns.PersonName, personName);
-            Query q = new Query("medical_bill_spending").WHERE("person_id", person.PersonId).AND("medical_bill_id", medicalBillId).ORDER_BY("medical_bill_spending_id");
+            Query q = new Query("medical_bill_spending").WHERE("person_id", person.PersonId).AND("medical_bill_id", medicalBillId);
             grid.Fields = MedicalBillSpending.Fields;
             grid.DataMembers = new MedicalBillSpendingController().FetchByQuery(q);
+            grid.PullData();
+        }
+
+        public void FillInsuranceList(DBAHDataGridView grid)
+        {
+            grid.Fields = Insurance.Fields;
+            grid.DataMembers = new InsuranceController().FetchAll();
+            grid.PullData();
+        }
+
+        public void FillInsuranceAddressList(DBAHDataGridView grid, int insuranceId)
+        {
+            Query q = new Query("insurance_address").WHERE("insurance_id", insuranceId);
+            grid.Fields = InsuranceAddress.Fields;
+            grid.DataMembers = new InsuranceAddressController().FetchByQuery(q);
             grid.PullData();
         }
     }

@@ -1,0 +1,216 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using BusinessAccessLayer;
+using LanteLio;
+using WindowsApplication9;
+using Xunit;
+
+namespace Tests
+{
+    // The Insurance screen (issue 12), driven through its controls, with a family member in the database; each test
+    // names its insurers after a member of its own (the database is shared by the whole run).
+    public class InsuranceScreenTests
+    {
+        static readonly DataManipulation dm = new DataManipulation();
+        string member;
+
+        FrmInsurance Open()
+        {
+            Data();
+            var form = new FrmInsurance();
+            form.Show();
+            return form;
+        }
+
+        // CreateDataBaseFile reads mbplusdata.sql from Application.StartupPath, the folder of argv[0]: under dotnet test
+        // that is the SDK's test host, so argv[0] is pointed at ElsaVio.exe in the output folder (as BusinessLayerTests do).
+        [DllImport("__Internal")]
+        static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        void Data()
+        {
+            Trial.Pass();
+            string[] args = Environment.GetCommandLineArgs();
+            args[0] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ElsaVio.exe");
+            mono_runtime_set_main_args(args.Length, args);
+            dm.CreateDataBaseFile();
+            member = "M" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            dm.InsertPerson(member, "", "");
+        }
+
+        static T C<T>(Form f, string name) where T : Control
+        {
+            return (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+        }
+
+        static void Set(Form f, params string[] nameValues)
+        {
+            for (int i = 0; i < nameValues.Length; i += 2)
+                C<Control>(f, nameValues[i]).Text = nameValues[i + 1];
+        }
+
+        // Clicks an enabled button as a user would; returns the messages it showed.
+        static string Click(Form f, string button)
+        {
+            Button b = C<Button>(f, button);
+            Assert.True(b.Enabled, button + " is enabled");
+            return string.Join("|", Ui.Answer(b.PerformClick));
+        }
+
+        // The grid rows (the blank last row left out) that show `text`, and choosing the first of them.
+        static int[] Rows(Form f, string grid, string text)
+        {
+            var g = C<DataGridView>(f, grid);
+            return g.Rows.Cast<DataGridViewRow>().Where(r => r.Index < g.Rows.Count - 1 && r.Cells.Cast<DataGridViewCell>().Any(c => text.Equals(c.Value))).Select(r => r.Index).ToArray();
+        }
+
+        static void Choose(Form f, string grid, string text)
+        {
+            var g = C<DataGridView>(f, grid);
+            int row = Rows(f, grid, text)[0];
+            g.ClearSelection();
+            g.Rows[row].Selected = true;
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(1, row) });
+        }
+
+        // With no insurer yet the screen opens in entry mode, New disabled.
+        static void New(Form f)
+        {
+            if (C<Button>(f, "btnNew").Enabled)
+                Click(f, "btnNew");
+        }
+
+        string AddInsurer(Form f, string name, params string[] nameValues)
+        {
+            New(f);
+            Set(f, "txtInsuranceName", name + member);
+            Set(f, nameValues);
+            Assert.Equal("", Click(f, "btnEnter"));
+            return name + member;
+        }
+
+        void AddAddress(Form f, string name, string phone)
+        {
+            Click(f, "btnAddrNew");
+            Set(f, "txtAddrName", name, "txtAddrPhone", phone, "txtAddrMemo", "claims");
+            Assert.Equal("", Click(f, "btnAddrEnter"));
+        }
+
+        static Insurance Stored(string name) { return new Insurance(Insurance.Columns.InsuranceName, name); }
+
+        [Fact]
+        public void OpensFromTheMainWindowAndAddsAnInsurerWithItsAmounts()
+        {
+            Data();
+            using (var main = new FrmMain())
+            {
+                main.Show();
+                ((Button)typeof(FrmMain).GetField("TIAdminInsurances", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+                using (FrmInsurance f = Application.OpenForms.OfType<FrmInsurance>().Last())
+                {
+                    Assert.False(main.Visible);
+                    string name = AddInsurer(f, "Blue ", "txtCity", "Albany", "txtStdDeductible", "$500.00", "txtFmlyMaxOutOfPocket", "$4000.00", "txtStdCopay", "$20.00");
+                    int row = Rows(f, "dbahDataGridView1", name).Single();
+                    Assert.Equal(new object[] { name, "Albany", "$500.00", "$20.00" }, new[] { 1, 3, 12, 14 }.Select(c => C<DataGridView>(f, "dbahDataGridView1").Rows[row].Cells[c].Value));
+                    Insurance ins = Stored(name);
+                    Assert.Equal(new float[] { 500, 0, 20, 0, 4000, 0 }, new[] { ins.StdDeductible, ins.StdMaxOutOfPocket, ins.StdCopay, ins.FmlyDeductible, ins.FmlyMaxOutOfPocket, ins.FmlyCopay });
+                    Assert.Equal("$500.00", C<Control>(f, "lbrStdDeductible").Text);
+                    Assert.True(C<Control>(f, "lbrStdDeductible").Visible && !C<Control>(f, "txtStdDeductible").Visible);
+                }
+            }
+        }
+
+        [Fact]
+        public void EditingAnInsurerStoresTheChangeAndCancelKeepsIt()
+        {
+            using (FrmInsurance f = Open())
+            {
+                string name = AddInsurer(f, "Aetna ", "txtStdDeductible", "$500.00");
+                AddInsurer(f, "Other ");
+                Choose(f, "dbahDataGridView1", name);
+                Click(f, "btnEdit");
+                Set(f, "txtPhone", "555-0100", "txtStdDeductible", "$750.00");
+                Click(f, "btnEnter");
+                Assert.Equal("555-0100", Stored(name).Phone);
+                Assert.Equal(750f, Stored(name).StdDeductible);
+                Click(f, "btnEdit");
+                Set(f, "txtPhone", "changed");
+                Click(f, "btnCancel");
+                Assert.Equal("555-0100", C<Control>(f, "lbrPhone").Text);
+                Assert.Equal("555-0100", Stored(name).Phone);
+            }
+        }
+
+        [Fact]
+        public void AnInsurerWithoutANameIsRefused()
+        {
+            using (FrmInsurance f = Open())
+            {
+                int count = new InsuranceController().FetchAll().Count;
+                New(f);
+                Set(f, "txtInsuranceName", "  ", "txtCity", "City " + member);
+                Assert.Equal("Please Insert a Valid Insurance Name", Click(f, "btnEnter"));
+                Assert.Equal(count, new InsuranceController().FetchAll().Count);
+                Assert.True(C<Button>(f, "btnEnter").Enabled);
+            }
+        }
+
+        [Fact]
+        public void AddressesAreListedUnderTheirInsurerAndEdited()
+        {
+            using (FrmInsurance f = Open())
+            {
+                string name = AddInsurer(f, "Cigna ");
+                AddAddress(f, "Claims", "555-0001");
+                AddAddress(f, "Appeals", "555-0002");
+                string other = AddInsurer(f, "Humana ");
+                Assert.Empty(Rows(f, "dbahDataGridView2", "Claims"));
+                Choose(f, "dbahDataGridView1", name);
+                Assert.Equal(new[] { 0, 1 }, Rows(f, "dbahDataGridView2", "Claims").Concat(Rows(f, "dbahDataGridView2", "Appeals")));
+                Choose(f, "dbahDataGridView2", "Claims");
+                Click(f, "btnAddrEdit");
+                Set(f, "txtAddrPhone", "555-0009");
+                Click(f, "btnAddrEnter");
+                Assert.Equal("555-0009", C<Control>(f, "lbrAddrPhone").Text);
+                var q = new SubSonic.Query("insurance_address").WHERE("insurance_id", Stored(name).InsuranceId);
+                Assert.Equal(new[] { "Claims 555-0009", "Appeals 555-0002" }, new InsuranceAddressController().FetchByQuery(q).Select(a => a.Name + " " + a.Phone));
+            }
+        }
+
+        [Fact]
+        public void DeletingAnInsurerAFamilyMemberHasIsRefused()
+        {
+            using (FrmInsurance f = Open())
+            {
+                string name = AddInsurer(f, "Kaiser ");
+                AddInsurer(f, "Other ");
+                dm.InsertPersonInsurance(Convert.ToInt32(new Person(Person.Columns.PersonName, member).PersonId), Convert.ToInt32(Stored(name).InsuranceId), 0, 0, 0, true);
+                Choose(f, "dbahDataGridView1", name);
+                Assert.Equal("Insurance is assigned to family members", Click(f, "btnDelete"));
+                Assert.Single(Rows(f, "dbahDataGridView1", name));
+                Assert.NotEqual(0, Stored(name).InsuranceId);
+            }
+        }
+
+        [Fact]
+        public void DeletingAnUnusedInsurerRemovesItAndItsAddresses()
+        {
+            using (FrmInsurance f = Open())
+            {
+                string keep = AddInsurer(f, "Keep ");
+                string name = AddInsurer(f, "United ");
+                AddAddress(f, "Claims", "555-0001");
+                int id = Convert.ToInt32(Stored(name).InsuranceId);
+                Assert.Equal("", Click(f, "btnDelete"));
+                Assert.Empty(Rows(f, "dbahDataGridView1", name));
+                Assert.Equal(0, Stored(name).InsuranceId);
+                Assert.False(dm.CheckAddressInsur(id));
+                Assert.Equal(keep, C<Control>(f, "lbrInsuranceName").Text);
+            }
+        }
+    }
+}
