@@ -151,6 +151,13 @@ namespace XPExplorerBar
             base.SetVisibleCore(value);
         }
 
+        // The expanded height follows the form's scaling and any resize while expanded.
+        protected override void OnResize(EventArgs e)
+        {
+            if (!collapsed) expandedHeight = Height;
+            base.OnResize(e);
+        }
+
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
