@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using BusinessAccessLayer;
+using LanteLio;
+using MenuControls;
+using SubSonic;
+using WindowsApplication9;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The main window's jobs (issue 7) through FrmMain's own handlers, each on a database made as on a first start.
+    /// </summary>
+    public class FrmMainTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        static readonly string Data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MedicalBillsPlus");
+
+        // Application.StartupPath (where mbplusdata.sql is read) is the folder of argv[0]: pointed at ElsaVio.exe here.
+        [DllImport("__Internal")]
+        static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        // Starts as Program.Main does on a new machine (trial check, then the database) and returns the main window.
+        static FrmMain Start()
+        {
+            Trial.Pass();
+            string[] args = Environment.GetCommandLineArgs();
+            args[0] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ElsaVio.exe");
+            mono_runtime_set_main_args(args.Length, args);
+            if (Directory.Exists(Data))
+                Directory.Delete(Data, true);
+            Ui.Answer(() => new DataManipulation().CreateDataBaseFile());
+            return new FrmMain();
+        }
+
+        static void Click(FrmMain f, string handler) { typeof(FrmMain).GetMethod(handler, Any).Invoke(f, new object[] { f, EventArgs.Empty }); }
+
+        static FlatPopupMenu Popup(FrmMain f, string field) { return (FlatPopupMenu)typeof(FrmMain).GetField(field, Any).GetValue(f); }
+
+        static void Choose(FrmMain f, string popup, string text) { Popup(f, popup).MenuItems.Single(i => i.Text == text).NotifyClickEvent(); }
+
+        static string Active() { return new PersonController().FetchByQuery(new Query("person").WHERE("active_status", 1)).Single().PersonName; }
+
+        static string Db() { return ElsaVio.Properties.Settings.Default.UserConnectionString; }
+
+        // Runs `run`: a file dialog gets `file` typed and its Open/Save button pressed, message boxes the next of `answers`.
+        static void Answer(Action run, string file, params DialogResult[] answers)
+        {
+            var queue = new Queue<DialogResult>(answers);
+            Ui.CloseModals(run, d =>
+            {
+                if (d.GetType().GetField("msgbox_text", Any) != null) { d.DialogResult = queue.Dequeue(); return; }
+                object dialog = d.GetType().GetField("owner", Any).GetValue(d);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+            });
+        }
+
+        [Fact]
+        public void Select_Family_Members_asks_for_them_first_then_makes_the_chosen_one_active()
+        {
+            using (FrmMain f = Start())
+            {
+                Assert.StartsWith("You will need to first enter your family members", Ui.Answer(() => Click(f, "taskItem13_Click_1")).Single());
+                DataManipulation dm = new DataManipulation();
+                dm.InsertPerson("Ann", "", "");
+                dm.InsertPerson("Bob", "", "");
+                Click(f, "taskItem13_Click_1");
+                Assert.Equal(new[] { "Ann", "Bob" }, Popup(f, "popupMenu").MenuItems.Select(i => i.Text));
+                Choose(f, "popupMenu", "Bob");
+                Assert.Equal("Bob", Active());
+                Click(f, "taskItem9_Click_1");
+                Choose(f, "PopUpRptBills", "Medical Bill List");
+                Application.OpenForms.OfType<FilterReport>().Single().Close();
+                Assert.Equal("Bob", Active());
+            }
+        }
+
+        [Fact]
+        public void Database_makes_opens_and_backs_up_databases_in_the_data_folder_and_the_next_start_keeps_them()
+        {
+            using (FrmMain f = Start())
+            {
+                new DataManipulation().InsertPerson("Ann", "", "");
+                Click(f, "taskItem4_Click");
+                Assert.Equal(new[] { "New DataBase", "BackUp DataBase", "Open DataBase" }, Popup(f, "PopUpMenu2").MenuItems.Select(i => i.Text));
+                // With no entry assembly (the test domain) Application.Restart throws, logged, instead of starting a process.
+                Assert.Null(Assembly.GetEntryAssembly());
+                // New, copying the family members over and opening it; a bare name lands in the folder the dialog starts in.
+                Answer(() => Choose(f, "PopUpMenu2", "New DataBase"), "new.db", DialogResult.Yes, DialogResult.Yes);
+                Assert.True(File.Exists(Path.Combine(Data, "new.db")));
+                new DataManipulation().CreateDataBaseFile();
+                Assert.EndsWith("new.db", Db());
+                Assert.Equal("Ann", new PersonController().FetchAll().Single().PersonName);
+                Answer(() => Choose(f, "PopUpMenu2", "Open DataBase"), "mbplus.db");
+                new DataManipulation().CreateDataBaseFile();
+                Assert.EndsWith("mbplus.db", Db());
+                string bak = Path.Combine(Data, "bak.db");
+                Answer(() => Choose(f, "PopUpMenu2", "BackUp DataBase"), bak);
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Data, "mbplus.db")), File.ReadAllBytes(bak));
+            }
+        }
+
+        [Fact]
+        public void About_shows_FrmAbout_and_Exit_on_a_screen_ends_the_program()
+        {
+            FrmMain f = Start();
+            Assert.StartsWith("About ElsaVio", Ui.Answer(() => Click(f, "taskItem3_Click_1")).Single());
+            Assert.Equal(new[] { "New Database", "Open Database", "Back Up Database", "", "About...", "Help", "", "Exit" },
+                f.ContextMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text));
+            f.Show();
+            Click(f, "TIAdminFamilyMember_Click");
+            Assert.False(f.Visible);
+            FrmMain screen = Application.OpenForms.OfType<FrmFamilyMembers>().Single();
+            screen.ContextMenuStrip.Items.Cast<ToolStripItem>().Last().PerformClick();
+            Application.DoEvents();
+            Assert.True(screen.IsDisposed && f.IsDisposed);
+        }
+    }
+}
