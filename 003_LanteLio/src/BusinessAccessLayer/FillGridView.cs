@@ -52,5 +52,12 @@ namespace BusinessAccessLayer
             grid.DataMembers = new MedicalBillSpendingController().FetchByQuery(q);
             grid.PullData();
         }
+
+        public void FillUrlList(DBAHDataGridView grid)
+        {
+            grid.Fields = Url.Fields;
+            grid.DataMembers = new UrlController().FetchAll();
+            grid.PullData();
+        }
     }
 }
