@@ -27,7 +27,7 @@ namespace Tests
         static extern int mono_runtime_set_main_args(int argc, string[] argv);
 
         // Starts as Program.Main does on a new machine (trial check, then the database) and returns the main window.
-        static FrmMain Start()
+        internal static FrmMain Start()
         {
             Trial.Pass();
             string[] args = Environment.GetCommandLineArgs();
@@ -39,11 +39,11 @@ namespace Tests
             return new FrmMain();
         }
 
-        static void Click(FrmMain f, string handler) { typeof(FrmMain).GetMethod(handler, Any).Invoke(f, new object[] { f, EventArgs.Empty }); }
+        internal static void Click(FrmMain f, string handler) { typeof(FrmMain).GetMethod(handler, Any).Invoke(f, new object[] { f, EventArgs.Empty }); }
 
-        static FlatPopupMenu Popup(FrmMain f, string field) { return (FlatPopupMenu)typeof(FrmMain).GetField(field, Any).GetValue(f); }
+        internal static FlatPopupMenu Popup(FrmMain f, string field) { return (FlatPopupMenu)typeof(FrmMain).GetField(field, Any).GetValue(f); }
 
-        static void Choose(FrmMain f, string popup, string text) { Popup(f, popup).MenuItems.Single(i => i.Text == text).NotifyClickEvent(); }
+        internal static void Choose(FrmMain f, string popup, string text) { Popup(f, popup).MenuItems.Single(i => i.Text == text).NotifyClickEvent(); }
 
         static string Active() { return new PersonController().FetchByQuery(new Query("person").WHERE("active_status", 1)).Single().PersonName; }
 
