@@ -32,7 +32,7 @@ namespace Tests
         }
 
         // Each test starts as on a new machine: no data folder, then the database the program makes on start.
-        static DataManipulation NewDatabase()
+        internal static DataManipulation NewDatabase()
         {
             Trial.Pass();
             StartIn(AppDomain.CurrentDomain.BaseDirectory);
