@@ -7,7 +7,8 @@ using DBAccessHelp;
 namespace BusinessAccessLayer
 {
     /// <summary>
-    /// Fills the DBAH grids with the records of a table, in id order, so the last row is the newest.
+    /// Fills the DBAH grids with the records of a table, in id order (the order the queries return),
+    /// so the last row is the newest.
     /// </summary>
     class FillGridView
     {
@@ -49,6 +50,13 @@ namespace BusinessAccessLayer
             Query q = new Query("medical_bill_spending").WHERE("person_id", person.PersonId).AND("medical_bill_id", medicalBillId);
             grid.Fields = MedicalBillSpending.Fields;
             grid.DataMembers = new MedicalBillSpendingController().FetchByQuery(q);
+            grid.PullData();
+        }
+
+        public void FillUrlList(DBAHDataGridView grid)
+        {
+            grid.Fields = Url.Fields;
+            grid.DataMembers = new UrlController().FetchAll();
             grid.PullData();
         }
 
