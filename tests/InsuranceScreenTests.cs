@@ -1,8 +1,6 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BusinessAccessLayer;
 using LanteLio;
@@ -11,14 +9,12 @@ using Xunit;
 
 namespace Tests
 {
-    // The Insurance screen (issue 12), driven through its controls, with a family member in the database; each test
-    // names its insurers after a member of its own (the database is shared by the whole run).
+    // The Insurance screen (issue 12), driven through its controls, each test on a new database with a family member.
     public class InsuranceScreenTests
     {
         static readonly DataManipulation dm = new DataManipulation();
-        string member;
 
-        FrmInsurance Open()
+        static FrmInsurance Open()
         {
             Data();
             var form = new FrmInsurance();
@@ -26,20 +22,11 @@ namespace Tests
             return form;
         }
 
-        // CreateDataBaseFile reads mbplusdata.sql from Application.StartupPath, the folder of argv[0]: under dotnet test
-        // that is the SDK's test host, so argv[0] is pointed at ElsaVio.exe in the output folder (as BusinessLayerTests do).
-        [DllImport("__Internal")]
-        static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
-        void Data()
+        // A new database (BusinessLayerTests.NewDatabase) with one family member.
+        static void Data()
         {
-            Trial.Pass();
-            string[] args = Environment.GetCommandLineArgs();
-            args[0] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ElsaVio.exe");
-            mono_runtime_set_main_args(args.Length, args);
-            dm.CreateDataBaseFile();
-            member = "M" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            dm.InsertPerson(member, "", "");
+            BusinessLayerTests.NewDatabase();
+            dm.InsertPerson("Ann", "", "");
         }
 
         static T C<T>(Form f, string name) where T : Control
@@ -84,16 +71,16 @@ namespace Tests
                 Click(f, "btnNew");
         }
 
-        string AddInsurer(Form f, string name, params string[] nameValues)
+        static string AddInsurer(Form f, string name, params string[] nameValues)
         {
             New(f);
-            Set(f, "txtInsuranceName", name + member);
+            Set(f, "txtInsuranceName", name);
             Set(f, nameValues);
             Assert.Equal("", Click(f, "btnEnter"));
-            return name + member;
+            return name;
         }
 
-        void AddAddress(Form f, string name, string phone)
+        static void AddAddress(Form f, string name, string phone)
         {
             Click(f, "btnAddrNew");
             Set(f, "txtAddrName", name, "txtAddrPhone", phone, "txtAddrMemo", "claims");
@@ -113,7 +100,7 @@ namespace Tests
                 using (FrmInsurance f = Application.OpenForms.OfType<FrmInsurance>().Last())
                 {
                     Assert.False(main.Visible);
-                    string name = AddInsurer(f, "Blue ", "txtCity", "Albany", "txtStdDeductible", "$500.00", "txtFmlyMaxOutOfPocket", "$4000.00", "txtStdCopay", "$20.00");
+                    string name = AddInsurer(f, "Blue Cross", "txtCity", "Albany", "txtStdDeductible", "$500.00", "txtFmlyMaxOutOfPocket", "$4000.00", "txtStdCopay", "$20.00");
                     int row = Rows(f, "dbahDataGridView1", name).Single();
                     Assert.Equal(new object[] { name, "Albany", "$500.00", "$20.00" }, new[] { 1, 3, 12, 14 }.Select(c => C<DataGridView>(f, "dbahDataGridView1").Rows[row].Cells[c].Value));
                     Insurance ins = Stored(name);
@@ -129,8 +116,8 @@ namespace Tests
         {
             using (FrmInsurance f = Open())
             {
-                string name = AddInsurer(f, "Aetna ", "txtStdDeductible", "$500.00");
-                AddInsurer(f, "Other ");
+                string name = AddInsurer(f, "Aetna", "txtStdDeductible", "$500.00");
+                AddInsurer(f, "Other");
                 Choose(f, "dbahDataGridView1", name);
                 Click(f, "btnEdit");
                 Set(f, "txtPhone", "555-0100", "txtStdDeductible", "$750.00");
@@ -152,7 +139,7 @@ namespace Tests
             {
                 int count = new InsuranceController().FetchAll().Count;
                 New(f);
-                Set(f, "txtInsuranceName", "  ", "txtCity", "City " + member);
+                Set(f, "txtInsuranceName", "  ", "txtCity", "Albany");
                 Assert.Equal("Please Insert a Valid Insurance Name", Click(f, "btnEnter"));
                 Assert.Equal(count, new InsuranceController().FetchAll().Count);
                 Assert.True(C<Button>(f, "btnEnter").Enabled);
@@ -164,10 +151,10 @@ namespace Tests
         {
             using (FrmInsurance f = Open())
             {
-                string name = AddInsurer(f, "Cigna ");
+                string name = AddInsurer(f, "Cigna");
                 AddAddress(f, "Claims", "555-0001");
                 AddAddress(f, "Appeals", "555-0002");
-                string other = AddInsurer(f, "Humana ");
+                string other = AddInsurer(f, "Humana");
                 Assert.Empty(Rows(f, "dbahDataGridView2", "Claims"));
                 Choose(f, "dbahDataGridView1", name);
                 Assert.Equal(new[] { 0, 1 }, Rows(f, "dbahDataGridView2", "Claims").Concat(Rows(f, "dbahDataGridView2", "Appeals")));
@@ -186,9 +173,9 @@ namespace Tests
         {
             using (FrmInsurance f = Open())
             {
-                string name = AddInsurer(f, "Kaiser ");
-                AddInsurer(f, "Other ");
-                dm.InsertPersonInsurance(Convert.ToInt32(new Person(Person.Columns.PersonName, member).PersonId), Convert.ToInt32(Stored(name).InsuranceId), 0, 0, 0, true);
+                string name = AddInsurer(f, "Kaiser");
+                AddInsurer(f, "Other");
+                dm.InsertPersonInsurance(Convert.ToInt32(new Person(Person.Columns.PersonName, "Ann").PersonId), Convert.ToInt32(Stored(name).InsuranceId), 0, 0, 0, true);
                 Choose(f, "dbahDataGridView1", name);
                 Assert.Equal("Insurance is assigned to family members", Click(f, "btnDelete"));
                 Assert.Single(Rows(f, "dbahDataGridView1", name));
@@ -201,8 +188,8 @@ namespace Tests
         {
             using (FrmInsurance f = Open())
             {
-                string keep = AddInsurer(f, "Keep ");
-                string name = AddInsurer(f, "United ");
+                string keep = AddInsurer(f, "Keep");
+                string name = AddInsurer(f, "United");
                 AddAddress(f, "Claims", "555-0001");
                 int id = Convert.ToInt32(Stored(name).InsuranceId);
                 Assert.Equal("", Click(f, "btnDelete"));
