@@ -51,5 +51,12 @@ namespace BusinessAccessLayer
             grid.DataMembers = new MedicalBillSpendingController().FetchByQuery(q);
             grid.PullData();
         }
+
+        public void FillCallList(DBAHDataGridView grid)
+        {
+            grid.Fields = Call.Fields;
+            grid.DataMembers = new CallController().FetchAll();
+            grid.PullData();
+        }
     }
 }

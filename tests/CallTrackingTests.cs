@@ -1,0 +1,178 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BusinessAccessLayer;
+using UpDownTimer;
+using WindowsApplication9;
+using Xunit;
+
+namespace Tests
+{
+    // The Call Tracking screen (issue 13), driven through its controls, with a family member in the database.
+    public class CallTrackingTests
+    {
+        static readonly DataManipulation dm = new DataManipulation();
+
+        static void Data(bool noCalls = false)
+        {
+            Trial.Pass();
+            dm.CreateDataBaseFile();
+            if (dm.FirstPersonStatus() == 0)
+                dm.InsertPerson("Member", "", "");
+            if (noCalls)
+                foreach (var call in new LanteLio.CallController().FetchAll())
+                    dm.DeleteCall(Convert.ToInt32(call.CallId));
+        }
+
+        static FrmCallTracking Open()
+        {
+            Data();
+            var f = new FrmCallTracking();
+            f.Show();
+            return f;
+        }
+
+        static T C<T>(Form f, string name) where T : Control
+        {
+            return (T)typeof(FrmCallTracking).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+        }
+
+        static string Click(Form f, string button)
+        {
+            Button b = C<Button>(f, button);
+            Assert.True(b.Enabled, button + " is enabled");
+            return string.Join("|", Ui.Answer(b.PerformClick));
+        }
+
+        static DataGridView Grid(Form f) { return C<DataGridView>(f, "dbahDataGridView1"); }
+
+        // The grid row of the call with this description, or -1.
+        static int Row(Form f, string desc)
+        {
+            var row = Grid(f).Rows.Cast<DataGridViewRow>().FirstOrDefault(r => desc.Equals(r.Cells[3].Value));
+            return row == null ? -1 : row.Index;
+        }
+
+        static string Cell(Form f, string desc, int column) { return Grid(f).Rows[Row(f, desc)].Cells[column].Value.ToString(); }
+
+        static void Choose(Form f, string desc)
+        {
+            int row = Row(f, desc);
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grid(f), new object[] { new DataGridViewCellEventArgs(1, row) });
+        }
+
+        // Steps each field of the time box with its up button, the field picked by a click in it, as a user would.
+        static void StepTo(TimerUpDown time, string target)
+        {
+            var txt = (TextBox)time.Controls["txtTime"];
+            foreach (int at in new[] { 0, 3, 6, 9 })
+            {
+                txt.Select(at, 0);
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(txt, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                for (int i = 0; i < 60 && time.Text.Substring(at, 2) != target.Substring(at, 2); i++)
+                    ((Button)time.Controls["btnup"]).PerformClick();
+            }
+            Assert.Equal(target, time.Text);
+        }
+
+        static string Add(Form f, string time, string notes = "")
+        {
+            string desc = "Call " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            if (C<Button>(f, "btnNew").Enabled)
+                Click(f, "btnNew");
+            C<DateTimePicker>(f, "dtCallDate").Value = new DateTime(2024, 3, 5);
+            StepTo(C<TimerUpDown>(f, "txtCallTime"), time);
+            C<TextBox>(f, "txtDescription").Text = desc;
+            C<TextBox>(f, "txtNotes").Text = notes;
+            Assert.Equal("", Click(f, "btnEnter"));
+            return desc;
+        }
+
+        [Fact]
+        public void OpensInEntryModeWithNoCallsAndListsACallAddedAtATimeSetWithTheButtons()
+        {
+            Data(noCalls: true);
+            using (var main = new FrmMain())
+            {
+                main.Show();
+                ((Button)typeof(FrmMain).GetField("TIAdminCallTrackings", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+                using (FrmCallTracking f = Application.OpenForms.OfType<FrmCallTracking>().Last())
+                {
+                    Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled);
+                    string desc = Add(f, "02:30:00 PM");
+                    Assert.Equal(new[] { "3/5/2024", "02:30:00 PM" }, new[] { Cell(f, desc, 1), Cell(f, desc, 2) });
+                    Assert.True(C<Button>(f, "btnNew").Enabled && !C<Button>(f, "btnEnter").Enabled);
+                }
+            }
+        }
+
+        [Fact]
+        public void ChoosingACallShowsItsDateAndTime()
+        {
+            using (var f = Open())
+            {
+                string first = Add(f, "02:30:00 PM");
+                Add(f, "09:05:07 AM");
+                Assert.Equal("09:05:07 AM", C<TimerUpDown>(f, "txtCallTime").Text);
+                Choose(f, first);
+                Assert.Equal("02:30:00 PM", C<TimerUpDown>(f, "txtCallTime").Text);
+                Assert.Equal(first, C<TextBox>(f, "txtDescription").Text);
+                Assert.Equal(new DateTime(2024, 3, 5), C<DateTimePicker>(f, "dtCallDate").Value.Date);
+            }
+        }
+
+        [Fact]
+        public void EditingTheNotesStoresThem()
+        {
+            string desc;
+            using (var f = Open())
+            {
+                desc = Add(f, "02:30:00 PM", "first");
+                Add(f, "03:00:00 PM");
+                Choose(f, desc);
+                Click(f, "btnEdit");
+                C<TextBox>(f, "txtNotes").Text = "asked about the claim";
+                Click(f, "btnEnter");
+            }
+            using (var f = Open())
+            {
+                Assert.Equal("asked about the claim", Cell(f, desc, 4));
+                Assert.Equal("02:30:00 PM", Cell(f, desc, 2));
+            }
+        }
+
+        [Fact]
+        public void ACallWithNoDescriptionIsRefused()
+        {
+            using (var f = Open())
+            {
+                Add(f, "02:30:00 PM");
+                int rows = Grid(f).Rows.Count;
+                Click(f, "btnNew");
+                C<TextBox>(f, "txtDescription").Text = " ";
+                Assert.Equal("Please Insert a Valid Call Description", Click(f, "btnEnter"));
+                Assert.Equal(rows, Grid(f).Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void DeletingACallRemovesItAndTheLastOneLeavesEntryMode()
+        {
+            Data(noCalls: true);
+            using (var f = Open())
+            {
+                string first = Add(f, "02:30:00 PM"), second = Add(f, "03:00:00 PM");
+                Choose(f, second);
+                Click(f, "btnDelete");
+                Assert.Equal(-1, Row(f, second));
+                Assert.Equal(first, C<TextBox>(f, "txtDescription").Text);
+                Click(f, "btnDelete");
+                Assert.Equal(-1, Row(f, first));
+                Assert.False(dm.CheckCallTracking());
+                Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled);
+            }
+        }
+    }
+}
