@@ -12,25 +12,24 @@ namespace Tests
     // The Call Tracking screen (issue 13), driven through its controls, with a family member in the database.
     public class CallTrackingTests
     {
-        static readonly DataManipulation dm = new DataManipulation();
-
-        static void Data(bool noCalls = false)
+        // A new database (BusinessLayerTests) with one family member and no calls; the screen shown on it.
+        static DataManipulation Data()
         {
-            Trial.Pass();
-            dm.CreateDataBaseFile();
-            if (dm.FirstPersonStatus() == 0)
-                dm.InsertPerson("Member", "", "");
-            if (noCalls)
-                foreach (var call in new LanteLio.CallController().FetchAll())
-                    dm.DeleteCall(Convert.ToInt32(call.CallId));
+            DataManipulation dm = BusinessLayerTests.NewDatabase();
+            dm.InsertPerson("Ann", "", "");
+            return dm;
+        }
+
+        static FrmCallTracking Show(FrmCallTracking f)
+        {
+            f.Show();
+            return f;
         }
 
         static FrmCallTracking Open()
         {
             Data();
-            var f = new FrmCallTracking();
-            f.Show();
-            return f;
+            return Show(new FrmCallTracking());
         }
 
         static T C<T>(Form f, string name) where T : Control
@@ -93,7 +92,7 @@ namespace Tests
         [Fact]
         public void OpensInEntryModeWithNoCallsAndListsACallAddedAtATimeSetWithTheButtons()
         {
-            Data(noCalls: true);
+            Data();
             using (var main = new FrmMain())
             {
                 main.Show();
@@ -136,7 +135,7 @@ namespace Tests
                 C<TextBox>(f, "txtNotes").Text = "asked about the claim";
                 Click(f, "btnEnter");
             }
-            using (var f = Open())
+            using (var f = Show(new FrmCallTracking()))
             {
                 Assert.Equal("asked about the claim", Cell(f, desc, 4));
                 Assert.Equal("02:30:00 PM", Cell(f, desc, 2));
@@ -160,8 +159,8 @@ namespace Tests
         [Fact]
         public void DeletingACallRemovesItAndTheLastOneLeavesEntryMode()
         {
-            Data(noCalls: true);
-            using (var f = Open())
+            DataManipulation dm = Data();
+            using (var f = Show(new FrmCallTracking()))
             {
                 string first = Add(f, "02:30:00 PM"), second = Add(f, "03:00:00 PM");
                 Choose(f, second);

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using BusinessAccessLayer;
 using DBAccessHelp;
@@ -24,6 +25,9 @@ namespace WindowsApplication9
         public FrmCallTracking()
         {
             InitializeComponent();
+            // FrmMain scaled its own controls to the font when it was built (AutoScaleMode.Font);
+            // the panel added here is scaled the same way, so it stays beside the task pane.
+            panel1.Scale(new SizeF(CurrentAutoScaleDimensions.Width / 6F, CurrentAutoScaleDimensions.Height / 13F));
         }
 
         private void FrmCallTracking_Load(object sender, EventArgs e)
