@@ -53,6 +53,13 @@ namespace BusinessAccessLayer
             grid.PullData();
         }
 
+        public void FillUrlList(DBAHDataGridView grid)
+        {
+            grid.Fields = Url.Fields;
+            grid.DataMembers = new UrlController().FetchAll();
+            grid.PullData();
+        }
+
         public void FillCallList(DBAHDataGridView grid)
         {
             grid.Fields = Call.Fields;
