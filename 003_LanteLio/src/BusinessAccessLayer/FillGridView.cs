@@ -74,5 +74,12 @@ namespace BusinessAccessLayer
             grid.DataMembers = new InsuranceAddressController().FetchByQuery(q);
             grid.PullData();
         }
+
+        public void FillCallList(DBAHDataGridView grid)
+        {
+            grid.Fields = Call.Fields;
+            grid.DataMembers = new CallController().FetchAll();
+            grid.PullData();
+        }
     }
 }
