@@ -1,31 +1,23 @@
 using System;
-using System.Data.SQLite;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BusinessAccessLayer;
-using DBAccessHelp;
 using LanteLio;
-using SubSonic;
 using WindowsApplication9;
 using Xunit;
 
 namespace Tests
 {
-    // The Providers screen (issue 11), driven through its controls, with a family member in the database; each test
-    // names its providers after a tag of its own.
+    // The Providers screen (issue 11), driven through its controls, each test on a new database with a family member.
     public class ProvidersTests
     {
         static readonly DataManipulation dm = new DataManipulation();
-        readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
 
         static FrmProviders Open()
         {
-            Trial.Pass();
-            dm.CreateDataBaseFile();
-            if (!dm.CheckPerson())
-                dm.InsertPerson("Ann", "", "");
+            BusinessLayerTests.NewDatabase();
+            dm.InsertPerson("Ann", "", "");
             var form = new FrmProviders();
             form.Show();
             return form;
@@ -59,13 +51,14 @@ namespace Tests
 
         static void Choose(Form f, string name)
         {
-            Grid(f).ClearSelection();
-            Grid(f).Rows[Row(f, name)].Selected = true;
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grid(f), new object[] { new DataGridViewCellEventArgs(1, Row(f, name)) });
         }
 
+        // With no provider yet the screen opens in entry mode, New disabled.
         static string Add(Form f, string name, string type)
         {
-            Click(f, "btnNew");
+            if (C<Button>(f, "btnNew").Enabled)
+                Click(f, "btnNew");
             C<TextBox>(f, "txtProviderName").Text = name;
             C<TextBox>(f, "txtPhone").Text = "555-0100";
             C<ComboBox>(f, "cmbProviderType").Text = type;
@@ -79,15 +72,16 @@ namespace Tests
         {
             using (FrmProviders f = Open())
             {
-                string type = "Dentist " + tag;
-                Assert.Equal("", Add(f, "Dr A " + tag, type));
+                string type = "Dentist";
+                Assert.Equal("", Add(f, "Dr A", type));
                 var box = C<ComboBox>(f, "cmbProviderType");
                 Click(f, "btnNew");
-                C<TextBox>(f, "txtProviderName").Text = "Dr B " + tag;
+                Assert.Equal("", box.Text);
+                C<TextBox>(f, "txtProviderName").Text = "Dr B";
                 box.SelectedIndex = box.FindStringExact(type);
                 Click(f, "btnEnter");
-                Assert.Equal(type, Cell(f, "Dr A " + tag, "Provider Type"));
-                Assert.Equal(type, Cell(f, "Dr B " + tag, "Provider Type"));
+                Assert.Equal(type, Cell(f, "Dr A", "Provider Type"));
+                Assert.Equal(type, Cell(f, "Dr B", "Provider Type"));
                 Assert.Equal(1, new ProviderTypeController().FetchAll().Count(t => t.ProviderTypeDesc == type));
                 Assert.Equal(type, box.Text);
             }
@@ -98,17 +92,17 @@ namespace Tests
         {
             using (FrmProviders f = Open())
             {
-                Add(f, "Dr C " + tag, "");
-                Add(f, "Dr D " + tag, "");
-                Choose(f, "Dr C " + tag);
-                Assert.Equal("Dr C " + tag, C<TextBox>(f, "txtProviderName").Text);
+                Add(f, "Dr C", "");
+                Add(f, "Dr D", "");
+                Choose(f, "Dr C");
+                Assert.Equal("Dr C", C<TextBox>(f, "txtProviderName").Text);
                 Click(f, "btnEdit");
                 C<TextBox>(f, "txtPhone").Text = "555-0199";
                 Click(f, "btnEnter");
-                Assert.Equal("555-0199", new Provider(Id("Dr C " + tag)).Phone);
-                Assert.Equal("555-0100", new Provider(Id("Dr D " + tag)).Phone);
-                Assert.Equal("555-0199", Cell(f, "Dr C " + tag, "Phone"));
-                Assert.False(C<Panel>(f, "pnlEntry").Enabled);
+                Assert.Equal("555-0199", new Provider(Id("Dr C")).Phone);
+                Assert.Equal("555-0100", new Provider(Id("Dr D")).Phone);
+                Assert.Equal("555-0199", Cell(f, "Dr C", "Phone"));
+                Assert.True(C<TextBox>(f, "txtPhone").ReadOnly);
             }
         }
 
@@ -118,7 +112,7 @@ namespace Tests
             using (FrmProviders f = Open())
             {
                 int count = new ProviderController().FetchAll().Count;
-                Assert.Equal("Please Insert a Valid Provider Name", Add(f, " ", "Lab " + tag));
+                Assert.Equal("Please Insert a Valid Provider Name", Add(f, " ", "Lab"));
                 Assert.Equal(count, new ProviderController().FetchAll().Count);
                 Assert.True(C<Button>(f, "btnEnter").Enabled);
             }
@@ -129,13 +123,13 @@ namespace Tests
         {
             using (FrmProviders f = Open())
             {
-                Add(f, "Dr E " + tag, "");
-                Add(f, "Dr F " + tag, "");
-                Choose(f, "Dr F " + tag);
+                Add(f, "Dr E", "");
+                Add(f, "Dr F", "");
+                Choose(f, "Dr F");
                 Assert.Equal("", Click(f, "btnDelete"));
-                Assert.Equal(-1, Row(f, "Dr F " + tag));
-                Assert.Equal(0, Id("Dr F " + tag));
-                Assert.Equal("Dr E " + tag, C<TextBox>(f, "txtProviderName").Text);
+                Assert.Equal(-1, Row(f, "Dr F"));
+                Assert.Equal(0, Id("Dr F"));
+                Assert.Equal("Dr E", C<TextBox>(f, "txtProviderName").Text);
             }
         }
 
@@ -144,13 +138,13 @@ namespace Tests
         {
             using (FrmProviders f = Open())
             {
-                Add(f, "Dr G " + tag, "");
-                dm.InsertMedicalBill(Convert.ToInt32(new PersonController().FetchAll()[0].PersonId), Convert.ToInt32(Id("Dr G " + tag)), "", 1, "Doctor Visit", 1,
+                Add(f, "Dr G", "");
+                dm.InsertMedicalBill(Convert.ToInt32(new Person(Person.Columns.PersonName, "Ann").PersonId), Convert.ToInt32(Id("Dr G")), "", 1, "Doctor Visit", 1,
                     DateTime.Today, "Checkup", 100, 0, "", 0, 0, 0, 0, 0, 0, 0, 100, "");
-                Choose(f, "Dr G " + tag);
+                Choose(f, "Dr G");
                 Assert.Equal("The provider is assigned to medical bills", Click(f, "btnDelete"));
-                Assert.NotEqual(-1, Row(f, "Dr G " + tag));
-                Assert.NotEqual(0, Id("Dr G " + tag));
+                Assert.NotEqual(-1, Row(f, "Dr G"));
+                Assert.NotEqual(0, Id("Dr G"));
             }
         }
 
@@ -159,41 +153,30 @@ namespace Tests
         {
             using (FrmProviders f = Open())
             {
-                Add(f, "Dr H " + tag, "");
-                var box = new DBAHComboBox();
-                new DropDownListManager().FillProvider(box);
-                Assert.Contains("Dr H " + tag, box.Items.Cast<object>());
+                Add(f, "Dr H", "Lab");
+                Add(f, "Dr I", "");
+                dm.PersonName = "Ann";
+                using (var bill = new FrmMedicalBill())
+                {
+                    bill.Show();
+                    var box = (ComboBox)typeof(FrmMedicalBill).GetField("cmbProvider", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bill);
+                    Assert.Equal(new object[] { "", "Dr H", "Dr I" }, box.Items.Cast<object>());
+                }
             }
         }
 
         [Fact]
-        public void WithNoProvidersTheScreenOpensForEntry()
+        public void WithNoProvidersTheScreenOpensForEntryAndDeletingTheLastOpensItAgain()
         {
-            string file = Path.Combine(Path.GetTempPath(), "providers" + tag + ".db");
-            Trial.Pass();
-            SQLiteConnection.CreateFile(file);
-            using (var cn = new SQLiteConnection("Data Source=" + file))
+            using (FrmProviders f = Open())
             {
-                cn.Open();
-                new SQLiteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mbplusdata.sql")), cn).ExecuteNonQuery();
-            }
-            DataService.GetInstance("LanteLio").SetDefaultConnectionString("Data Source=" + file);
-            try
-            {
-                using (var f = new FrmProviders())
-                {
-                    f.Show();
-                    Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled && C<Panel>(f, "pnlEntry").Enabled);
-                    C<TextBox>(f, "txtProviderName").Text = "Dr First";
-                    Assert.Equal("", Click(f, "btnEnter"));
-                    Assert.Equal("Dr First", (string)Grid(f).Rows[0].Cells[1].Value);
-                    Assert.True(C<Button>(f, "btnNew").Enabled && !C<Panel>(f, "pnlEntry").Enabled);
-                }
-            }
-            finally
-            {
-                dm.CreateDataBaseFile();
-                File.Delete(file);
+                Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled && !C<TextBox>(f, "txtProviderName").ReadOnly);
+                Assert.Equal("", Add(f, "Dr First", ""));
+                Assert.Equal(0, Row(f, "Dr First"));
+                Assert.True(C<Button>(f, "btnNew").Enabled && C<TextBox>(f, "txtProviderName").ReadOnly);
+                Assert.Equal("", Click(f, "btnDelete"));
+                Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnDelete").Enabled);
+                Assert.Equal("", C<TextBox>(f, "txtProviderName").Text);
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using BusinessAccessLayer;
 using DBAccessHelp;
@@ -24,6 +25,9 @@ namespace WindowsApplication9
         public FrmProviders()
         {
             InitializeComponent();
+            // FrmMain scaled its own controls to the font when it was built (AutoScaleMode.Font);
+            // the panel added here is scaled the same way, so it stays beside the task pane.
+            panel1.Scale(new SizeF(CurrentAutoScaleDimensions.Width / 6F, CurrentAutoScaleDimensions.Height / 13F));
         }
 
         /// <summary>
@@ -37,25 +41,14 @@ namespace WindowsApplication9
                 this.Text = "Medical Bills Plus - Providers Entry";
                 objDropDownListManager.FillProviderType(cmbProviderType);
                 objFillGridview.FillProviderList(dbahDataGridView1);
-                if (objDataManipulation.CheckProviders() == true)
+                if (objDataManipulation.CheckProviders() == false)
                 {
-                    dbahDataGridView1.Rows[0].Selected = true;
-                    ShowProvider();
-                    DisableControls();
-                    btnEnter.Enabled = false;
-                    btnCancel.Enabled = false;
+                    NoProviderMode();
+                    return;
                 }
-                else
-                {
-                    InsertMode = true;
-                    btnEnter.Enabled = true;
-                    btnCancel.Enabled = true;
-                    btnNew.Enabled = false;
-                    btnEdit.Enabled = false;
-                    btnDelete.Enabled = false;
-                    EnableControls();
-                    txtProviderName.Focus();
-                }
+                objDataManipulation.EditMode(btnNew, btnEdit, btnEnter, btnCancel, dbahDataGridView1, 0);
+                btnDelete.Enabled = true;
+                ShowProvider();
             }
             catch (Exception ex)
             {
@@ -64,13 +57,34 @@ namespace WindowsApplication9
         }
 
         /// <summary>
+        /// No provider exists: the entry is open for the first one.
+        /// </summary>
+        private void NoProviderMode()
+        {
+            InsertMode = true;
+            EditMode = false;
+            btnNew.Enabled = false;
+            btnEdit.Enabled = false;
+            btnDelete.Enabled = false;
+            btnEnter.Enabled = true;
+            btnCancel.Enabled = true;
+            ClearTextBox();
+            EnableControls(true);
+            txtProviderName.Focus();
+        }
+
+        /// <summary>
         /// Choosing a row shows that provider, unless an entry is open.
         /// </summary>
-        private void dbahDataGridView1_SelectionChanged(object sender, EventArgs e)
+        private void dbahDataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
-                if (MainEditMode) return;
+                if (InsertMode || EditMode)
+                    return;
+                // The click may come before the row is selected.
+                if (e.RowIndex >= 0)
+                    dbahDataGridView1.Rows[e.RowIndex].Selected = true;
                 ShowProvider();
             }
             catch (Exception ex)
@@ -89,7 +103,7 @@ namespace WindowsApplication9
                 objDataManipulation.NewMode(btnNew, btnEdit, btnEnter, btnCancel, dbahDataGridView1);
                 btnDelete.Enabled = false;
                 ClearTextBox();
-                EnableControls();
+                EnableControls(true);
                 txtProviderName.Focus();
             }
             catch (Exception ex)
@@ -99,14 +113,14 @@ namespace WindowsApplication9
         }
 
         /// <summary>
-        /// Opens the chosen provider for editing; with the blank new row chosen, the provider
+        /// Opens the chosen provider for editing; with the blank last row chosen, the provider
         /// shown last is edited.
         /// </summary>
         private void btnEdit_Click(object sender, EventArgs e)
         {
             try
             {
-                if (dbahDataGridView1.SelectedRows[0].IsNewRow)
+                if (dbahDataGridView1.SelectedRow == null)
                 {
                     dbahDataGridView1.Rows[editindex].Selected = true;
                 }
@@ -118,7 +132,7 @@ namespace WindowsApplication9
                 btnNew.Enabled = false;
                 btnEdit.Enabled = false;
                 btnDelete.Enabled = false;
-                EnableControls();
+                EnableControls(true);
                 txtProviderName.Focus();
             }
             catch (Exception ex)
@@ -142,11 +156,7 @@ namespace WindowsApplication9
                     return;
                 }
                 MainEditMode = false;
-                int IndexNewRow = 0;
-                if (dbahDataGridView1.Rows.Count > 1)
-                {
-                    IndexNewRow = dbahDataGridView1.SelectedRows[0].Index;
-                }
+                bool added = InsertMode;
                 string type = cmbProviderType.Text.Trim();
                 if (type != "" && objDataManipulation.Checkvalue(cmbProviderType, type) == false)
                 {
@@ -171,13 +181,12 @@ namespace WindowsApplication9
                         txtZip.Text, txtPhone.Text, txtFax.Text, txtEmail.Text, txtSpecialty.Text, ProviderTypeId, txtFacility.Text, txtWebAddress.Text);
                     InsertMode = false;
                 }
-                // The saved provider is the row that was selected; after an insert that was the
-                // new row, which now holds it.
                 objFillGridview.FillProviderList(dbahDataGridView1);
+                // The list is in id order, so a new provider is the last row.
+                int IndexNewRow = added ? dbahDataGridView1.DataMembers.Count - 1 : editindex;
                 objDataManipulation.EditMode(btnNew, btnEdit, btnEnter, btnCancel, dbahDataGridView1, IndexNewRow);
                 btnDelete.Enabled = true;
                 ShowProvider();
-                DisableControls();
             }
             catch (Exception ex)
             {
@@ -204,7 +213,6 @@ namespace WindowsApplication9
                 objDataManipulation.EditMode(btnNew, btnEdit, btnEnter, btnCancel, dbahDataGridView1, editindex);
                 btnDelete.Enabled = true;
                 ShowProvider();
-                DisableControls();
             }
             catch (Exception ex)
             {
@@ -227,24 +235,15 @@ namespace WindowsApplication9
                     MessageBox.Show(objDataManipulation.ResultMessage, "Medical Bills Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                objFillGridview.FillProviderList(dbahDataGridView1);
                 if (objDataManipulation.CheckProviders() == false)
                 {
-                    InsertMode = true;
-                    ClearTextBox();
-                    EnableControls();
-                    btnEnter.Enabled = true;
-                    btnCancel.Enabled = true;
-                    btnNew.Enabled = false;
-                    btnEdit.Enabled = false;
-                    btnDelete.Enabled = false;
+                    objFillGridview.FillProviderList(dbahDataGridView1);
+                    NoProviderMode();
                     return;
                 }
+                // The neighbour is chosen while the deleted row is still listed, then that row goes.
                 objDataManipulation.AfterDeleteGrid(index, dbahDataGridView1);
-                if (dbahDataGridView1.SelectedRow == null)
-                {
-                    dbahDataGridView1.Rows[0].Selected = true;
-                }
+                dbahDataGridView1.Rows.RemoveAt(index);
                 ShowProvider();
             }
             catch (Exception ex)
@@ -254,7 +253,8 @@ namespace WindowsApplication9
         }
 
         /// <summary>
-        /// Copies the selected grid row into the fields; the blank new row leaves them as they are.
+        /// Copies the selected grid row into the fields, read-only; the blank last row leaves them
+        /// as they are.
         /// </summary>
         private void ShowProvider()
         {
@@ -274,25 +274,25 @@ namespace WindowsApplication9
             cmbProviderType.SelectedIndex = cmbProviderType.FindStringExact(datarow.GetFormattedValue(Provider.Fields[Provider.Columns.ProviderTypeId]));
             txtFacility.Text = datarow.GetFormattedValue(Provider.Fields[Provider.Columns.Facility]);
             txtWebAddress.Text = datarow.GetFormattedValue(Provider.Fields[Provider.Columns.Url]);
+            EnableControls(false);
         }
 
         private void ClearTextBox()
         {
-            foreach (Control c in pnlEntry.Controls)
+            foreach (Control c in panel1.Controls)
             {
                 if (c is TextBox) c.Text = "";
             }
             cmbProviderType.SelectedIndex = 0;
         }
 
-        private void EnableControls()
+        private void EnableControls(bool enable)
         {
-            pnlEntry.Enabled = true;
-        }
-
-        private void DisableControls()
-        {
-            pnlEntry.Enabled = false;
+            foreach (Control c in panel1.Controls)
+            {
+                if (c is TextBox) ((TextBox)c).ReadOnly = !enable;
+            }
+            cmbProviderType.Enabled = enable;
         }
     }
 }
