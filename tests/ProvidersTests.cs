@@ -88,7 +88,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ChoosingAProviderShowsItAndEditingThePhoneStoresIt()
+        public void ChoosingAProviderShowsItEditingThePhoneStoresItAndCancelShowsItAgain()
         {
             using (FrmProviders f = Open())
             {
@@ -103,6 +103,10 @@ namespace Tests
                 Assert.Equal("555-0100", new Provider(Id("Dr D")).Phone);
                 Assert.Equal("555-0199", Cell(f, "Dr C", "Phone"));
                 Assert.True(C<TextBox>(f, "txtPhone").ReadOnly);
+                Click(f, "btnNew");
+                Click(f, "btnCancel");
+                Assert.Equal("Dr C", C<TextBox>(f, "txtProviderName").Text);
+                Assert.Equal(Row(f, "Dr C"), Assert.Single(Grid(f).SelectedRows.Cast<DataGridViewRow>()).Index);
             }
         }
 

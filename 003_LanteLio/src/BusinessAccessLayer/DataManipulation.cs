@@ -1260,8 +1260,8 @@ namespace BusinessAccessLayer
         }
 
         /// <summary>
-        /// Leaves new mode and selects the given row. SelectedIndex must be within the grid's row
-        /// range.
+        /// Leaves new mode and selects the given row only, the blank last row NewMode chose
+        /// included in the rows cleared. SelectedIndex must be within the grid's row range.
         /// </summary>
         public void EditMode(Button btnNew, Button btnEdit, Button btnEnter, Button btnCancel,DataGridView dbahDataGridView1, int SelectedIndex)
         {
@@ -1269,7 +1269,7 @@ namespace BusinessAccessLayer
             btnEnter.Enabled = false;
             btnNew.Enabled = true;
             btnEdit.Enabled = true;
-            for (int j = 0; j < dbahDataGridView1.Rows.Count - 1; j++)
+            for (int j = 0; j < dbahDataGridView1.Rows.Count; j++)
             {
                 if (dbahDataGridView1.Rows[j].Selected)
                 {
