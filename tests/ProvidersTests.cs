@@ -16,11 +16,16 @@ namespace Tests
 
         static FrmProviders Open()
         {
-            BusinessLayerTests.NewDatabase();
-            dm.InsertPerson("Ann", "", "");
+            Data();
             var form = new FrmProviders();
             form.Show();
             return form;
+        }
+
+        static void Data()
+        {
+            BusinessLayerTests.NewDatabase();
+            dm.InsertPerson("Ann", "", "");
         }
 
         static T C<T>(Form f, string name) where T : Control
@@ -68,22 +73,30 @@ namespace Tests
         static long Id(string name) { return new Provider(Provider.Columns.ProviderName, name).ProviderId; }
 
         [Fact]
-        public void TwoProvidersOneWithANewTypeOneChoosingItAreListedWithTheirType()
+        public void FromTheMainWindowTwoProvidersOneWithANewTypeOneChoosingItAreListedWithTheirType()
         {
-            using (FrmProviders f = Open())
+            Data();
+            using (var main = new FrmMain())
             {
-                string type = "Dentist";
-                Assert.Equal("", Add(f, "Dr A", type));
-                var box = C<ComboBox>(f, "cmbProviderType");
-                Click(f, "btnNew");
-                Assert.Equal("", box.Text);
-                C<TextBox>(f, "txtProviderName").Text = "Dr B";
-                box.SelectedIndex = box.FindStringExact(type);
-                Click(f, "btnEnter");
-                Assert.Equal(type, Cell(f, "Dr A", "Provider Type"));
-                Assert.Equal(type, Cell(f, "Dr B", "Provider Type"));
-                Assert.Equal(1, new ProviderTypeController().FetchAll().Count(t => t.ProviderTypeDesc == type));
-                Assert.Equal(type, box.Text);
+                main.Show();
+                ((Button)typeof(FrmMain).GetField("TIAdminProvider", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+                using (FrmProviders f = Application.OpenForms.OfType<FrmProviders>().Last())
+                {
+                    Assert.False(main.Visible);
+                    Assert.Equal("Medical Bills Plus - Providers Entry", f.Text);
+                    string type = "Dentist";
+                    Assert.Equal("", Add(f, "Dr A", type));
+                    var box = C<ComboBox>(f, "cmbProviderType");
+                    Click(f, "btnNew");
+                    Assert.Equal("", box.Text);
+                    C<TextBox>(f, "txtProviderName").Text = "Dr B";
+                    box.SelectedIndex = box.FindStringExact(type);
+                    Click(f, "btnEnter");
+                    Assert.Equal(type, Cell(f, "Dr A", "Provider Type"));
+                    Assert.Equal(type, Cell(f, "Dr B", "Provider Type"));
+                    Assert.Equal(1, new ProviderTypeController().FetchAll().Count(t => t.ProviderTypeDesc == type));
+                    Assert.Equal(type, box.Text);
+                }
             }
         }
 
