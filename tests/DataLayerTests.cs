@@ -163,7 +163,6 @@ namespace Tests
             using (Form form = new Form())
             {
                 DBAHDataGridView grid = new DBAHDataGridView();
-                grid.AllowUserToAddRows = false;
                 grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 foreach (Field field in MedicalBill.Fields)
                     grid.Columns.Add(field.Name, field.Name);
@@ -173,7 +172,7 @@ namespace Tests
                 grid.DataMembers = bills;
                 grid.PullData();
 
-                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(3, grid.Rows.Count); // the two records and the blank line NewMode selects
                 Assert.Equal("visit 1", grid.Rows[0].Cells["service_name"].Value);
                 Assert.Equal("Dr. Gray", grid.Rows[1].Cells["provider_id"].Value);
                 grid.ClearSelection();
