@@ -53,6 +53,42 @@ namespace BusinessAccessLayer
             grid.PullData();
         }
 
+        public void FillUrlList(DBAHDataGridView grid)
+        {
+            grid.Fields = Url.Fields;
+            grid.DataMembers = new UrlController().FetchAll();
+            grid.PullData();
+        }
+
+        public void FillInsuranceList(DBAHDataGridView grid)
+        {
+            grid.Fields = Insurance.Fields;
+            grid.DataMembers = new InsuranceController().FetchAll();
+            grid.PullData();
+        }
+
+        public void FillInsuranceAddressList(DBAHDataGridView grid, int insuranceId)
+        {
+            Query q = new Query("insurance_address").WHERE("insurance_id", insuranceId);
+            grid.Fields = InsuranceAddress.Fields;
+            grid.DataMembers = new InsuranceAddressController().FetchByQuery(q);
+            grid.PullData();
+        }
+
+        public void FillCallList(DBAHDataGridView grid)
+        {
+            grid.Fields = Call.Fields;
+            grid.DataMembers = new CallController().FetchAll();
+            grid.PullData();
+        }
+
+        public void FillProviderList(DBAHDataGridView grid)
+        {
+            grid.Fields = Provider.Fields;
+            grid.DataMembers = new ProviderController().FetchAll();
+            grid.PullData();
+        }
+
         public void FillSpendingAccountList(DBAHDataGridView grid)
         {
             grid.Fields = SpendingAccount.Fields;
