@@ -1,37 +1,32 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BusinessAccessLayer;
-using DBAccessHelp;
 using LanteLio;
 using WindowsApplication9;
 using Xunit;
 
 namespace Tests
 {
-    // The Spending Account screen (issue 14), driven through its controls, with a family member in the database.
-    // Accounts are shared by the whole database, so each test names its own.
+    // The Spending Account screen (issue 14), driven through its controls, each test on a new database with a family member.
     public class SpendingAccountScreenTests
     {
         static readonly DataManipulation dm = new DataManipulation();
-        readonly string id = Guid.NewGuid().ToString("N").Substring(0, 6);
-
-        static void Data()
-        {
-            Trial.Pass();
-            dm.CreateDataBaseFile();
-            if (new Person(Person.Columns.PersonName, "Pat").PersonId == 0)
-                dm.InsertPerson("Pat", "", "");
-            dm.PersonName = "Pat";
-        }
 
         static FrmSpendingAmt Open()
         {
-            var f = new FrmSpendingAmt();
-            f.Show();
-            return f;
+            Data();
+            var form = new FrmSpendingAmt();
+            form.Show();
+            return form;
+        }
+
+        static void Data()
+        {
+            BusinessLayerTests.NewDatabase();
+            dm.InsertPerson("Pat", "", "");
+            dm.PersonName = "Pat";
         }
 
         static T C<T>(Form f, string name)
@@ -44,10 +39,13 @@ namespace Tests
             }
         }
 
-        // Clicks an enabled button; returns the messages it showed.
+        // Clicks an enabled button as a user would, on its tab; returns the messages it showed.
         static string Click(Form f, string button)
         {
             Button b = C<Button>(f, button);
+            for (Control c = b; c != null; c = c.Parent)
+                if (c is TabPage)
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
             Assert.True(b.Enabled, button + " is enabled");
             return string.Join("|", Ui.Answer(b.PerformClick));
         }
@@ -58,9 +56,18 @@ namespace Tests
                 C<Control>(f, nameValues[i]).Text = nameValues[i + 1];
         }
 
+        // With no account yet the screen opens in entry mode, New disabled.
+        static string Add(Form f, string name, string type, string amount)
+        {
+            if (C<Button>(f, "btnNew").Enabled)
+                Click(f, "btnNew");
+            Set(f, "txtAccountName", name, "cmbSpendingType", type, "txtCity", "Springfield", "txtPhone", "555-0100", "txtSpendingAmount", amount);
+            return Click(f, "btnEnter");
+        }
+
         static DataGridView Grid(Form f) { return C<DataGridView>(f, "dbahDataGridView1"); }
 
-        // The listed cells of the account named `name` (name, type, city, state, phone, amount), or null.
+        // The listed cells of the named account (name, type, city, state, phone, amount), or null.
         static string Row(Form f, string name)
         {
             DataGridViewRow row = Grid(f).Rows.Cast<DataGridViewRow>().FirstOrDefault(r => name.Equals(r.Cells[1].Value));
@@ -69,141 +76,117 @@ namespace Tests
 
         static void Choose(Form f, string name)
         {
-            DataGridView g = Grid(f);
-            int row = g.Rows.Cast<DataGridViewRow>().First(r => name.Equals(r.Cells[1].Value)).Index;
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(1, row) });
+            int row = Grid(f).Rows.Cast<DataGridViewRow>().First(r => name.Equals(r.Cells[1].Value)).Index;
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grid(f), new object[] { new DataGridViewCellEventArgs(1, row) });
         }
 
-        static int Account(string name) { return Convert.ToInt32(new SpendingAccount(SpendingAccount.Columns.SpendingAccountName, name).SpendingAccountId); }
-
-        // A bill of the family member paid $200.00 today from the account.
-        static void PayFrom(string account)
-        {
-            int person = Convert.ToInt32(new Person(Person.Columns.PersonName, dm.PersonName).PersonId);
-            string service = "Visit " + account;
-            dm.InsertMedicalBill(person, 0, "", 1, "Doctor Visit", 1, DateTime.Today, service, 300, 0, "", 0, 0, 0, 0, 0, 0, 0, 100, "");
-            dm.InsertMedicalBillSpending(Convert.ToInt32(new MedicalBill(MedicalBill.Columns.ServiceName, service).MedicalBillId), person, Account(account), DateTime.Today, "", "", 200, 800);
-        }
+        static int Id(string name) { return Convert.ToInt32(new SpendingAccount(SpendingAccount.Columns.SpendingAccountName, name).SpendingAccountId); }
 
         [Fact]
-        public void NewUserAddsAnAccountOfANewTypeFromTheMainWindowAndDeletesIt()
-        {
-            Trial.Pass();
-            // A data folder of its own: the database has the family member and no account yet.
-            string xdg = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "spending" + Guid.NewGuid().ToString("N")));
-            try
-            {
-                Data();
-                Assert.False(dm.CheckSpendings());
-                using (var main = new FrmMain())
-                {
-                    main.Show();
-                    C<Button>(main, "TISpendingAmounts").PerformClick();
-                    using (FrmSpendingAmt f = Application.OpenForms.OfType<FrmSpendingAmt>().Last())
-                    {
-                        Assert.Equal("Medical Bills Plus - Spending Accounts Entry", f.Text);
-                        Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled);
-                        Set(f, "txtAccountName", "FSA 2026", "cmbSpendingType", "FSA", "txtCity", "Springfield", "txtPhone", "555-0100",
-                            "txtUrl", "www.fsa.example", "txtSpendingAmount", "$1000.00");
-                        Assert.Equal("", Click(f, "btnEnter"));
-                        Assert.Equal("FSA 2026,FSA,Springfield,,555-0100,$1000.00", Row(f, "FSA 2026"));
-                        Assert.Equal("FSA", new SpendingAccountType(new SpendingAccount(Account("FSA 2026")).SpendingAccountTypeId).SpendingAccountTypeX);
-                        Assert.Equal("www.fsa.example", C<Control>(f, "txtUrl").Text);
-                        // The last account deleted, the entry opens again.
-                        Assert.Equal("", Click(f, "btnDelete"));
-                        Assert.False(dm.CheckSpendings());
-                        Assert.Null(Row(f, "FSA 2026"));
-                        Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnDelete").Enabled);
-                    }
-                }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("XDG_DATA_HOME", xdg);
-            }
-        }
-
-        [Fact]
-        public void EditingTheAmountStoresItAndKeepsAKnownTypeOnce()
+        public void FromTheMainWindowANewUserAddsAnAccountOfANewTypeAndItIsListed()
         {
             Data();
-            dm.InsertSpendingType("HSA" + id);
-            dm.InsertSpendingAccount("HSA " + id, 0, "", "", "", "", "", "", "", "", 500);
+            using (var main = new FrmMain())
+            {
+                main.Show();
+                C<Button>(main, "TISpendingAmounts").PerformClick();
+                using (FrmSpendingAmt f = Application.OpenForms.OfType<FrmSpendingAmt>().Last())
+                {
+                    Assert.False(main.Visible);
+                    Assert.Equal("Medical Bills Plus - Spending Accounts Entry", f.Text);
+                    Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled);
+                    Assert.Equal("", Add(f, "FSA 2026", "FSA", "$1000.00"));
+                    Assert.Equal("FSA 2026,FSA,Springfield,,555-0100,$1000.00", Row(f, "FSA 2026"));
+                    Assert.Equal(1000f, new SpendingAccount(Id("FSA 2026")).SpendingAmount);
+                    Assert.Equal("FSA", new SpendingAccountType(new SpendingAccount(Id("FSA 2026")).SpendingAccountTypeId).SpendingAccountTypeX);
+                    Assert.True(C<TextBox>(f, "txtAccountName").ReadOnly && C<Button>(f, "btnNew").Enabled);
+                }
+            }
+        }
+
+        [Fact]
+        public void EditingTheAmountStoresItAndAKnownTypeIsNotAddedAgain()
+        {
             using (FrmSpendingAmt f = Open())
             {
-                Choose(f, "HSA " + id);
+                Add(f, "HSA A", "HSA", "$500.00");
+                Add(f, "HSA B", "hsa", "$700.00");
+                Choose(f, "HSA A");
                 Click(f, "btnEdit");
                 Assert.True(C<bool>(f, "MainEditMode"));
-                Set(f, "cmbSpendingType", "hsa" + id, "txtSpendingAmount", "$1250.50");
+                Set(f, "txtSpendingAmount", "$1250.50");
                 Assert.Equal("", Click(f, "btnEnter"));
-                Assert.Equal(1250.5f, new SpendingAccount(Account("HSA " + id)).SpendingAmount);
-                Assert.Equal("HSA " + id + ",HSA" + id + ",,,,$1250.50", Row(f, "HSA " + id));
-                Assert.Single(new SpendingAccountTypeController().FetchAll().Cast<SpendingAccountType>(), t => string.Equals(t.SpendingAccountTypeX, "HSA" + id, StringComparison.OrdinalIgnoreCase));
+                Assert.Equal(1250.5f, new SpendingAccount(Id("HSA A")).SpendingAmount);
+                Assert.Equal(700f, new SpendingAccount(Id("HSA B")).SpendingAmount);
+                Assert.Equal("HSA A,HSA,Springfield,,555-0100,$1250.50", Row(f, "HSA A"));
+                Assert.Equal("HSA B,HSA,Springfield,,555-0100,$700.00", Row(f, "HSA B"));
+                Assert.Single(new SpendingAccountTypeController().FetchAll());
                 Assert.False(C<bool>(f, "MainEditMode"));
             }
         }
 
         [Fact]
-        public void AnAccountWithoutANameIsRefused()
+        public void AnAccountWithNoNameIsRefused()
         {
-            Data();
-            int accounts = new SpendingAccountController().FetchAll().Count;
             using (FrmSpendingAmt f = Open())
             {
-                if (C<Button>(f, "btnNew").Enabled)
-                    Click(f, "btnNew");
-                Set(f, "txtAccountName", " ", "txtSpendingAmount", "$300.00");
-                Assert.Equal("Please Insert a Valid Spending Account Name", Click(f, "btnEnter"));
-                Assert.Equal(accounts, new SpendingAccountController().FetchAll().Count);
+                Assert.Equal("Please Insert a Valid Spending Account Name", Add(f, " ", "FSA", "$300.00"));
+                Assert.Equal(0, new SpendingAccountController().FetchAll().Count);
                 Assert.True(C<Button>(f, "btnEnter").Enabled);
             }
         }
 
-        // Until the Medical Bill screen is on main: the calls its spending section makes for the account list and
-        // for what is left on the chosen account.
         [Fact]
-        public void TheBillSpendingSectionOffersTheAccountAndShowsWhatIsLeftAfterAPayment()
+        public void TheMedicalBillSpendingSectionOffersTheAccountAndShowsWhatIsLeftAfterAPayment()
         {
-            Data();
-            dm.InsertSpendingAccount("FSA " + id, 0, "", "", "", "", "", "", "", "", 1000);
-            var accounts = new DBAHComboBox();
-            new DropDownListManager().FillSpending(accounts);
-            Assert.Contains("FSA " + id, accounts.Items.Cast<string>());
-            PayFrom("FSA " + id);
-            var left = new TextBox();
-            dm.SpendingLeft(left, "FSA " + id);
-            Assert.Equal("$800.00", left.Text);
-        }
-
-        [Fact]
-        public void DeletingAnAccountAPaymentUsesIsRefusedWithTheMessage()
-        {
-            Data();
-            dm.InsertSpendingAccount("Used " + id, 0, "", "", "", "", "", "", "", "", 1000);
-            PayFrom("Used " + id);
             using (FrmSpendingAmt f = Open())
+                Add(f, "FSA 2026", "FSA", "$1000.00");
+            using (var bill = new FrmMedicalBill())
             {
-                Choose(f, "Used " + id);
-                Assert.Equal("The spending account is assigned to medical bills", Click(f, "btnDelete"));
-                Assert.NotNull(Row(f, "Used " + id));
-                Assert.NotEqual(0, Account("Used " + id));
+                bill.Show();
+                var accounts = C<ComboBox>(bill, "cmbSpendingAccount");
+                Assert.Equal(new object[] { "", "FSA 2026" }, accounts.Items.Cast<object>());
+                Set(bill, "txtServiceName", "Checkup", "txtamtcharged", "$300.00");
+                Assert.Equal("", Click(bill, "btnEnter"));
+                accounts.SelectedIndex = 1;
+                Set(bill, "txtSpnAmtPAid", "$200.00");
+                Assert.Equal("", Click(bill, "btnSpenEnter"));
+                Assert.Equal("$800.00", C<Control>(bill, "txtSpnTotalPaid").Text);
             }
         }
 
         [Fact]
-        public void DeletingAnUnusedAccountRemovesItAndShowsTheOneAbove()
+        public void DeletingAnAccountASpendingPaymentUsesIsRefusedWithTheMessage()
         {
-            Data();
-            dm.InsertSpendingAccount("Above " + id, 0, "", "", "", "", "", "", "", "", 100);
-            dm.InsertSpendingAccount("Unused " + id, 0, "", "", "", "", "", "", "", "", 200);
             using (FrmSpendingAmt f = Open())
             {
-                Choose(f, "Unused " + id);
+                Add(f, "FSA 2026", "FSA", "$1000.00");
+                int person = Convert.ToInt32(new Person(Person.Columns.PersonName, "Pat").PersonId);
+                dm.InsertMedicalBill(person, 0, "", 1, "Doctor Visit", 1, DateTime.Today, "Checkup", 300, 0, "", 0, 0, 0, 0, 0, 0, 0, 100, "");
+                dm.InsertMedicalBillSpending(Convert.ToInt32(new MedicalBill(MedicalBill.Columns.ServiceName, "Checkup").MedicalBillId), person, Id("FSA 2026"),
+                    DateTime.Today, "", "", 200, 800);
+                Choose(f, "FSA 2026");
+                Assert.Equal("The spending account is assigned to medical bills", Click(f, "btnDelete"));
+                Assert.NotNull(Row(f, "FSA 2026"));
+                Assert.NotEqual(0, Id("FSA 2026"));
+            }
+        }
+
+        [Fact]
+        public void DeletingAnUnusedAccountRemovesItAndDeletingTheLastOpensTheEntry()
+        {
+            using (FrmSpendingAmt f = Open())
+            {
+                Add(f, "FSA 2026", "FSA", "$1000.00");
+                Add(f, "HSA 2026", "HSA", "$500.00");
+                Choose(f, "HSA 2026");
                 Assert.Equal("", Click(f, "btnDelete"));
-                Assert.Null(Row(f, "Unused " + id));
-                Assert.Equal(0, Account("Unused " + id));
-                Assert.Equal("Above " + id, C<Control>(f, "txtAccountName").Text);
+                Assert.Null(Row(f, "HSA 2026"));
+                Assert.Equal(0, Id("HSA 2026"));
+                Assert.Equal("FSA 2026", C<TextBox>(f, "txtAccountName").Text);
+                Assert.Equal("", Click(f, "btnDelete"));
+                Assert.False(dm.CheckSpendings());
+                Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnDelete").Enabled && !C<TextBox>(f, "txtAccountName").ReadOnly);
             }
         }
     }

@@ -23,6 +23,8 @@ namespace WindowsApplication9
 
         private void InitializeComponent()
         {
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.lblSpendingAccounts = new System.Windows.Forms.Label();
             this.dbahDataGridView1 = new DBAccessHelp.DBAHDataGridView();
             this.lblAccountName = new System.Windows.Forms.Label();
             this.txtAccountName = new System.Windows.Forms.TextBox();
@@ -51,8 +53,32 @@ namespace WindowsApplication9
             this.btnEnter = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnDelete = new System.Windows.Forms.Button();
+            this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dbahDataGridView1)).BeginInit();
             this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel1.Controls.Add(this.lblSpendingAccounts);
+            this.panel1.Controls.Add(this.dbahDataGridView1);
+            this.panel1.Controls.Add(this.btnNew);
+            this.panel1.Controls.Add(this.btnEdit);
+            this.panel1.Controls.Add(this.btnEnter);
+            this.panel1.Controls.Add(this.btnCancel);
+            this.panel1.Controls.Add(this.btnDelete);
+            this.panel1.Location = new System.Drawing.Point(182, 38);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(610, 594);
+            // 
+            // lblSpendingAccounts
+            // 
+            this.lblSpendingAccounts.AutoSize = true;
+            this.lblSpendingAccounts.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
+            this.lblSpendingAccounts.Location = new System.Drawing.Point(8, 4);
+            this.lblSpendingAccounts.Name = "lblSpendingAccounts";
+            this.lblSpendingAccounts.Text = "Spending Accounts";
             // 
             // dbahDataGridView1
             // 
@@ -63,42 +89,42 @@ namespace WindowsApplication9
             | System.Windows.Forms.AnchorStyles.Right)));
             this.dbahDataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dbahDataGridView1.BackgroundColor = System.Drawing.Color.White;
-            this.dbahDataGridView1.Location = new System.Drawing.Point(182, 38);
+            this.dbahDataGridView1.Location = new System.Drawing.Point(8, 24);
             this.dbahDataGridView1.MultiSelect = false;
             this.dbahDataGridView1.Name = "dbahDataGridView1";
             this.dbahDataGridView1.ReadOnly = true;
             this.dbahDataGridView1.RowHeadersVisible = false;
             this.dbahDataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dbahDataGridView1.Size = new System.Drawing.Size(610, 180);
+            this.dbahDataGridView1.Size = new System.Drawing.Size(594, 200);
             this.dbahDataGridView1.TabIndex = 30;
             this.dbahDataGridView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dbahDataGridView1_CellClick);
             // One column per SpendingAccount field, in its order; an empty header keeps the field hidden.
             SetColumns(this.dbahDataGridView1, "", "Account Name", "Type", "", "City", "State", "", "Phone", "", "", "", "Yearly Amount");
             // 
-            // left column: account name, type, address, city, state, zip
+            // left column, below the buttons: account name, type, address, city, state, zip
             // 
-            SetEntry(this.lblAccountName, "Account Name", this.txtAccountName, 186, 228, 31);
+            SetEntry(this.lblAccountName, "Account Name", this.txtAccountName, 8, 266, 31);
             this.txtAccountName.MaxLength = 80;
-            SetEntry(this.lblSpendingType, "Account Type", this.cmbSpendingType, 186, 254, 32);
+            SetEntry(this.lblSpendingType, "Account Type", this.cmbSpendingType, 8, 292, 32);
             this.cmbSpendingType.MaxLength = 40;
-            SetEntry(this.lblAddress, "Address", this.txtAddress, 186, 280, 33);
-            SetEntry(this.lblCity, "City", this.txtCity, 186, 306, 34);
-            SetEntry(this.lblState, "State", this.txtState, 186, 332, 35);
-            SetEntry(this.lblZip, "Zip", this.txtZip, 186, 358, 36);
+            SetEntry(this.lblAddress, "Address", this.txtAddress, 8, 318, 33);
+            SetEntry(this.lblCity, "City", this.txtCity, 8, 344, 34);
+            SetEntry(this.lblState, "State", this.txtState, 8, 370, 35);
+            SetEntry(this.lblZip, "Zip", this.txtZip, 8, 396, 36);
             // 
             // right column: phone, fax, email, web address, yearly amount
             // 
-            SetEntry(this.lblPhone, "Phone", this.txtPhone, 490, 228, 37);
-            SetEntry(this.lblFax, "Fax", this.txtFax, 490, 254, 38);
-            SetEntry(this.lblEmail, "Email", this.txtEmail, 490, 280, 39);
-            SetEntry(this.lblUrl, "Web Address", this.txtUrl, 490, 306, 40);
-            SetEntry(this.lblSpendingAmount, "Yearly Amount", this.txtSpendingAmount, 490, 332, 41);
+            SetEntry(this.lblPhone, "Phone", this.txtPhone, 310, 266, 37);
+            SetEntry(this.lblFax, "Fax", this.txtFax, 310, 292, 38);
+            SetEntry(this.lblEmail, "Email", this.txtEmail, 310, 318, 39);
+            SetEntry(this.lblUrl, "Web Address", this.txtUrl, 310, 344, 40);
+            SetEntry(this.lblSpendingAmount, "Yearly Amount", this.txtSpendingAmount, 310, 370, 41);
             // 
             // btnNew
             // 
-            this.btnNew.Location = new System.Drawing.Point(290, 392);
+            this.btnNew.Location = new System.Drawing.Point(8, 232);
             this.btnNew.Name = "btnNew";
-            this.btnNew.Size = new System.Drawing.Size(70, 24);
+            this.btnNew.Size = new System.Drawing.Size(75, 23);
             this.btnNew.TabIndex = 42;
             this.btnNew.Text = "New";
             this.btnNew.UseVisualStyleBackColor = true;
@@ -106,9 +132,9 @@ namespace WindowsApplication9
             // 
             // btnEdit
             // 
-            this.btnEdit.Location = new System.Drawing.Point(366, 392);
+            this.btnEdit.Location = new System.Drawing.Point(88, 232);
             this.btnEdit.Name = "btnEdit";
-            this.btnEdit.Size = new System.Drawing.Size(70, 24);
+            this.btnEdit.Size = new System.Drawing.Size(75, 23);
             this.btnEdit.TabIndex = 43;
             this.btnEdit.Text = "Edit";
             this.btnEdit.UseVisualStyleBackColor = true;
@@ -117,9 +143,9 @@ namespace WindowsApplication9
             // btnEnter
             // 
             this.btnEnter.Enabled = false;
-            this.btnEnter.Location = new System.Drawing.Point(442, 392);
+            this.btnEnter.Location = new System.Drawing.Point(168, 232);
             this.btnEnter.Name = "btnEnter";
-            this.btnEnter.Size = new System.Drawing.Size(70, 24);
+            this.btnEnter.Size = new System.Drawing.Size(75, 23);
             this.btnEnter.TabIndex = 44;
             this.btnEnter.Text = "Enter";
             this.btnEnter.UseVisualStyleBackColor = true;
@@ -128,9 +154,9 @@ namespace WindowsApplication9
             // btnCancel
             // 
             this.btnCancel.Enabled = false;
-            this.btnCancel.Location = new System.Drawing.Point(518, 392);
+            this.btnCancel.Location = new System.Drawing.Point(248, 232);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(70, 24);
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 45;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
@@ -138,9 +164,9 @@ namespace WindowsApplication9
             // 
             // btnDelete
             // 
-            this.btnDelete.Location = new System.Drawing.Point(594, 392);
+            this.btnDelete.Location = new System.Drawing.Point(328, 232);
             this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Size = new System.Drawing.Size(70, 24);
+            this.btnDelete.Size = new System.Drawing.Size(75, 23);
             this.btnDelete.TabIndex = 46;
             this.btnDelete.Text = "Delete";
             this.btnDelete.UseVisualStyleBackColor = true;
@@ -148,16 +174,13 @@ namespace WindowsApplication9
             // 
             // FrmSpendingAmt
             // 
-            this.Controls.Add(this.dbahDataGridView1);
-            this.Controls.Add(this.btnNew);
-            this.Controls.Add(this.btnEdit);
-            this.Controls.Add(this.btnEnter);
-            this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.btnDelete);
+            this.Controls.Add(this.panel1);
             this.Name = "FrmSpendingAmt";
             this.Text = "Medical Bills Plus - Spending Accounts Entry";
             this.Load += new System.EventHandler(this.FrmSpendingAmt_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dbahDataGridView1)).EndInit();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -165,7 +188,7 @@ namespace WindowsApplication9
         #endregion
 
         /// <summary>
-        /// Places a field's label and its input on one line of the form, the input 104 to the right.
+        /// Places a field's label and its input on one line of the panel, the input 104 to the right.
         /// </summary>
         private void SetEntry(System.Windows.Forms.Label label, string text, System.Windows.Forms.Control input, int x, int y, int tabIndex)
         {
@@ -175,8 +198,8 @@ namespace WindowsApplication9
             input.Location = new System.Drawing.Point(x + 104, y);
             input.Size = new System.Drawing.Size(180, 20);
             input.TabIndex = tabIndex;
-            this.Controls.Add(label);
-            this.Controls.Add(input);
+            this.panel1.Controls.Add(label);
+            this.panel1.Controls.Add(input);
         }
 
         private static void SetColumns(System.Windows.Forms.DataGridView grid, params string[] headers)
@@ -189,6 +212,8 @@ namespace WindowsApplication9
             }
         }
 
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label lblSpendingAccounts;
         private DBAccessHelp.DBAHDataGridView dbahDataGridView1;
         private System.Windows.Forms.Label lblAccountName;
         private System.Windows.Forms.TextBox txtAccountName;

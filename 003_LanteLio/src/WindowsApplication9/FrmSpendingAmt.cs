@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using BusinessAccessLayer;
 using DBAccessHelp;
@@ -25,6 +26,9 @@ namespace WindowsApplication9
         public FrmSpendingAmt()
         {
             InitializeComponent();
+            // FrmMain scaled its own controls to the font when it was built (AutoScaleMode.Font);
+            // the panel added here is scaled the same way, so it stays beside the task pane.
+            panel1.Scale(new SizeF(CurrentAutoScaleDimensions.Width / 6F, CurrentAutoScaleDimensions.Height / 13F));
         }
 
         private void FrmSpendingAmt_Load(object sender, EventArgs e)
@@ -105,10 +109,14 @@ namespace WindowsApplication9
             txtSpendingAmount.Text = "$0.00";
         }
 
+        // Shown read-only while no entry is open.
         private void EnableControls(bool enable)
         {
             foreach (Control input in Inputs)
-                input.Enabled = enable;
+            {
+                if (input is TextBox) ((TextBox)input).ReadOnly = !enable;
+                else input.Enabled = enable;
+            }
         }
 
         private void dbahDataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
