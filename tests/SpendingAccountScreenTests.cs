@@ -131,7 +131,7 @@ namespace Tests
             using (FrmSpendingAmt f = Open())
             {
                 Assert.Equal("Please Insert a Valid Spending Account Name", Add(f, " ", "FSA", "$300.00"));
-                Assert.Equal(0, new SpendingAccountController().FetchAll().Count);
+                Assert.Empty(new SpendingAccountController().FetchAll());
                 Assert.True(C<Button>(f, "btnEnter").Enabled);
             }
         }

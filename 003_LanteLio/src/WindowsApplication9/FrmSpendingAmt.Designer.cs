@@ -119,6 +119,7 @@ namespace WindowsApplication9
             SetEntry(this.lblEmail, "Email", this.txtEmail, 310, 318, 39);
             SetEntry(this.lblUrl, "Web Address", this.txtUrl, 310, 344, 40);
             SetEntry(this.lblSpendingAmount, "Yearly Amount", this.txtSpendingAmount, 310, 370, 41);
+            this.txtSpendingAmount.Size = new System.Drawing.Size(120, 20);
             // 
             // btnNew
             // 
