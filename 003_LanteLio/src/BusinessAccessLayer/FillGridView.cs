@@ -51,5 +51,20 @@ namespace BusinessAccessLayer
             grid.DataMembers = new MedicalBillSpendingController().FetchByQuery(q);
             grid.PullData();
         }
+
+        public void FillFamilyMemberList(DBAHDataGridView grid)
+        {
+            grid.Fields = Person.Fields;
+            grid.DataMembers = new PersonController().FetchAll();
+            grid.PullData();
+        }
+
+        public void FillPersonInsuranceList(DBAHDataGridView grid, int personId)
+        {
+            Query q = new Query("person_insurance").WHERE("person_id", personId);
+            grid.Fields = PersonInsurance.Fields;
+            grid.DataMembers = new PersonInsuranceController().FetchByQuery(q);
+            grid.PullData();
+        }
     }
 }
