@@ -71,7 +71,7 @@ namespace WindowsApplication9
             // 
             this.lblFamilyMembers.AutoSize = true;
             this.lblFamilyMembers.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblFamilyMembers.Location = new System.Drawing.Point(188, 42);
+            this.lblFamilyMembers.Location = new System.Drawing.Point(215, 42);
             this.lblFamilyMembers.Name = "lblFamilyMembers";
             this.lblFamilyMembers.Text = "Family Members";
             // 
@@ -80,7 +80,6 @@ namespace WindowsApplication9
             this.dbahDataGridView1.AllowUserToDeleteRows = false;
             this.dbahDataGridView1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dbahDataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dbahDataGridView1.BackgroundColor = System.Drawing.Color.White;
             this.dbahDataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colPersonId,
@@ -89,12 +88,12 @@ namespace WindowsApplication9
             this.colPrescriptionHistory});
             this.dbahDataGridView1.DataMembers = null;
             this.dbahDataGridView1.Fields = null;
-            this.dbahDataGridView1.Location = new System.Drawing.Point(188, 62);
+            this.dbahDataGridView1.Location = new System.Drawing.Point(215, 62);
             this.dbahDataGridView1.MultiSelect = false;
             this.dbahDataGridView1.Name = "dbahDataGridView1";
             this.dbahDataGridView1.RowHeadersVisible = false;
             this.dbahDataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dbahDataGridView1.Size = new System.Drawing.Size(596, 130);
+            this.dbahDataGridView1.Size = new System.Drawing.Size(570, 130);
             this.dbahDataGridView1.TabIndex = 30;
             this.dbahDataGridView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dbahDataGridView1_CellClick);
             // 
@@ -110,29 +109,32 @@ namespace WindowsApplication9
             this.colPersonName.HeaderText = "Name";
             this.colPersonName.Name = "colPersonName";
             this.colPersonName.ReadOnly = true;
+            this.colPersonName.Width = 150;
             // 
             // colMedicalHistory
             // 
             this.colMedicalHistory.HeaderText = "Medical History";
             this.colMedicalHistory.Name = "colMedicalHistory";
             this.colMedicalHistory.ReadOnly = true;
+            this.colMedicalHistory.Width = 205;
             // 
             // colPrescriptionHistory
             // 
             this.colPrescriptionHistory.HeaderText = "Prescription History";
             this.colPrescriptionHistory.Name = "colPrescriptionHistory";
             this.colPrescriptionHistory.ReadOnly = true;
+            this.colPrescriptionHistory.Width = 205;
             // 
             // lblPersonName
             // 
             this.lblPersonName.AutoSize = true;
-            this.lblPersonName.Location = new System.Drawing.Point(188, 203);
+            this.lblPersonName.Location = new System.Drawing.Point(215, 203);
             this.lblPersonName.Name = "lblPersonName";
             this.lblPersonName.Text = "Name";
             // 
             // txtPersonName
             // 
-            this.txtPersonName.Location = new System.Drawing.Point(310, 200);
+            this.txtPersonName.Location = new System.Drawing.Point(337, 200);
             this.txtPersonName.MaxLength = 50;
             this.txtPersonName.Name = "txtPersonName";
             this.txtPersonName.Size = new System.Drawing.Size(250, 20);
@@ -141,7 +143,7 @@ namespace WindowsApplication9
             // lblMedicalHistory
             // 
             this.lblMedicalHistory.AutoSize = true;
-            this.lblMedicalHistory.Location = new System.Drawing.Point(188, 229);
+            this.lblMedicalHistory.Location = new System.Drawing.Point(215, 229);
             this.lblMedicalHistory.Name = "lblMedicalHistory";
             this.lblMedicalHistory.Text = "Medical History";
             // 
@@ -149,17 +151,17 @@ namespace WindowsApplication9
             // 
             this.txtMedicalHistory.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtMedicalHistory.Location = new System.Drawing.Point(310, 226);
+            this.txtMedicalHistory.Location = new System.Drawing.Point(337, 226);
             this.txtMedicalHistory.Multiline = true;
             this.txtMedicalHistory.Name = "txtMedicalHistory";
             this.txtMedicalHistory.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtMedicalHistory.Size = new System.Drawing.Size(474, 44);
+            this.txtMedicalHistory.Size = new System.Drawing.Size(448, 44);
             this.txtMedicalHistory.TabIndex = 32;
             // 
             // lblPrescriptionHistory
             // 
             this.lblPrescriptionHistory.AutoSize = true;
-            this.lblPrescriptionHistory.Location = new System.Drawing.Point(188, 279);
+            this.lblPrescriptionHistory.Location = new System.Drawing.Point(215, 279);
             this.lblPrescriptionHistory.Name = "lblPrescriptionHistory";
             this.lblPrescriptionHistory.Text = "Prescription History";
             // 
@@ -167,16 +169,16 @@ namespace WindowsApplication9
             // 
             this.txtPrescriptionHistory.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtPrescriptionHistory.Location = new System.Drawing.Point(310, 276);
+            this.txtPrescriptionHistory.Location = new System.Drawing.Point(337, 276);
             this.txtPrescriptionHistory.Multiline = true;
             this.txtPrescriptionHistory.Name = "txtPrescriptionHistory";
             this.txtPrescriptionHistory.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtPrescriptionHistory.Size = new System.Drawing.Size(474, 44);
+            this.txtPrescriptionHistory.Size = new System.Drawing.Size(448, 44);
             this.txtPrescriptionHistory.TabIndex = 33;
             // 
             // btnNew
             // 
-            this.btnNew.Location = new System.Drawing.Point(310, 326);
+            this.btnNew.Location = new System.Drawing.Point(337, 326);
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(75, 23);
             this.btnNew.TabIndex = 34;
@@ -185,7 +187,7 @@ namespace WindowsApplication9
             // 
             // btnEdit
             // 
-            this.btnEdit.Location = new System.Drawing.Point(390, 326);
+            this.btnEdit.Location = new System.Drawing.Point(417, 326);
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new System.Drawing.Size(75, 23);
             this.btnEdit.TabIndex = 35;
@@ -194,7 +196,7 @@ namespace WindowsApplication9
             // 
             // btnEnter
             // 
-            this.btnEnter.Location = new System.Drawing.Point(470, 326);
+            this.btnEnter.Location = new System.Drawing.Point(497, 326);
             this.btnEnter.Name = "btnEnter";
             this.btnEnter.Size = new System.Drawing.Size(75, 23);
             this.btnEnter.TabIndex = 36;
@@ -203,7 +205,7 @@ namespace WindowsApplication9
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(550, 326);
+            this.btnCancel.Location = new System.Drawing.Point(577, 326);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 37;
@@ -212,7 +214,7 @@ namespace WindowsApplication9
             // 
             // btnDelete
             // 
-            this.btnDelete.Location = new System.Drawing.Point(630, 326);
+            this.btnDelete.Location = new System.Drawing.Point(657, 326);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(75, 23);
             this.btnDelete.TabIndex = 38;
@@ -223,7 +225,7 @@ namespace WindowsApplication9
             // 
             this.lblInsurances.AutoSize = true;
             this.lblInsurances.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblInsurances.Location = new System.Drawing.Point(188, 358);
+            this.lblInsurances.Location = new System.Drawing.Point(215, 358);
             this.lblInsurances.Name = "lblInsurances";
             this.lblInsurances.Text = "Insurance";
             // 
@@ -232,7 +234,6 @@ namespace WindowsApplication9
             this.dbahDataGridView2.AllowUserToDeleteRows = false;
             this.dbahDataGridView2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dbahDataGridView2.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dbahDataGridView2.BackgroundColor = System.Drawing.Color.White;
             this.dbahDataGridView2.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colPersonInsuranceId,
@@ -244,12 +245,12 @@ namespace WindowsApplication9
             this.colPrimary});
             this.dbahDataGridView2.DataMembers = null;
             this.dbahDataGridView2.Fields = null;
-            this.dbahDataGridView2.Location = new System.Drawing.Point(188, 378);
+            this.dbahDataGridView2.Location = new System.Drawing.Point(215, 378);
             this.dbahDataGridView2.MultiSelect = false;
             this.dbahDataGridView2.Name = "dbahDataGridView2";
             this.dbahDataGridView2.RowHeadersVisible = false;
             this.dbahDataGridView2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dbahDataGridView2.Size = new System.Drawing.Size(596, 110);
+            this.dbahDataGridView2.Size = new System.Drawing.Size(570, 110);
             this.dbahDataGridView2.TabIndex = 39;
             this.dbahDataGridView2.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dbahDataGridView2_CellClick);
             // 
@@ -272,42 +273,47 @@ namespace WindowsApplication9
             this.colInsurance.HeaderText = "Insurance";
             this.colInsurance.Name = "colInsurance";
             this.colInsurance.ReadOnly = true;
+            this.colInsurance.Width = 170;
             // 
             // colDeductible
             // 
             this.colDeductible.HeaderText = "Deductible";
             this.colDeductible.Name = "colDeductible";
             this.colDeductible.ReadOnly = true;
+            this.colDeductible.Width = 95;
             // 
             // colMaxOutOfPocket
             // 
             this.colMaxOutOfPocket.HeaderText = "Max Out Of Pocket";
             this.colMaxOutOfPocket.Name = "colMaxOutOfPocket";
             this.colMaxOutOfPocket.ReadOnly = true;
+            this.colMaxOutOfPocket.Width = 110;
             // 
             // colCopay
             // 
             this.colCopay.HeaderText = "Copay";
             this.colCopay.Name = "colCopay";
             this.colCopay.ReadOnly = true;
+            this.colCopay.Width = 95;
             // 
             // colPrimary
             // 
             this.colPrimary.HeaderText = "Primary";
             this.colPrimary.Name = "colPrimary";
             this.colPrimary.ReadOnly = true;
+            this.colPrimary.Width = 90;
             // 
             // lblInsurance
             // 
             this.lblInsurance.AutoSize = true;
-            this.lblInsurance.Location = new System.Drawing.Point(188, 499);
+            this.lblInsurance.Location = new System.Drawing.Point(215, 499);
             this.lblInsurance.Name = "lblInsurance";
             this.lblInsurance.Text = "Insurance";
             // 
             // cmbInsurance
             // 
             this.cmbInsurance.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbInsurance.Location = new System.Drawing.Point(310, 496);
+            this.cmbInsurance.Location = new System.Drawing.Point(337, 496);
             this.cmbInsurance.Name = "cmbInsurance";
             this.cmbInsurance.Size = new System.Drawing.Size(250, 21);
             this.cmbInsurance.TabIndex = 40;
@@ -316,13 +322,13 @@ namespace WindowsApplication9
             // lblDeductible
             // 
             this.lblDeductible.AutoSize = true;
-            this.lblDeductible.Location = new System.Drawing.Point(188, 527);
+            this.lblDeductible.Location = new System.Drawing.Point(215, 527);
             this.lblDeductible.Name = "lblDeductible";
             this.lblDeductible.Text = "Deductible";
             // 
             // txtDeductible
             // 
-            this.txtDeductible.Location = new System.Drawing.Point(310, 524);
+            this.txtDeductible.Location = new System.Drawing.Point(337, 524);
             this.txtDeductible.Name = "txtDeductible";
             this.txtDeductible.Size = new System.Drawing.Size(120, 21);
             this.txtDeductible.TabIndex = 41;
@@ -330,13 +336,13 @@ namespace WindowsApplication9
             // lblMaxOutOfPocket
             // 
             this.lblMaxOutOfPocket.AutoSize = true;
-            this.lblMaxOutOfPocket.Location = new System.Drawing.Point(450, 527);
+            this.lblMaxOutOfPocket.Location = new System.Drawing.Point(477, 527);
             this.lblMaxOutOfPocket.Name = "lblMaxOutOfPocket";
             this.lblMaxOutOfPocket.Text = "Max Out Of Pocket";
             // 
             // txtMaxOutOfPocket
             // 
-            this.txtMaxOutOfPocket.Location = new System.Drawing.Point(560, 524);
+            this.txtMaxOutOfPocket.Location = new System.Drawing.Point(587, 524);
             this.txtMaxOutOfPocket.Name = "txtMaxOutOfPocket";
             this.txtMaxOutOfPocket.Size = new System.Drawing.Size(120, 21);
             this.txtMaxOutOfPocket.TabIndex = 42;
@@ -344,13 +350,13 @@ namespace WindowsApplication9
             // lblCopay
             // 
             this.lblCopay.AutoSize = true;
-            this.lblCopay.Location = new System.Drawing.Point(188, 555);
+            this.lblCopay.Location = new System.Drawing.Point(215, 555);
             this.lblCopay.Name = "lblCopay";
             this.lblCopay.Text = "Copay";
             // 
             // txtCopay
             // 
-            this.txtCopay.Location = new System.Drawing.Point(310, 552);
+            this.txtCopay.Location = new System.Drawing.Point(337, 552);
             this.txtCopay.Name = "txtCopay";
             this.txtCopay.Size = new System.Drawing.Size(120, 21);
             this.txtCopay.TabIndex = 43;
@@ -358,14 +364,14 @@ namespace WindowsApplication9
             // chkPrimary
             // 
             this.chkPrimary.AutoSize = true;
-            this.chkPrimary.Location = new System.Drawing.Point(450, 554);
+            this.chkPrimary.Location = new System.Drawing.Point(477, 554);
             this.chkPrimary.Name = "chkPrimary";
             this.chkPrimary.TabIndex = 44;
             this.chkPrimary.Text = "Primary";
             // 
             // btnInsNew
             // 
-            this.btnInsNew.Location = new System.Drawing.Point(310, 582);
+            this.btnInsNew.Location = new System.Drawing.Point(337, 582);
             this.btnInsNew.Name = "btnInsNew";
             this.btnInsNew.Size = new System.Drawing.Size(75, 23);
             this.btnInsNew.TabIndex = 45;
@@ -374,7 +380,7 @@ namespace WindowsApplication9
             // 
             // btnInsEdit
             // 
-            this.btnInsEdit.Location = new System.Drawing.Point(390, 582);
+            this.btnInsEdit.Location = new System.Drawing.Point(417, 582);
             this.btnInsEdit.Name = "btnInsEdit";
             this.btnInsEdit.Size = new System.Drawing.Size(75, 23);
             this.btnInsEdit.TabIndex = 46;
@@ -383,7 +389,7 @@ namespace WindowsApplication9
             // 
             // btnInsEnter
             // 
-            this.btnInsEnter.Location = new System.Drawing.Point(470, 582);
+            this.btnInsEnter.Location = new System.Drawing.Point(497, 582);
             this.btnInsEnter.Name = "btnInsEnter";
             this.btnInsEnter.Size = new System.Drawing.Size(75, 23);
             this.btnInsEnter.TabIndex = 47;
@@ -392,7 +398,7 @@ namespace WindowsApplication9
             // 
             // btnInsCancel
             // 
-            this.btnInsCancel.Location = new System.Drawing.Point(550, 582);
+            this.btnInsCancel.Location = new System.Drawing.Point(577, 582);
             this.btnInsCancel.Name = "btnInsCancel";
             this.btnInsCancel.Size = new System.Drawing.Size(75, 23);
             this.btnInsCancel.TabIndex = 48;
@@ -401,7 +407,7 @@ namespace WindowsApplication9
             // 
             // btnInsDelete
             // 
-            this.btnInsDelete.Location = new System.Drawing.Point(630, 582);
+            this.btnInsDelete.Location = new System.Drawing.Point(657, 582);
             this.btnInsDelete.Name = "btnInsDelete";
             this.btnInsDelete.Size = new System.Drawing.Size(75, 23);
             this.btnInsDelete.TabIndex = 49;
@@ -410,9 +416,6 @@ namespace WindowsApplication9
             // 
             // FrmFamilyMembers
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(796, 636);
             this.Controls.Add(this.lblFamilyMembers);
             this.Controls.Add(this.dbahDataGridView1);
             this.Controls.Add(this.lblPersonName);

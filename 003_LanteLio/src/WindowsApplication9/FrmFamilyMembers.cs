@@ -125,7 +125,7 @@ namespace WindowsApplication9
             cmbInsurance.Text = datarow.GetFormattedValue(PersonInsurance.Fields[PersonInsurance.Columns.InsuranceId]);
             txtDeductible.Text = datarow.GetFormattedValue(PersonInsurance.Fields[PersonInsurance.Columns.Deductible]);
             txtMaxOutOfPocket.Text = datarow.GetFormattedValue(PersonInsurance.Fields[PersonInsurance.Columns.MaxOutOfPocket]);
-            txtCopay.Text = objgeneral.convertCurrency(datarow.GetFormattedValue(PersonInsurance.Fields[PersonInsurance.Columns.Copay]));
+            txtCopay.Text = txtCopay.convertCurrency(datarow.GetFormattedValue(PersonInsurance.Fields[PersonInsurance.Columns.Copay]));
             chkPrimary.Checked = Convert.ToBoolean(datarow.GetValue(PersonInsurance.Fields[PersonInsurance.Columns.PrimaryInsurance]));
         }
 
@@ -178,6 +178,9 @@ namespace WindowsApplication9
                 // An open entry stays as it is until Enter or Cancel.
                 if (InsertMode || EditMode || InsInsertMode || InsEditMode)
                     return;
+                // The click may come before the row is selected.
+                if (e.RowIndex >= 0)
+                    dbahDataGridView1.Rows[e.RowIndex].Selected = true;
                 ShowPerson();
             }
             catch (Exception ex)
@@ -325,6 +328,10 @@ namespace WindowsApplication9
                     return;
                 }
                 objDataManipulation.AfterDeleteGrid(editindex, dbahDataGridView1);
+                if (dbahDataGridView1.SelectedRow == null)
+                {
+                    dbahDataGridView1.Rows[0].Selected = true;
+                }
                 ShowPerson();
             }
             catch (Exception ex)
@@ -339,6 +346,9 @@ namespace WindowsApplication9
             {
                 if (InsertMode || EditMode || InsInsertMode || InsEditMode)
                     return;
+                // The click may come before the row is selected.
+                if (e.RowIndex >= 0)
+                    dbahDataGridView2.Rows[e.RowIndex].Selected = true;
                 ShowPersonInsurance();
             }
             catch (Exception ex)
@@ -357,8 +367,8 @@ namespace WindowsApplication9
                 if ((InsInsertMode || InsEditMode) && cmbInsurance.SelectedIndex > 0)
                 {
                     ArrayList values = objDataManipulation.FetchInsuranceValues(cmbInsurance.Text);
-                    txtDeductible.Text = objgeneral.convertCurrency(values[0].ToString());
-                    txtMaxOutOfPocket.Text = objgeneral.convertCurrency(values[1].ToString());
+                    txtDeductible.Text = txtDeductible.convertCurrency(values[0].ToString());
+                    txtMaxOutOfPocket.Text = txtMaxOutOfPocket.convertCurrency(values[1].ToString());
                 }
             }
             catch (Exception ex)
