@@ -23,6 +23,7 @@ namespace WindowsApplication9
 
         private void InitializeComponent()
         {
+            this.panel1 = new System.Windows.Forms.Panel();
             this.lblFamilyMembers = new System.Windows.Forms.Label();
             this.dbahDataGridView1 = new DBAccessHelp.DBAHDataGridView();
             this.colPersonId = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -65,13 +66,24 @@ namespace WindowsApplication9
             this.btnInsDelete = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dbahDataGridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dbahDataGridView2)).BeginInit();
+            this.panel1.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel1.Location = new System.Drawing.Point(182, 38);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(610, 594);
+            this.panel1.TabIndex = 30;
             // 
             // lblFamilyMembers
             // 
             this.lblFamilyMembers.AutoSize = true;
             this.lblFamilyMembers.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblFamilyMembers.Location = new System.Drawing.Point(215, 42);
+            this.lblFamilyMembers.Location = new System.Drawing.Point(6, 4);
             this.lblFamilyMembers.Name = "lblFamilyMembers";
             this.lblFamilyMembers.Text = "Family Members";
             // 
@@ -88,12 +100,12 @@ namespace WindowsApplication9
             this.colPrescriptionHistory});
             this.dbahDataGridView1.DataMembers = null;
             this.dbahDataGridView1.Fields = null;
-            this.dbahDataGridView1.Location = new System.Drawing.Point(215, 62);
+            this.dbahDataGridView1.Location = new System.Drawing.Point(6, 24);
             this.dbahDataGridView1.MultiSelect = false;
             this.dbahDataGridView1.Name = "dbahDataGridView1";
             this.dbahDataGridView1.RowHeadersVisible = false;
             this.dbahDataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dbahDataGridView1.Size = new System.Drawing.Size(570, 130);
+            this.dbahDataGridView1.Size = new System.Drawing.Size(596, 130);
             this.dbahDataGridView1.TabIndex = 30;
             this.dbahDataGridView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dbahDataGridView1_CellClick);
             // 
@@ -116,25 +128,25 @@ namespace WindowsApplication9
             this.colMedicalHistory.HeaderText = "Medical History";
             this.colMedicalHistory.Name = "colMedicalHistory";
             this.colMedicalHistory.ReadOnly = true;
-            this.colMedicalHistory.Width = 205;
+            this.colMedicalHistory.Width = 220;
             // 
             // colPrescriptionHistory
             // 
             this.colPrescriptionHistory.HeaderText = "Prescription History";
             this.colPrescriptionHistory.Name = "colPrescriptionHistory";
             this.colPrescriptionHistory.ReadOnly = true;
-            this.colPrescriptionHistory.Width = 205;
+            this.colPrescriptionHistory.Width = 220;
             // 
             // lblPersonName
             // 
             this.lblPersonName.AutoSize = true;
-            this.lblPersonName.Location = new System.Drawing.Point(215, 203);
+            this.lblPersonName.Location = new System.Drawing.Point(6, 165);
             this.lblPersonName.Name = "lblPersonName";
             this.lblPersonName.Text = "Name";
             // 
             // txtPersonName
             // 
-            this.txtPersonName.Location = new System.Drawing.Point(337, 200);
+            this.txtPersonName.Location = new System.Drawing.Point(128, 162);
             this.txtPersonName.MaxLength = 50;
             this.txtPersonName.Name = "txtPersonName";
             this.txtPersonName.Size = new System.Drawing.Size(250, 20);
@@ -143,7 +155,7 @@ namespace WindowsApplication9
             // lblMedicalHistory
             // 
             this.lblMedicalHistory.AutoSize = true;
-            this.lblMedicalHistory.Location = new System.Drawing.Point(215, 229);
+            this.lblMedicalHistory.Location = new System.Drawing.Point(6, 191);
             this.lblMedicalHistory.Name = "lblMedicalHistory";
             this.lblMedicalHistory.Text = "Medical History";
             // 
@@ -151,17 +163,17 @@ namespace WindowsApplication9
             // 
             this.txtMedicalHistory.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtMedicalHistory.Location = new System.Drawing.Point(337, 226);
+            this.txtMedicalHistory.Location = new System.Drawing.Point(128, 188);
             this.txtMedicalHistory.Multiline = true;
             this.txtMedicalHistory.Name = "txtMedicalHistory";
             this.txtMedicalHistory.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtMedicalHistory.Size = new System.Drawing.Size(448, 44);
+            this.txtMedicalHistory.Size = new System.Drawing.Size(474, 44);
             this.txtMedicalHistory.TabIndex = 32;
             // 
             // lblPrescriptionHistory
             // 
             this.lblPrescriptionHistory.AutoSize = true;
-            this.lblPrescriptionHistory.Location = new System.Drawing.Point(215, 279);
+            this.lblPrescriptionHistory.Location = new System.Drawing.Point(6, 241);
             this.lblPrescriptionHistory.Name = "lblPrescriptionHistory";
             this.lblPrescriptionHistory.Text = "Prescription History";
             // 
@@ -169,16 +181,16 @@ namespace WindowsApplication9
             // 
             this.txtPrescriptionHistory.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtPrescriptionHistory.Location = new System.Drawing.Point(337, 276);
+            this.txtPrescriptionHistory.Location = new System.Drawing.Point(128, 238);
             this.txtPrescriptionHistory.Multiline = true;
             this.txtPrescriptionHistory.Name = "txtPrescriptionHistory";
             this.txtPrescriptionHistory.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtPrescriptionHistory.Size = new System.Drawing.Size(448, 44);
+            this.txtPrescriptionHistory.Size = new System.Drawing.Size(474, 44);
             this.txtPrescriptionHistory.TabIndex = 33;
             // 
             // btnNew
             // 
-            this.btnNew.Location = new System.Drawing.Point(337, 326);
+            this.btnNew.Location = new System.Drawing.Point(128, 288);
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(75, 23);
             this.btnNew.TabIndex = 34;
@@ -187,7 +199,7 @@ namespace WindowsApplication9
             // 
             // btnEdit
             // 
-            this.btnEdit.Location = new System.Drawing.Point(417, 326);
+            this.btnEdit.Location = new System.Drawing.Point(208, 288);
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new System.Drawing.Size(75, 23);
             this.btnEdit.TabIndex = 35;
@@ -196,7 +208,7 @@ namespace WindowsApplication9
             // 
             // btnEnter
             // 
-            this.btnEnter.Location = new System.Drawing.Point(497, 326);
+            this.btnEnter.Location = new System.Drawing.Point(288, 288);
             this.btnEnter.Name = "btnEnter";
             this.btnEnter.Size = new System.Drawing.Size(75, 23);
             this.btnEnter.TabIndex = 36;
@@ -205,7 +217,7 @@ namespace WindowsApplication9
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(577, 326);
+            this.btnCancel.Location = new System.Drawing.Point(368, 288);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 37;
@@ -214,7 +226,7 @@ namespace WindowsApplication9
             // 
             // btnDelete
             // 
-            this.btnDelete.Location = new System.Drawing.Point(657, 326);
+            this.btnDelete.Location = new System.Drawing.Point(448, 288);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(75, 23);
             this.btnDelete.TabIndex = 38;
@@ -225,7 +237,7 @@ namespace WindowsApplication9
             // 
             this.lblInsurances.AutoSize = true;
             this.lblInsurances.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblInsurances.Location = new System.Drawing.Point(215, 358);
+            this.lblInsurances.Location = new System.Drawing.Point(6, 320);
             this.lblInsurances.Name = "lblInsurances";
             this.lblInsurances.Text = "Insurance";
             // 
@@ -245,12 +257,12 @@ namespace WindowsApplication9
             this.colPrimary});
             this.dbahDataGridView2.DataMembers = null;
             this.dbahDataGridView2.Fields = null;
-            this.dbahDataGridView2.Location = new System.Drawing.Point(215, 378);
+            this.dbahDataGridView2.Location = new System.Drawing.Point(6, 340);
             this.dbahDataGridView2.MultiSelect = false;
             this.dbahDataGridView2.Name = "dbahDataGridView2";
             this.dbahDataGridView2.RowHeadersVisible = false;
             this.dbahDataGridView2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dbahDataGridView2.Size = new System.Drawing.Size(570, 110);
+            this.dbahDataGridView2.Size = new System.Drawing.Size(596, 110);
             this.dbahDataGridView2.TabIndex = 39;
             this.dbahDataGridView2.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dbahDataGridView2_CellClick);
             // 
@@ -280,7 +292,7 @@ namespace WindowsApplication9
             this.colDeductible.HeaderText = "Deductible";
             this.colDeductible.Name = "colDeductible";
             this.colDeductible.ReadOnly = true;
-            this.colDeductible.Width = 95;
+            this.colDeductible.Width = 100;
             // 
             // colMaxOutOfPocket
             // 
@@ -294,26 +306,26 @@ namespace WindowsApplication9
             this.colCopay.HeaderText = "Copay";
             this.colCopay.Name = "colCopay";
             this.colCopay.ReadOnly = true;
-            this.colCopay.Width = 95;
+            this.colCopay.Width = 100;
             // 
             // colPrimary
             // 
             this.colPrimary.HeaderText = "Primary";
             this.colPrimary.Name = "colPrimary";
             this.colPrimary.ReadOnly = true;
-            this.colPrimary.Width = 90;
+            this.colPrimary.Width = 100;
             // 
             // lblInsurance
             // 
             this.lblInsurance.AutoSize = true;
-            this.lblInsurance.Location = new System.Drawing.Point(215, 499);
+            this.lblInsurance.Location = new System.Drawing.Point(6, 461);
             this.lblInsurance.Name = "lblInsurance";
             this.lblInsurance.Text = "Insurance";
             // 
             // cmbInsurance
             // 
             this.cmbInsurance.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbInsurance.Location = new System.Drawing.Point(337, 496);
+            this.cmbInsurance.Location = new System.Drawing.Point(128, 458);
             this.cmbInsurance.Name = "cmbInsurance";
             this.cmbInsurance.Size = new System.Drawing.Size(250, 21);
             this.cmbInsurance.TabIndex = 40;
@@ -322,13 +334,13 @@ namespace WindowsApplication9
             // lblDeductible
             // 
             this.lblDeductible.AutoSize = true;
-            this.lblDeductible.Location = new System.Drawing.Point(215, 527);
+            this.lblDeductible.Location = new System.Drawing.Point(6, 489);
             this.lblDeductible.Name = "lblDeductible";
             this.lblDeductible.Text = "Deductible";
             // 
             // txtDeductible
             // 
-            this.txtDeductible.Location = new System.Drawing.Point(337, 524);
+            this.txtDeductible.Location = new System.Drawing.Point(128, 486);
             this.txtDeductible.Name = "txtDeductible";
             this.txtDeductible.Size = new System.Drawing.Size(120, 21);
             this.txtDeductible.TabIndex = 41;
@@ -336,13 +348,13 @@ namespace WindowsApplication9
             // lblMaxOutOfPocket
             // 
             this.lblMaxOutOfPocket.AutoSize = true;
-            this.lblMaxOutOfPocket.Location = new System.Drawing.Point(477, 527);
+            this.lblMaxOutOfPocket.Location = new System.Drawing.Point(268, 489);
             this.lblMaxOutOfPocket.Name = "lblMaxOutOfPocket";
             this.lblMaxOutOfPocket.Text = "Max Out Of Pocket";
             // 
             // txtMaxOutOfPocket
             // 
-            this.txtMaxOutOfPocket.Location = new System.Drawing.Point(587, 524);
+            this.txtMaxOutOfPocket.Location = new System.Drawing.Point(378, 486);
             this.txtMaxOutOfPocket.Name = "txtMaxOutOfPocket";
             this.txtMaxOutOfPocket.Size = new System.Drawing.Size(120, 21);
             this.txtMaxOutOfPocket.TabIndex = 42;
@@ -350,13 +362,13 @@ namespace WindowsApplication9
             // lblCopay
             // 
             this.lblCopay.AutoSize = true;
-            this.lblCopay.Location = new System.Drawing.Point(215, 555);
+            this.lblCopay.Location = new System.Drawing.Point(6, 517);
             this.lblCopay.Name = "lblCopay";
             this.lblCopay.Text = "Copay";
             // 
             // txtCopay
             // 
-            this.txtCopay.Location = new System.Drawing.Point(337, 552);
+            this.txtCopay.Location = new System.Drawing.Point(128, 514);
             this.txtCopay.Name = "txtCopay";
             this.txtCopay.Size = new System.Drawing.Size(120, 21);
             this.txtCopay.TabIndex = 43;
@@ -364,14 +376,14 @@ namespace WindowsApplication9
             // chkPrimary
             // 
             this.chkPrimary.AutoSize = true;
-            this.chkPrimary.Location = new System.Drawing.Point(477, 554);
+            this.chkPrimary.Location = new System.Drawing.Point(268, 516);
             this.chkPrimary.Name = "chkPrimary";
             this.chkPrimary.TabIndex = 44;
             this.chkPrimary.Text = "Primary";
             // 
             // btnInsNew
             // 
-            this.btnInsNew.Location = new System.Drawing.Point(337, 582);
+            this.btnInsNew.Location = new System.Drawing.Point(128, 544);
             this.btnInsNew.Name = "btnInsNew";
             this.btnInsNew.Size = new System.Drawing.Size(75, 23);
             this.btnInsNew.TabIndex = 45;
@@ -380,7 +392,7 @@ namespace WindowsApplication9
             // 
             // btnInsEdit
             // 
-            this.btnInsEdit.Location = new System.Drawing.Point(417, 582);
+            this.btnInsEdit.Location = new System.Drawing.Point(208, 544);
             this.btnInsEdit.Name = "btnInsEdit";
             this.btnInsEdit.Size = new System.Drawing.Size(75, 23);
             this.btnInsEdit.TabIndex = 46;
@@ -389,7 +401,7 @@ namespace WindowsApplication9
             // 
             // btnInsEnter
             // 
-            this.btnInsEnter.Location = new System.Drawing.Point(497, 582);
+            this.btnInsEnter.Location = new System.Drawing.Point(288, 544);
             this.btnInsEnter.Name = "btnInsEnter";
             this.btnInsEnter.Size = new System.Drawing.Size(75, 23);
             this.btnInsEnter.TabIndex = 47;
@@ -398,7 +410,7 @@ namespace WindowsApplication9
             // 
             // btnInsCancel
             // 
-            this.btnInsCancel.Location = new System.Drawing.Point(577, 582);
+            this.btnInsCancel.Location = new System.Drawing.Point(368, 544);
             this.btnInsCancel.Name = "btnInsCancel";
             this.btnInsCancel.Size = new System.Drawing.Size(75, 23);
             this.btnInsCancel.TabIndex = 48;
@@ -407,7 +419,7 @@ namespace WindowsApplication9
             // 
             // btnInsDelete
             // 
-            this.btnInsDelete.Location = new System.Drawing.Point(657, 582);
+            this.btnInsDelete.Location = new System.Drawing.Point(448, 544);
             this.btnInsDelete.Name = "btnInsDelete";
             this.btnInsDelete.Size = new System.Drawing.Size(75, 23);
             this.btnInsDelete.TabIndex = 49;
@@ -416,46 +428,49 @@ namespace WindowsApplication9
             // 
             // FrmFamilyMembers
             // 
-            this.Controls.Add(this.lblFamilyMembers);
-            this.Controls.Add(this.dbahDataGridView1);
-            this.Controls.Add(this.lblPersonName);
-            this.Controls.Add(this.txtPersonName);
-            this.Controls.Add(this.lblMedicalHistory);
-            this.Controls.Add(this.txtMedicalHistory);
-            this.Controls.Add(this.lblPrescriptionHistory);
-            this.Controls.Add(this.txtPrescriptionHistory);
-            this.Controls.Add(this.btnNew);
-            this.Controls.Add(this.btnEdit);
-            this.Controls.Add(this.btnEnter);
-            this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.btnDelete);
-            this.Controls.Add(this.lblInsurances);
-            this.Controls.Add(this.dbahDataGridView2);
-            this.Controls.Add(this.lblInsurance);
-            this.Controls.Add(this.cmbInsurance);
-            this.Controls.Add(this.lblDeductible);
-            this.Controls.Add(this.txtDeductible);
-            this.Controls.Add(this.lblMaxOutOfPocket);
-            this.Controls.Add(this.txtMaxOutOfPocket);
-            this.Controls.Add(this.lblCopay);
-            this.Controls.Add(this.txtCopay);
-            this.Controls.Add(this.chkPrimary);
-            this.Controls.Add(this.btnInsNew);
-            this.Controls.Add(this.btnInsEdit);
-            this.Controls.Add(this.btnInsEnter);
-            this.Controls.Add(this.btnInsCancel);
-            this.Controls.Add(this.btnInsDelete);
+            this.Controls.Add(this.panel1);
+            this.panel1.Controls.Add(this.lblFamilyMembers);
+            this.panel1.Controls.Add(this.dbahDataGridView1);
+            this.panel1.Controls.Add(this.lblPersonName);
+            this.panel1.Controls.Add(this.txtPersonName);
+            this.panel1.Controls.Add(this.lblMedicalHistory);
+            this.panel1.Controls.Add(this.txtMedicalHistory);
+            this.panel1.Controls.Add(this.lblPrescriptionHistory);
+            this.panel1.Controls.Add(this.txtPrescriptionHistory);
+            this.panel1.Controls.Add(this.btnNew);
+            this.panel1.Controls.Add(this.btnEdit);
+            this.panel1.Controls.Add(this.btnEnter);
+            this.panel1.Controls.Add(this.btnCancel);
+            this.panel1.Controls.Add(this.btnDelete);
+            this.panel1.Controls.Add(this.lblInsurances);
+            this.panel1.Controls.Add(this.dbahDataGridView2);
+            this.panel1.Controls.Add(this.lblInsurance);
+            this.panel1.Controls.Add(this.cmbInsurance);
+            this.panel1.Controls.Add(this.lblDeductible);
+            this.panel1.Controls.Add(this.txtDeductible);
+            this.panel1.Controls.Add(this.lblMaxOutOfPocket);
+            this.panel1.Controls.Add(this.txtMaxOutOfPocket);
+            this.panel1.Controls.Add(this.lblCopay);
+            this.panel1.Controls.Add(this.txtCopay);
+            this.panel1.Controls.Add(this.chkPrimary);
+            this.panel1.Controls.Add(this.btnInsNew);
+            this.panel1.Controls.Add(this.btnInsEdit);
+            this.panel1.Controls.Add(this.btnInsEnter);
+            this.panel1.Controls.Add(this.btnInsCancel);
+            this.panel1.Controls.Add(this.btnInsDelete);
             this.Name = "FrmFamilyMembers";
             this.Load += new System.EventHandler(this.FrmFamilyMembers_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dbahDataGridView1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dbahDataGridView2)).EndInit();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
             this.ResumeLayout(false);
-            this.PerformLayout();
 
         }
 
         #endregion
 
+        private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label lblFamilyMembers;
         private DBAccessHelp.DBAHDataGridView dbahDataGridView1;
         private System.Windows.Forms.DataGridViewTextBoxColumn colPersonId;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.Windows.Forms;
 using BusinessAccessLayer;
 using DBAccessHelp;
@@ -32,6 +33,9 @@ namespace WindowsApplication9
         public FrmFamilyMembers()
         {
             InitializeComponent();
+            // FrmMain scaled its own controls to the font when it was built (AutoScaleMode.Font);
+            // the panel added here is scaled the same way, so it stays beside the task pane.
+            panel1.Scale(new SizeF(CurrentAutoScaleDimensions.Width / 6F, CurrentAutoScaleDimensions.Height / 13F));
         }
 
         private void FrmFamilyMembers_Load(object sender, EventArgs e)
