@@ -127,7 +127,32 @@ namespace Tests
             Get<Button>("btnInsNew").PerformClick();
             insurer.SelectedIndex = insurer.Items.IndexOf("Acme");
             Assert.Equal(new[] { "The insurance is already assigned to the family member" }, Press("btnInsEnter"));
-            Assert.Single(new PersonInsuranceController().FetchAll());
+            Get<Button>("btnInsCancel").PerformClick();
+            // Keeping its own insurer while editing a link is no duplicate.
+            Get<Button>("btnInsEdit").PerformClick();
+            Get<CalculatorBox>("txtCopay").Text = "$30.00";
+            Assert.Empty(Press("btnInsEnter"));
+            Assert.Equal(30, new PersonInsuranceController().FetchAll().Single().Copay);
+        }
+
+        [Fact]
+        public void AnInsuranceBillsUseIsKeptWithTheMessageAndAnUnusedOneIsRemoved()
+        {
+            data.InsertInsurance("Acme", "", "", "", "", "", "", "", "", "", "", 500, 2000, 20, 0, 0, 0);
+            data.InsertInsurance("Best", "", "", "", "", "", "", "", "", "", "", 100, 900, 10, 0, 0, 0);
+            Open();
+            Add("Ann");
+            int ann = (int)People()[0].PersonId, acme = (int)new Insurance(Insurance.Columns.InsuranceName, "Acme").InsuranceId;
+            data.InsertPersonInsurance(ann, acme, 500, 2000, 20, true);
+            data.InsertPersonInsurance(ann, (int)new Insurance(Insurance.Columns.InsuranceName, "Best").InsuranceId, 100, 900, 10, false);
+            data.InsertMedicalBill(ann, 0, "", 0, "", 0, DateTime.Today, "Checkup", 100, 0, "", 0, 0, 0, 0, 0, 0, 0, 100, "");
+            int bill = (int)new MedicalBill(MedicalBill.Columns.PersonId, ann).MedicalBillId;
+            data.InsertMedicalBillInsurance(bill, ann, acme, "", 100, 0, 100, 0, 0, 0, 0, 80, 80, DateTime.Today, "", "");
+            Choose("dbahDataGridView1", 0);
+            Assert.Equal(new[] { "The family member insurance is assigned to medical bills" }, Press("btnInsDelete"));
+            Choose("dbahDataGridView2", 1);
+            Assert.Empty(Press("btnInsDelete"));
+            Assert.Equal(new long[] { acme }, new PersonInsuranceController().FetchAll().Select(l => l.InsuranceId));
         }
 
         [Fact]
@@ -140,6 +165,18 @@ namespace Tests
             Assert.Empty(Press("btnDelete"));
             Assert.Equal(new[] { "Ann" }, People().Select(p => p.PersonName));
             Assert.Equal("Ann", Get<TextBox>("txtPersonName").Text);
+        }
+
+        [Fact]
+        public void DeletingTheActiveMemberMakesAnotherOneActive()
+        {
+            Open();
+            Add("Ann");
+            Add("Bob");
+            Choose("dbahDataGridView1", 0);
+            Assert.Empty(Press("btnDelete"));
+            Assert.Equal(1, People().Single(p => p.PersonName == "Bob").ActiveStatus);
+            Assert.Equal("Bob", data.PersonName);
         }
 
         [Fact]
