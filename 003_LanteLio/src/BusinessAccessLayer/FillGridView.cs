@@ -89,6 +89,21 @@ namespace BusinessAccessLayer
             grid.PullData();
         }
 
+        public void FillFamilyMemberList(DBAHDataGridView grid)
+        {
+            grid.Fields = Person.Fields;
+            grid.DataMembers = new PersonController().FetchAll();
+            grid.PullData();
+        }
+
+        public void FillPersonInsuranceList(DBAHDataGridView grid, int personId)
+        {
+            Query q = new Query("person_insurance").WHERE("person_id", personId);
+            grid.Fields = PersonInsurance.Fields;
+            grid.DataMembers = new PersonInsuranceController().FetchByQuery(q);
+            grid.PullData();
+        }
+
         public void FillSpendingAccountList(DBAHDataGridView grid)
         {
             grid.Fields = SpendingAccount.Fields;
