@@ -1345,7 +1345,7 @@ namespace BusinessAccessLayer
         /// <summary>
         /// Deleting a payment first adds its amount back onto the bill's TotalAmtOwed, then removes
         /// the payment row. Example: owed 40.00, payment 60.00, result 100.00. Every other bill
-        /// field is written back unchanged, with the flag forced to false.
+        /// field is written back unchanged, the flag too.
         /// </summary>
         public void DeleteMedicallBillPayment(int medicalBillPayment)
         {
@@ -1354,13 +1354,11 @@ namespace BusinessAccessLayer
 
                 MedicalBill medicalbill = new MedicalBill(medPayment.MedicalBillId);
                 MedicalBillController billControl = new MedicalBillController();
-                // The last argument is false even when the payment belongs to a prescription bill,
-                // so the bill is saved with flag false.
                 billControl.Update(medicalbill.MedicalBillId,medicalbill.PersonId,medicalbill.ProviderId,medicalbill.ServiceControlNbr,
                     medicalbill.MedicalCategoryId,medicalbill.MedicalCategory,medicalbill.MedicalStatusId,medicalbill.ServiceDate,
                     medicalbill.ServiceName,medicalbill.AmtCharge,medicalbill.AmtPaidVisit,medicalbill.VisitCheckNbr,medicalbill.AmtAdjusted,
                     medicalbill.AmtOwed,medicalbill.Tolls,medicalbill.Parking,medicalbill.Miles,medicalbill.TotalInsurPaid,medicalbill.TotalAmtPaid,
-                    (medicalbill.TotalAmtOwed)+medPayment.AmtPaid,medicalbill.Notes,false);
+                    (medicalbill.TotalAmtOwed)+medPayment.AmtPaid,medicalbill.Notes,medicalbill.Flag);
 
                 c.Delete(medicalBillPayment);
         }
@@ -1380,7 +1378,7 @@ namespace BusinessAccessLayer
                     medicalbill.MedicalCategoryId,medicalbill.MedicalCategory,medicalbill.MedicalStatusId,medicalbill.ServiceDate,
                     medicalbill.ServiceName,medicalbill.AmtCharge,medicalbill.AmtPaidVisit,medicalbill.VisitCheckNbr,medicalbill.AmtAdjusted,
                     medicalbill.AmtOwed,medicalbill.Tolls,medicalbill.Parking,medicalbill.Miles,medicalbill.TotalInsurPaid,medicalbill.TotalAmtPaid,
-                    (medicalbill.TotalAmtOwed) + medInsurance.InsurancePaid + medInsurance.InsuranceDiscount, medicalbill.Notes,false);
+                    (medicalbill.TotalAmtOwed) + medInsurance.InsurancePaid + medInsurance.InsuranceDiscount, medicalbill.Notes,medicalbill.Flag);
 
                 c.Delete(medicalBillInsurance);
         }
@@ -1399,7 +1397,7 @@ namespace BusinessAccessLayer
                     medicalbill.MedicalCategoryId,medicalbill.MedicalCategory,medicalbill.MedicalStatusId,medicalbill.ServiceDate,
                     medicalbill.ServiceName,medicalbill.AmtCharge,medicalbill.AmtPaidVisit,medicalbill.VisitCheckNbr,medicalbill.AmtAdjusted,
                     medicalbill.AmtOwed,medicalbill.Tolls,medicalbill.Parking,medicalbill.Miles,medicalbill.TotalInsurPaid,medicalbill.TotalAmtPaid,
-                    (medicalbill.TotalAmtOwed) + medSpending.AmtPaid, medicalbill.Notes,false);
+                    (medicalbill.TotalAmtOwed) + medSpending.AmtPaid, medicalbill.Notes,medicalbill.Flag);
 
                 c.Delete(medicalBillSpending);
         }

@@ -52,5 +52,14 @@ namespace BusinessAccessLayer
             grid.DataMembers = new MedicalBillSpendingController().FetchByQuery(q);
             grid.PullData();
         }
+
+        public void FillPrescriptionBillList(DBAHDataGridView grid, string personName)
+        {
+            Person person = new Person(Person.Columns.PersonName, personName);
+            Query q = new Query("medical_bill").WHERE("person_id", person.PersonId).AND("flag", Comparison.Equals, 1);
+            grid.Fields = MedicalBill.Fields;
+            grid.DataMembers = new MedicalBillController().FetchByQuery(q);
+            grid.PullData();
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace WindowsApplication9
     /// Base of the bill screens: the task pane of FrmMain, the three payment sections of a bill in
     /// tabControl2 (my payments, insurance payments, spending-account payments) with their grids and
     /// totals, and the bill's total owed. The section rows belong to the bill that
-    /// objDataManipulation.MedicalBillId points at. Each section shows its values in labels while it
+    /// BillId() points at. Each section shows its values in labels while it
     /// is locked and in input boxes while an entry is made. The bill screens override the button
     /// handlers so that the bill itself is saved along with an entry.
     /// </summary>
@@ -213,13 +213,22 @@ namespace WindowsApplication9
         }
 
         /// <summary>
-        /// Shows the sections of the bill objDataManipulation.MedicalBillId points at, locked: the
+        /// The bill the sections belong to: objDataManipulation.MedicalBillId; the prescription
+        /// screen gives its PrescriptionBillId.
+        /// </summary>
+        protected virtual int BillId()
+        {
+            return Convert.ToInt32(objDataManipulation.MedicalBillId);
+        }
+
+        /// <summary>
+        /// Shows the sections of the bill BillId() points at, locked: the
         /// fields hold its first rows, the grids and totals all its rows. The bill screens also
         /// reload the bill itself.
         /// </summary>
         protected virtual void UpdateOnCancelAfterEdit()
         {
-            int billId = Convert.ToInt32(objDataManipulation.MedicalBillId);
+            int billId = BillId();
             objDataManipulation.FillMedicalBillPaymentData(dtpDatePaid, txtAmtPaid, txtcheckno, txtRmbAmt, dtpReimbersment, cmbRmbSpending);
             objDataManipulation.FillMedicalBillInsuranceData(dtpInsDatePaid, txtInsCheck, txtInsClaim, txtInsComment, txtInsAmtBilled, txtInsNotCovered, txtInsDiscount, txtInsCopay, txtInsDeductible, txtCovered, txtInsPercent, txtInsAmtPaid, cmbInsurance);
             objDataManipulation.FillMedicalBillSpendingData(dtpspending, txtSpnCheck, txtSpnComment, txtSpnAmtPAid, txtSpnTotalPaid, cmbSpendingAccount);
@@ -386,7 +395,7 @@ namespace WindowsApplication9
 
         #region Section buttons
 
-        // The plain section handlers: an entry is saved for the bill objDataManipulation.MedicalBillId
+        // The plain section handlers: an entry is saved for the bill BillId()
         // without touching the bill itself.
 
         protected virtual void btnsMyNew_Click(object sender, EventArgs e)
@@ -431,7 +440,7 @@ namespace WindowsApplication9
         {
             try
             {
-                int billId = Convert.ToInt32(objDataManipulation.MedicalBillId);
+                int billId = BillId();
                 int personId = Convert.ToInt32(new Person(Person.Columns.PersonName, objDataManipulation.PersonName).PersonId);
                 int rmbAccountId = cmbRmbSpending.SelectedIndex > 0 ? Convert.ToInt32(cmbRmbSpending.SelectedKeyValue<Int64, string>()) : 0;
                 if (MyEditMode)
@@ -521,7 +530,7 @@ namespace WindowsApplication9
                     MessageBox.Show("Please select Insurance", "Medical Bills Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                int billId = Convert.ToInt32(objDataManipulation.MedicalBillId);
+                int billId = BillId();
                 int personId = Convert.ToInt32(new Person(Person.Columns.PersonName, objDataManipulation.PersonName).PersonId);
                 int insuranceId = Convert.ToInt32(new Insurance(Insurance.Columns.InsuranceName, cmbInsurance.Text).InsuranceId);
                 if (InsEditMode)
@@ -613,7 +622,7 @@ namespace WindowsApplication9
                     MessageBox.Show("Please select spending Account", "Medical Bills Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                int billId = Convert.ToInt32(objDataManipulation.MedicalBillId);
+                int billId = BillId();
                 int personId = Convert.ToInt32(new Person(Person.Columns.PersonName, objDataManipulation.PersonName).PersonId);
                 int accountId = Convert.ToInt32(cmbSpendingAccount.SelectedKeyValue<Int64, string>());
                 // What the account has left for the year after this payment.

@@ -1,0 +1,183 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BusinessAccessLayer;
+using LanteLio;
+using WindowsApplication9;
+using Xunit;
+
+namespace Tests
+{
+    // The Prescription Bill screen (issue 9) through its controls, on a new database with an active family member
+    // (Ann), a provider and a spending account.
+    public class PrescriptionScreenTests
+    {
+        static DataManipulation Data()
+        {
+            DataManipulation dm = BusinessLayerTests.NewDatabase();
+            dm.InsertPerson("Ann", "", "");
+            dm.PersonName = "Ann";
+            dm.InsertProvider("Pharma", "", "", "", "", "", "", "", "", 1, "", "");
+            dm.InsertSpendingAccount("HSA", 1, "", "", "", "", "", "", "", "", 1500);
+            return dm;
+        }
+
+        static FrmPrescriptions Open()
+        {
+            Data();
+            var f = new FrmPrescriptions();
+            f.Show();
+            return f;
+        }
+
+        static T C<T>(Form f, string name) where T : Control
+        {
+            for (Type t = f.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return (T)field.GetValue(f);
+            }
+        }
+
+        static string Text(Form f, string name) { return C<Control>(f, name).Text; }
+
+        static void Set(Form f, params string[] nameValues)
+        {
+            for (int i = 0; i < nameValues.Length; i += 2)
+            {
+                var box = C<Control>(f, nameValues[i]) as ComboBox;
+                if (box != null)
+                    box.SelectedIndex = box.FindStringExact(nameValues[i + 1]);
+                else
+                    C<Control>(f, nameValues[i]).Text = nameValues[i + 1];
+            }
+        }
+
+        // Clicks an enabled button as a user would; returns the messages it showed.
+        static string Click(Form f, string button)
+        {
+            Button b = C<Button>(f, button);
+            Assert.True(b.Enabled, button + " is enabled");
+            return string.Join("|", Ui.Answer(b.PerformClick));
+        }
+
+        static void Choose(Form f, string grid, int row)
+        {
+            var g = C<DataGridView>(f, grid);
+            g.ClearSelection();
+            g.Rows[row].Selected = true;
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(8, row) });
+        }
+
+        // The grid's rows (its last row is blank), and the cell under `header` of each.
+        static string[] Column(Form f, string grid, string header)
+        {
+            var g = C<DataGridView>(f, grid);
+            int column = g.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == header).Index;
+            return g.Rows.Cast<DataGridViewRow>().Take(g.Rows.Count - 1).Select(r => r.Cells[column].Value.ToString()).ToArray();
+        }
+
+        static void Fill(Form f, string name, string cost)
+        {
+            if (C<Button>(f, "btnNew").Enabled)
+                Click(f, "btnNew");
+            Set(f, "txtPrescriptionName", name, "dtpPrescriptionDate", "3/5/2024", "cmbProvider", "Pharma", "txtCost", cost);
+        }
+
+        static MedicalBill Stored(string name) { return new MedicalBillController().FetchAll().Cast<MedicalBill>().Single(b => b.ServiceName == name); }
+
+        [Fact]
+        public void Opens_from_the_main_window_in_entry_mode_and_saves_a_prescription_apart_from_medical_bills()
+        {
+            DataManipulation dm = Data();
+            dm.InsertMedicalBill((int)new Person(Person.Columns.PersonName, "Ann").PersonId, 0, "", 1, "Doctor Visit", 1, DateTime.Today, "Checkup",
+                120, 0, "", 0, 0, 0, 0, 0, 0, 0, 120, "");
+            using (var main = new FrmMain())
+            {
+                main.Show();
+                ((Button)typeof(FrmMain).GetField("taskItem5", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+                using (FrmPrescriptions f = Application.OpenForms.OfType<FrmPrescriptions>().Single())
+                {
+                    Assert.Equal("Medical Bills Plus - Prescription Bills Entry (Ann)", f.Text);
+                    Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled);
+                    Assert.Empty(Column(f, "dbahDataGridView1", "Prescription"));
+                    Fill(f, "Amoxicillin", "$40.00");
+                    Assert.Equal("", Click(f, "btnEnter"));
+                    Assert.Equal(new[] { "Amoxicillin" }, Column(f, "dbahDataGridView1", "Prescription"));
+                    Assert.Equal(new[] { "Pharma|3/5/2024|$40.00" }, new[] { Column(f, "dbahDataGridView1", "Provider")[0] + "|" + Column(f, "dbahDataGridView1", "Date")[0] + "|" + Column(f, "dbahDataGridView1", "Total Owed")[0] });
+                    Assert.True(Stored("Amoxicillin").Flag);
+                }
+                using (var bills = new FrmMedicalBill())
+                {
+                    bills.Show();
+                    Assert.Equal(new[] { "Checkup" }, Column(bills, "dbahDataGridView1", "Service Name"));
+                }
+                Application.DoEvents();
+            }
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void Choosing_a_row_shows_that_prescription_and_Edit_Enter_updates_it()
+        {
+            using (FrmPrescriptions f = Open())
+            {
+                Fill(f, "Amoxicillin", "$40.00");
+                Click(f, "btnEnter");
+                Fill(f, "Insulin", "$90.00");
+                Click(f, "btnEnter");
+                Choose(f, "dbahDataGridView1", 0);
+                Assert.Equal("Amoxicillin", Text(f, "lbrPrescriptionName"));
+                Assert.Equal("$40.00", Text(f, "txtTotalOwned"));
+                Assert.True(C<Control>(f, "lbrPrescriptionName").Visible && !C<Control>(f, "txtPrescriptionName").Visible);
+                Click(f, "btnEdit");
+                Set(f, "txtPrescriptionName", "Amoxicillin 500", "txtCost", "$45.00");
+                Assert.Equal("", Click(f, "btnEnter"));
+                Assert.Equal(new[] { "Amoxicillin 500", "Insulin" }, Column(f, "dbahDataGridView1", "Prescription"));
+                Assert.Equal(new[] { "$45.00", "$90.00" }, Column(f, "dbahDataGridView1", "Total Owed"));
+                Assert.Equal("Pharma", Text(f, "lbrprovider"));
+                Assert.True(Stored("Amoxicillin 500").Flag);
+            }
+        }
+
+        [Fact]
+        public void An_own_payment_lowers_the_total_owed_and_deleting_it_keeps_the_prescription()
+        {
+            using (FrmPrescriptions f = Open())
+            {
+                // New in the payments section first saves the prescription being entered.
+                Fill(f, "Amoxicillin", "$40.00");
+                Click(f, "btnsMyNew");
+                Set(f, "txtAmtPaid", "$10.00");
+                Click(f, "btnsMyEnter");
+                Assert.Equal("$30.00", Text(f, "txtTotalOwned"));
+                Assert.Equal(new[] { "$30.00" }, Column(f, "dbahDataGridView1", "Total Owed"));
+                MedicalBill rx = Stored("Amoxicillin");
+                Assert.Equal(rx.MedicalBillId, new MedicalBillPaymentController().FetchAll().Cast<MedicalBillPayment>().Single().MedicalBillId);
+                Assert.Equal("My Payments is assigned to prescription bills", Click(f, "btnDelete"));
+                Choose(f, "dbahDataGridView2", 0);
+                Click(f, "btnsMyDelete");
+                Assert.Equal("$40.00", Text(f, "txtTotalOwned"));
+                Assert.Equal(new[] { "$40.00" }, Column(f, "dbahDataGridView1", "Total Owed"));
+                Assert.True(Stored("Amoxicillin").Flag);
+                Assert.Equal("", Click(f, "btnDelete"));
+                Assert.Empty(Column(f, "dbahDataGridView1", "Prescription"));
+                Assert.True(C<Button>(f, "btnEnter").Enabled);
+            }
+        }
+
+        [Fact]
+        public void A_prescription_without_name_is_refused()
+        {
+            using (FrmPrescriptions f = Open())
+            {
+                Fill(f, " ", "$40.00");
+                Assert.Equal("Please Insert a Valid Prescription Name", Click(f, "btnEnter"));
+                Assert.Empty(Column(f, "dbahDataGridView1", "Prescription"));
+                Assert.False(new DataManipulation().CheckPrescriptionBill());
+            }
+        }
+    }
+}
