@@ -105,8 +105,8 @@ namespace Tests
                     Assert.Empty(Column(f, "dbahDataGridView1", "Prescription"));
                     Fill(f, "Amoxicillin", "$40.00");
                     Assert.Equal("", Click(f, "btnEnter"));
-                    Assert.Equal(new[] { "Amoxicillin" }, Column(f, "dbahDataGridView1", "Prescription"));
-                    Assert.Equal(new[] { "Pharma|3/5/2024|$40.00" }, new[] { Column(f, "dbahDataGridView1", "Provider")[0] + "|" + Column(f, "dbahDataGridView1", "Date")[0] + "|" + Column(f, "dbahDataGridView1", "Total Owed")[0] });
+                    Assert.Equal("Pharma 3/5/2024 Amoxicillin $40.00",
+                        string.Join(" ", new[] { "Provider", "Date", "Prescription", "Total Owed" }.Select(h => Column(f, "dbahDataGridView1", h).Single())));
                     Assert.True(Stored("Amoxicillin").Flag);
                 }
                 using (var bills = new FrmMedicalBill())
