@@ -53,6 +53,13 @@ namespace BusinessAccessLayer
             grid.PullData();
         }
 
+        public void FillUrlList(DBAHDataGridView grid)
+        {
+            grid.Fields = Url.Fields;
+            grid.DataMembers = new UrlController().FetchAll();
+            grid.PullData();
+        }
+
         public void FillPrescriptionBillList(DBAHDataGridView grid, string personName)
         {
             Person person = new Person(Person.Columns.PersonName, personName);
