@@ -60,6 +60,21 @@ namespace BusinessAccessLayer
             grid.PullData();
         }
 
+        public void FillInsuranceList(DBAHDataGridView grid)
+        {
+            grid.Fields = Insurance.Fields;
+            grid.DataMembers = new InsuranceController().FetchAll();
+            grid.PullData();
+        }
+
+        public void FillInsuranceAddressList(DBAHDataGridView grid, int insuranceId)
+        {
+            Query q = new Query("insurance_address").WHERE("insurance_id", insuranceId);
+            grid.Fields = InsuranceAddress.Fields;
+            grid.DataMembers = new InsuranceAddressController().FetchByQuery(q);
+            grid.PullData();
+        }
+
         public void FillPrescriptionBillList(DBAHDataGridView grid, string personName)
         {
             Person person = new Person(Person.Columns.PersonName, personName);
