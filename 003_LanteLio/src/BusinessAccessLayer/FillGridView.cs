@@ -75,6 +75,13 @@ namespace BusinessAccessLayer
             grid.PullData();
         }
 
+        public void FillCallList(DBAHDataGridView grid)
+        {
+            grid.Fields = Call.Fields;
+            grid.DataMembers = new CallController().FetchAll();
+            grid.PullData();
+        }
+
         public void FillPrescriptionBillList(DBAHDataGridView grid, string personName)
         {
             Person person = new Person(Person.Columns.PersonName, personName);
