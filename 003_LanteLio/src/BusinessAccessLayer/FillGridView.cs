@@ -104,6 +104,15 @@ namespace BusinessAccessLayer
             grid.PullData();
         }
 
+        public void FillPrescriptionBillList(DBAHDataGridView grid, string personName)
+        {
+            Person person = new Person(Person.Columns.PersonName, personName);
+            Query q = new Query("medical_bill").WHERE("person_id", person.PersonId).AND("flag", Comparison.Equals, 1);
+            grid.Fields = MedicalBill.Fields;
+            grid.DataMembers = new MedicalBillController().FetchByQuery(q);
+            grid.PullData();
+        }
+
         public void FillSpendingAccountList(DBAHDataGridView grid)
         {
             grid.Fields = SpendingAccount.Fields;
