@@ -622,7 +622,6 @@ namespace WindowsApplication9
             // 
             // FrmPayments
             // 
-            this.AutoScroll = true;
             this.Controls.Add(this.lblTotalDiscounts);
             this.Controls.Add(this.txtTotalDiscounts);
             this.Controls.Add(this.lblTotalOwned);

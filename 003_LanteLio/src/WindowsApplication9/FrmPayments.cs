@@ -51,8 +51,12 @@ namespace WindowsApplication9
         protected int MedicallSpendingId;
         protected int MedicalBillPaymentId;
 
+        // Controls FrmMain made; the ones after them belong to the bill screen.
+        private int mainControls;
+
         public FrmPayments()
         {
+            mainControls = Controls.Count;
             InitializeComponent();
         }
 
@@ -194,13 +198,34 @@ namespace WindowsApplication9
         }
 
         /// <summary>
-        /// Keeps the screen within the working area of the screen it opens on.
+        /// Scales the bill screen's controls to the font as FrmMain scaled its own when it was built
+        /// (AutoScaleMode.Font), so they stay beside the task pane, and keeps the screen within the
+        /// working area of the screen it opens on.
         /// </summary>
         protected void ChangeScreenResolution()
         {
+            SizeF factor = new SizeF(CurrentAutoScaleDimensions.Width / 6F, CurrentAutoScaleDimensions.Height / 13F);
+            for (int i = mainControls; i < Controls.Count; i++)
+            {
+                // Mono would widen anchored children once by their parent's anchoring and again by
+                // their own scaling unless layout waits until all are scaled.
+                SuspendLayouts(Controls[i], true);
+                Controls[i].Scale(factor);
+                SuspendLayouts(Controls[i], false);
+            }
             Rectangle area = Screen.FromControl(this).WorkingArea;
             if (Width > area.Width || Height > area.Height)
                 Bounds = new Rectangle(area.X, area.Y, Math.Min(Width, area.Width), Math.Min(Height, area.Height));
+        }
+
+        private static void SuspendLayouts(Control control, bool suspend)
+        {
+            foreach (Control child in control.Controls)
+                SuspendLayouts(child, suspend);
+            if (suspend)
+                control.SuspendLayout();
+            else
+                control.ResumeLayout();
         }
 
         /// <summary>

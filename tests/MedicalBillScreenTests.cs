@@ -1,0 +1,290 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BusinessAccessLayer;
+using LanteLio;
+using WindowsApplication9;
+using Xunit;
+
+namespace Tests
+{
+    // The Medical Bill screen (issue 8), driven through its controls on a new database with one family member (active)
+    // with an insurance, a provider and a spending account of $1500.00 a year.
+    public class MedicalBillScreenTests
+    {
+        static FrmMedicalBill Open()
+        {
+            Data();
+            var form = new FrmMedicalBill();
+            form.Show();
+            return form;
+        }
+
+        static void Data()
+        {
+            DataManipulation dm = BusinessLayerTests.NewDatabase();
+            dm.InsertPerson("Ann", "", "");
+            dm.PersonName = "Ann";
+            dm.InsertProvider("Dr Lee", "", "", "", "", "", "", "", "", 1, "", "");
+            dm.InsertInsurance("Ins One", "", "", "", "", "", "", "", "", "", "", 0, 0, 0, 0, 0, 0);
+            dm.InsertPersonInsurance(Convert.ToInt32(new Person(Person.Columns.PersonName, "Ann").PersonId),
+                Convert.ToInt32(new Insurance(Insurance.Columns.InsuranceName, "Ins One").InsuranceId), 0, 0, 0, true);
+            dm.InsertSpendingAccount("HSA", 1, "", "", "", "", "", "", "", "", 1500);
+        }
+
+        static T C<T>(Form f, string name) where T : Control
+        {
+            for (Type t = f.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return (T)field.GetValue(f);
+            }
+        }
+
+        static string Text(Form f, string name) { return C<Control>(f, name).Text; }
+
+        static void Set(Form f, params string[] nameValues)
+        {
+            for (int i = 0; i < nameValues.Length; i += 2)
+            {
+                var box = C<Control>(f, nameValues[i]) as ComboBox;
+                if (box != null)
+                    box.SelectedIndex = box.FindStringExact(nameValues[i + 1]);
+                else
+                    C<Control>(f, nameValues[i]).Text = nameValues[i + 1];
+            }
+        }
+
+        // Clicks an enabled button as a user would, on its tab; returns the messages it showed.
+        static string Click(Form f, string button)
+        {
+            Button b = C<Button>(f, button);
+            for (Control c = b; c != null; c = c.Parent)
+                if (c is TabPage)
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            Assert.True(b.Enabled, button + " is enabled");
+            return string.Join("|", Ui.Answer(b.PerformClick));
+        }
+
+        static void Choose(Form f, string grid, int row)
+        {
+            var g = C<DataGridView>(f, grid);
+            g.ClearSelection();
+            g.Rows[row].Selected = true;
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(7, row) });
+        }
+
+        // Bills in the grid (its last row is the blank new-row line) and a cell of bill `row`.
+        static int Bills(Form f) { return C<DataGridView>(f, "dbahDataGridView1").Rows.Count - 1; }
+        static string Cell(Form f, string grid, int row, string header)
+        {
+            var g = C<DataGridView>(f, grid);
+            return g.Rows[row].Cells[g.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == header).Index].Value.ToString();
+        }
+
+        static void Fill(Form f, string name, string charged, string paid)
+        {
+            if (C<Button>(f, "btnNew").Enabled)
+                Click(f, "btnNew");
+            Set(f, "txtEpisodeOfCare", "E-" + name, "cmbProvider", "Dr Lee", "CmbMedicalCategory", "Doctor Visit",
+                "txtServiceName", name, "txtamtcharged", charged, "txtPaidatVisit", paid);
+        }
+
+        static void AddBill(Form f, string name, string charged, string paid)
+        {
+            Fill(f, name, charged, paid);
+            Assert.Equal("", Click(f, "btnEnter"));
+        }
+
+        [Fact]
+        public void OpensFromTheMainWindowInEntryModeAndSavesABill()
+        {
+            Data();
+            using (var main = new FrmMain())
+            {
+                main.Show();
+                ((Button)typeof(FrmMain).GetField("TIAdminMedicalBills", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+                using (FrmMedicalBill f = Application.OpenForms.OfType<FrmMedicalBill>().Last())
+                {
+                    Assert.False(main.Visible);
+                    Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled);
+                    AddBill(f, "Checkup", "$120.00", "$20.00");
+                    Assert.Equal(1, Bills(f));
+                    Assert.Equal("Checkup", Cell(f, "dbahDataGridView1", 0, "Service Name"));
+                    Assert.Equal("$100.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+                    Assert.Equal("$100.00", Text(f, "txtTotalOwned"));
+                }
+            }
+        }
+
+        [Fact]
+        public void ChoosingARowShowsThatBillForEditAndCancel()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "First", "$120.00", "$20.00");
+                AddBill(f, "Second", "$50.00", "$0.00");
+                Choose(f, "dbahDataGridView1", 0);
+                Assert.Equal("First", Text(f, "txtServiceName"));
+                Assert.Equal("$100.00", Text(f, "txtTotalOwned"));
+                Click(f, "btnEdit");
+                Set(f, "txtServiceName", "First visit");
+                Click(f, "btnEnter");
+                Assert.Equal(2, Bills(f));
+                Assert.Equal("First visit", Cell(f, "dbahDataGridView1", 0, "Service Name"));
+                Assert.Equal("Second", Cell(f, "dbahDataGridView1", 1, "Service Name"));
+                Click(f, "btnEdit");
+                Set(f, "txtServiceName", "Changed", "txtamtcharged", "$99.00");
+                Click(f, "btnCancel");
+                Assert.Equal("First visit", Text(f, "lbrServiceName"));
+                Assert.Equal("$120.00", Text(f, "lbramtCharged"));
+                Assert.True(C<Control>(f, "lbrServiceName").Visible && !C<Control>(f, "txtServiceName").Visible);
+            }
+            using (var again = new FrmMedicalBill())
+            {
+                again.Show();
+                Assert.Equal("First visit", Text(again, "lbrServiceName"));
+                Assert.Equal("$100.00", Text(again, "txtTotalOwned"));
+            }
+        }
+
+        [Fact]
+        public void NotesAreSavedWithTheShownBill()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Checkup", "$120.00", "$20.00");
+                Click(f, "btnNotesNew");
+                Set(f, "txtNotes", "Bring the X-ray");
+                Assert.Equal("", Click(f, "btnNotesEnter"));
+                Assert.Equal(1, Bills(f));
+                Assert.Equal("Bring the X-ray", Text(f, "lbrNotes"));
+            }
+        }
+
+        [Fact]
+        public void APaymentSectionNewFirstSavesTheBillBeingEntered()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                Fill(f, "Checkup", "$120.00", "$20.00");
+                Click(f, "btnsMyNew");
+                Assert.Equal(1, Bills(f));
+                Set(f, "txtAmtPaid", "$15.00");
+                Click(f, "btnsMyEnter");
+                Assert.Equal("", Click(f, "btnsMyEdit"));
+                Set(f, "txtAmtPaid", "$20.00");
+                Click(f, "btnsMyEnter");
+                Assert.Equal("$80.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+            }
+        }
+
+        [Fact]
+        public void ABillWithoutServiceNameOrChargeIsRefused()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                Set(f, "txtServiceName", " ", "txtamtcharged", "$120.00");
+                Assert.Equal("Please Insert a Valid Service Name", Click(f, "btnEnter"));
+                Set(f, "txtServiceName", "Checkup", "txtamtcharged", "$0.00");
+                Assert.Equal("Please enter a value greater than zero for amount charged", Click(f, "btnEnter"));
+                Assert.Equal(0, Bills(f));
+            }
+        }
+
+        [Fact]
+        public void InsurancePaymentsAndDiscountsLowerTheTotalOwed()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Checkup", "$120.00", "$20.00");
+                Set(f, "cmbInsurance", "Ins One", "txtInsAmtPaid", "$30.00", "txtInsDiscount", "$10.00");
+                Click(f, "btnInsEnter");
+                Assert.Equal("$30.00", Text(f, "lblInsTot"));
+                Assert.Equal("$10.00", Text(f, "txtTotalDiscounts"));
+                Assert.Equal("$60.00", Text(f, "txtTotalOwned"));
+                Assert.Equal("$60.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+                Click(f, "btnInsEdit");
+                Set(f, "txtInsAmtPaid", "$40.00");
+                Click(f, "btnInsEnter");
+                Click(f, "btnInsNew");
+                Set(f, "cmbInsurance", "Ins One", "txtInsAmtPaid", "$5.00");
+                Click(f, "btnInsEnter");
+                Assert.Equal(new[] { "$40.00", "$5.00" }, new[] { Cell(f, "dbahDataGridView3", 0, "Paid"), Cell(f, "dbahDataGridView3", 1, "Paid") });
+                Assert.Equal("$45.00", Text(f, "txtTotalOwned"));
+                Assert.Equal("$45.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+                Choose(f, "dbahDataGridView3", 0);
+                Click(f, "btnInsDelete");
+                Assert.Equal("$5.00", Text(f, "lblInsTot"));
+                Assert.Equal("$95.00", Text(f, "txtTotalOwned"));
+                Assert.Equal("$95.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+            }
+        }
+
+        [Fact]
+        public void OwnPaymentsLowerTheTotalOwed()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Checkup", "$120.00", "$20.00");
+                Set(f, "txtAmtPaid", "$15.00");
+                Click(f, "btnsMyEnter");
+                Assert.Equal("$15.00", Text(f, "lblMyTot"));
+                Assert.Equal("$85.00", Text(f, "txtTotalOwned"));
+                Click(f, "btnsMyEdit");
+                Set(f, "txtAmtPaid", "$20.00");
+                Click(f, "btnsMyEnter");
+                Assert.Equal("$80.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+                Choose(f, "dbahDataGridView2", 0);
+                Click(f, "btnsMyDelete");
+                Assert.Equal("$0.00", Text(f, "lblMyTot"));
+                Assert.Equal("$100.00", Text(f, "txtTotalOwned"));
+                Assert.Equal("$100.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+            }
+        }
+
+        [Fact]
+        public void SpendingPaymentsLowerTheTotalOwedAndShowWhatTheAccountHasLeft()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Checkup", "$120.00", "$20.00");
+                Set(f, "cmbSpendingAccount", "HSA", "txtSpnAmtPAid", "$25.00");
+                Click(f, "btnSpenEnter");
+                Assert.Equal("$25.00", Text(f, "lblspenTot"));
+                Assert.Equal("$75.00", Text(f, "txtTotalOwned"));
+                Assert.Equal("$1475.00", Text(f, "txtSpnTotalPaid"));
+                Click(f, "btnSpenEdit");
+                Set(f, "txtSpnAmtPAid", "$30.00");
+                Click(f, "btnSpenEnter");
+                Assert.Equal("$70.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+                Assert.Equal("$1470.00", Text(f, "txtSpnTotalPaid"));
+                Choose(f, "dbahDataGridView4", 0);
+                Click(f, "btnSpenDelete");
+                Assert.Equal("$100.00", Text(f, "txtTotalOwned"));
+                Assert.Equal("$100.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+            }
+        }
+
+        [Fact]
+        public void ABillWithPaymentsIsNotDeleted()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Paid", "$120.00", "$20.00");
+                Set(f, "txtAmtPaid", "$15.00");
+                Click(f, "btnsMyEnter");
+                AddBill(f, "Unpaid", "$50.00", "$0.00");
+                Choose(f, "dbahDataGridView1", 0);
+                Assert.Equal("My Payments is assigned to medical bills", Click(f, "btnDelete"));
+                Assert.Equal(2, Bills(f));
+                Choose(f, "dbahDataGridView1", 1);
+                Assert.Equal("", Click(f, "btnDelete"));
+                Assert.Equal(1, Bills(f));
+                Assert.Equal("Paid", Text(f, "txtServiceName"));
+            }
+        }
+        }
+}
