@@ -182,6 +182,26 @@ namespace Tests
         }
 
         [Fact]
+        public void APaymentNewOnTheEditedBillLeavesItsInsuranceSectionAsItWas()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Checkup", "$120.00", "$20.00");
+                Set(f, "cmbInsurance", "Ins One", "txtInsAmtPaid", "$30.00");
+                Click(f, "btnInsEnter");
+                Click(f, "btnsMyCancel");
+                Click(f, "btnEdit");
+                Click(f, "btnsMyNew");
+                Set(f, "txtAmtPaid", "$15.00");
+                Click(f, "btnsMyEnter");
+                Click(f, "btnEdit");
+                Click(f, "btnEnter");
+                Assert.False(C<Button>(f, "btnInsEnter").Enabled);
+                Assert.Equal("$55.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+            }
+        }
+
+        [Fact]
         public void ABillWithoutServiceNameOrChargeIsRefused()
         {
             using (FrmMedicalBill f = Open())
