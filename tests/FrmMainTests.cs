@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BusinessAccessLayer;
 using LanteLio;
@@ -22,20 +21,10 @@ namespace Tests
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         static readonly string Data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MedicalBillsPlus");
 
-        // Application.StartupPath (where mbplusdata.sql is read) is the folder of argv[0]: pointed at ElsaVio.exe here.
-        [DllImport("__Internal")]
-        static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
         // Starts as Program.Main does on a new machine (trial check, then the database) and returns the main window.
         internal static FrmMain Start()
         {
-            Trial.Pass();
-            string[] args = Environment.GetCommandLineArgs();
-            args[0] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ElsaVio.exe");
-            mono_runtime_set_main_args(args.Length, args);
-            if (Directory.Exists(Data))
-                Directory.Delete(Data, true);
-            Ui.Answer(() => new DataManipulation().CreateDataBaseFile());
+            BusinessLayerTests.NewDatabase();
             return new FrmMain();
         }
 
