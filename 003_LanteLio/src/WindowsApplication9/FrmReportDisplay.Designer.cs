@@ -25,7 +25,7 @@ namespace WindowsApplication9
             // 
             this.lblTitle.AutoSize = true;
             this.lblTitle.Font = new Font("Tahoma", 12F, FontStyle.Bold);
-            this.lblTitle.Location = new Point(215, 42);
+            this.lblTitle.Location = new Point(190, 42);
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Size = new Size(0, 19);
             this.lblTitle.TabIndex = 0;
@@ -38,12 +38,12 @@ namespace WindowsApplication9
             this.dgvReport.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
             this.dgvReport.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvReport.BackgroundColor = SystemColors.Window;
-            this.dgvReport.Location = new Point(215, 70);
+            this.dgvReport.Location = new Point(190, 70);
             this.dgvReport.Name = "dgvReport";
             this.dgvReport.ReadOnly = true;
             this.dgvReport.RowHeadersVisible = false;
             this.dgvReport.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgvReport.Size = new Size(565, 550);
+            this.dgvReport.Size = new Size(594, 550);
             this.dgvReport.TabIndex = 1;
             // 
             // FrmReportDisplay

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using BusinessAccessLayer;
 using LanteLio;
 using SubSonic;
@@ -29,6 +30,10 @@ namespace WindowsApplication9
         public FrmReportDisplay()
         {
             InitializeComponent();
+            // Scaled to the font as FrmMain scaled its own controls, so the report stays beside the task pane.
+            SizeF scale = new SizeF(CurrentAutoScaleDimensions.Width / 6F, CurrentAutoScaleDimensions.Height / 13F);
+            lblTitle.Scale(scale);
+            dgvReport.Scale(scale);
         }
 
         private void FrmReportDisplay_Load(object sender, EventArgs e)
@@ -66,6 +71,8 @@ namespace WindowsApplication9
             }
             if (sums.Length > 0 && rows.Count > 0)
                 dgvReport.Rows.Add(Array.ConvertAll(total, Cell));
+            // Mono sizes the columns as each row is added, before its values are set: size them again to the values.
+            dgvReport.AutoResizeColumns();
         }
 
         private static object Cell(object value)
