@@ -71,7 +71,7 @@ namespace WindowsApplication9
 			this.MinimizeBox = false;
 			this.Name = "FrmAbout";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.ResumeLayout(false);
 		}
 		#endregion
