@@ -474,6 +474,7 @@ namespace LanteLio {
                 case "deductible":
                     return convertCurrency(value);
                 case "max_out_of_pocket":
+                case "copay":
                     return convertCurrency(value);
             }
             return obj.ToString();
