@@ -32,19 +32,15 @@ namespace Tests
             return Show(new FrmCallTracking());
         }
 
-        static T C<T>(Form f, string name) where T : Control
-        {
-            return (T)typeof(FrmCallTracking).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-        }
 
         static string Click(Form f, string button)
         {
-            Button b = C<Button>(f, button);
+            Button b = Ui.Field<Button>(f, button);
             Assert.True(b.Enabled, button + " is enabled");
             return string.Join("|", Ui.Answer(b.PerformClick));
         }
 
-        static DataGridView Grid(Form f) { return C<DataGridView>(f, "dbahDataGridView1"); }
+        static DataGridView Grid(Form f) { return Ui.Field<DataGridView>(f, "dbahDataGridView1"); }
 
         // The grid row of the call with this description, or -1.
         static int Row(Form f, string desc)
@@ -58,7 +54,7 @@ namespace Tests
         static void Choose(Form f, string desc)
         {
             int row = Row(f, desc);
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grid(f), new object[] { new DataGridViewCellEventArgs(1, row) });
+            Ui.ClickCell(Grid(f), 1, row);
         }
 
         // Steps each field of the time box with its up button, the field picked by a click in it, as a user would.
@@ -79,12 +75,12 @@ namespace Tests
         static string Add(Form f, string time, string notes = "")
         {
             string desc = "Call " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            if (C<Button>(f, "btnNew").Enabled)
+            if (Ui.Field<Button>(f, "btnNew").Enabled)
                 Click(f, "btnNew");
-            C<DateTimePicker>(f, "dtCallDate").Value = new DateTime(2024, 3, 5);
-            StepTo(C<TimerUpDown>(f, "txtCallTime"), time);
-            C<TextBox>(f, "txtDescription").Text = desc;
-            C<TextBox>(f, "txtNotes").Text = notes;
+            Ui.Field<DateTimePicker>(f, "dtCallDate").Value = new DateTime(2024, 3, 5);
+            StepTo(Ui.Field<TimerUpDown>(f, "txtCallTime"), time);
+            Ui.Field<TextBox>(f, "txtDescription").Text = desc;
+            Ui.Field<TextBox>(f, "txtNotes").Text = notes;
             Assert.Equal("", Click(f, "btnEnter"));
             return desc;
         }
@@ -99,10 +95,10 @@ namespace Tests
                 ((Button)typeof(FrmMain).GetField("TIAdminCallTrackings", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
                 using (FrmCallTracking f = Application.OpenForms.OfType<FrmCallTracking>().Last())
                 {
-                    Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled);
+                    Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled && !Ui.Field<Button>(f, "btnNew").Enabled);
                     string desc = Add(f, "02:30:00 PM");
                     Assert.Equal(new[] { "3/5/2024", "02:30:00 PM" }, new[] { Cell(f, desc, 1), Cell(f, desc, 2) });
-                    Assert.True(C<Button>(f, "btnNew").Enabled && !C<Button>(f, "btnEnter").Enabled);
+                    Assert.True(Ui.Field<Button>(f, "btnNew").Enabled && !Ui.Field<Button>(f, "btnEnter").Enabled);
                 }
             }
         }
@@ -114,11 +110,11 @@ namespace Tests
             {
                 string first = Add(f, "02:30:00 PM");
                 Add(f, "09:05:07 AM");
-                Assert.Equal("09:05:07 AM", C<TimerUpDown>(f, "txtCallTime").Text);
+                Assert.Equal("09:05:07 AM", Ui.Field<TimerUpDown>(f, "txtCallTime").Text);
                 Choose(f, first);
-                Assert.Equal("02:30:00 PM", C<TimerUpDown>(f, "txtCallTime").Text);
-                Assert.Equal(first, C<TextBox>(f, "txtDescription").Text);
-                Assert.Equal(new DateTime(2024, 3, 5), C<DateTimePicker>(f, "dtCallDate").Value.Date);
+                Assert.Equal("02:30:00 PM", Ui.Field<TimerUpDown>(f, "txtCallTime").Text);
+                Assert.Equal(first, Ui.Field<TextBox>(f, "txtDescription").Text);
+                Assert.Equal(new DateTime(2024, 3, 5), Ui.Field<DateTimePicker>(f, "dtCallDate").Value.Date);
             }
         }
 
@@ -132,7 +128,7 @@ namespace Tests
                 Add(f, "03:00:00 PM");
                 Choose(f, desc);
                 Click(f, "btnEdit");
-                C<TextBox>(f, "txtNotes").Text = "asked about the claim";
+                Ui.Field<TextBox>(f, "txtNotes").Text = "asked about the claim";
                 Click(f, "btnEnter");
             }
             using (var f = Show(new FrmCallTracking()))
@@ -150,7 +146,7 @@ namespace Tests
                 Add(f, "02:30:00 PM");
                 int rows = Grid(f).Rows.Count;
                 Click(f, "btnNew");
-                C<TextBox>(f, "txtDescription").Text = " ";
+                Ui.Field<TextBox>(f, "txtDescription").Text = " ";
                 Assert.Equal("Please Insert a Valid Call Description", Click(f, "btnEnter"));
                 Assert.Equal(rows, Grid(f).Rows.Count);
             }
@@ -166,11 +162,11 @@ namespace Tests
                 Choose(f, second);
                 Click(f, "btnDelete");
                 Assert.Equal(-1, Row(f, second));
-                Assert.Equal(first, C<TextBox>(f, "txtDescription").Text);
+                Assert.Equal(first, Ui.Field<TextBox>(f, "txtDescription").Text);
                 Click(f, "btnDelete");
                 Assert.Equal(-1, Row(f, first));
                 Assert.False(dm.CheckCallTracking());
-                Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled);
+                Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled && !Ui.Field<Button>(f, "btnNew").Enabled);
             }
         }
     }

@@ -31,7 +31,7 @@ namespace Tests
 
         void Choose(string grid, int row)
         {
-            typeof(DataGridView).GetMethod("OnCellClick", Any).Invoke(Get<DataGridView>(grid), new object[] { new DataGridViewCellEventArgs(1, row) });
+            Ui.ClickCell(Get<DataGridView>(grid), 1, row);
         }
 
         void Open()

@@ -115,7 +115,7 @@ namespace Tests
                 FrmMainTests.Click(f, "taskItem20_Click");
                 Manage(f, u =>
                 {
-                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Grid(u), new object[] { new DataGridViewCellEventArgs(1, 1) });
+                    Ui.ClickCell(Grid(u), 1, 1);
                     Press(u, "btnDelete");
                     Assert.Equal(new[] { "Lab" }, Listed(u));
                 });

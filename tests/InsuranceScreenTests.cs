@@ -29,21 +29,17 @@ namespace Tests
             dm.InsertPerson("Ann", "", "");
         }
 
-        static T C<T>(Form f, string name) where T : Control
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-        }
 
         static void Set(Form f, params string[] nameValues)
         {
             for (int i = 0; i < nameValues.Length; i += 2)
-                C<Control>(f, nameValues[i]).Text = nameValues[i + 1];
+                Ui.Field<Control>(f, nameValues[i]).Text = nameValues[i + 1];
         }
 
         // Clicks an enabled button as a user would; returns the messages it showed.
         static string Click(Form f, string button)
         {
-            Button b = C<Button>(f, button);
+            Button b = Ui.Field<Button>(f, button);
             Assert.True(b.Enabled, button + " is enabled");
             return string.Join("|", Ui.Answer(b.PerformClick));
         }
@@ -51,23 +47,23 @@ namespace Tests
         // The grid rows (the blank last row left out) that show `text`, and choosing the first of them.
         static int[] Rows(Form f, string grid, string text)
         {
-            var g = C<DataGridView>(f, grid);
+            var g = Ui.Field<DataGridView>(f, grid);
             return g.Rows.Cast<DataGridViewRow>().Where(r => r.Index < g.Rows.Count - 1 && r.Cells.Cast<DataGridViewCell>().Any(c => text.Equals(c.Value))).Select(r => r.Index).ToArray();
         }
 
         static void Choose(Form f, string grid, string text)
         {
-            var g = C<DataGridView>(f, grid);
+            var g = Ui.Field<DataGridView>(f, grid);
             int row = Rows(f, grid, text)[0];
             g.ClearSelection();
             g.Rows[row].Selected = true;
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(1, row) });
+            Ui.ClickCell(g, 1, row);
         }
 
         // With no insurer yet the screen opens in entry mode, New disabled.
         static void New(Form f)
         {
-            if (C<Button>(f, "btnNew").Enabled)
+            if (Ui.Field<Button>(f, "btnNew").Enabled)
                 Click(f, "btnNew");
         }
 
@@ -102,11 +98,11 @@ namespace Tests
                     Assert.False(main.Visible);
                     string name = AddInsurer(f, "Blue Cross", "txtCity", "Albany", "txtStdDeductible", "$500.00", "txtFmlyMaxOutOfPocket", "$4000.00", "txtStdCopay", "$20.00");
                     int row = Rows(f, "dbahDataGridView1", name).Single();
-                    Assert.Equal(new object[] { name, "Albany", "$500.00", "$20.00" }, new[] { 1, 3, 12, 14 }.Select(c => C<DataGridView>(f, "dbahDataGridView1").Rows[row].Cells[c].Value));
+                    Assert.Equal(new object[] { name, "Albany", "$500.00", "$20.00" }, new[] { 1, 3, 12, 14 }.Select(c => Ui.Field<DataGridView>(f, "dbahDataGridView1").Rows[row].Cells[c].Value));
                     Insurance ins = Stored(name);
                     Assert.Equal(new float[] { 500, 0, 20, 0, 4000, 0 }, new[] { ins.StdDeductible, ins.StdMaxOutOfPocket, ins.StdCopay, ins.FmlyDeductible, ins.FmlyMaxOutOfPocket, ins.FmlyCopay });
-                    Assert.Equal("$500.00", C<Control>(f, "lbrStdDeductible").Text);
-                    Assert.True(C<Control>(f, "lbrStdDeductible").Visible && !C<Control>(f, "txtStdDeductible").Visible);
+                    Assert.Equal("$500.00", Ui.Field<Control>(f, "lbrStdDeductible").Text);
+                    Assert.True(Ui.Field<Control>(f, "lbrStdDeductible").Visible && !Ui.Field<Control>(f, "txtStdDeductible").Visible);
                 }
             }
         }
@@ -127,7 +123,7 @@ namespace Tests
                 Click(f, "btnEdit");
                 Set(f, "txtPhone", "changed");
                 Click(f, "btnCancel");
-                Assert.Equal("555-0100", C<Control>(f, "lbrPhone").Text);
+                Assert.Equal("555-0100", Ui.Field<Control>(f, "lbrPhone").Text);
                 Assert.Equal("555-0100", Stored(name).Phone);
             }
         }
@@ -142,7 +138,7 @@ namespace Tests
                 Set(f, "txtInsuranceName", "  ", "txtCity", "Albany");
                 Assert.Equal("Please Insert a Valid Insurance Name", Click(f, "btnEnter"));
                 Assert.Equal(count, new InsuranceController().FetchAll().Count);
-                Assert.True(C<Button>(f, "btnEnter").Enabled);
+                Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled);
             }
         }
 
@@ -162,7 +158,7 @@ namespace Tests
                 Click(f, "btnAddrEdit");
                 Set(f, "txtAddrPhone", "555-0009");
                 Click(f, "btnAddrEnter");
-                Assert.Equal("555-0009", C<Control>(f, "lbrAddrPhone").Text);
+                Assert.Equal("555-0009", Ui.Field<Control>(f, "lbrAddrPhone").Text);
                 var q = new SubSonic.Query("insurance_address").WHERE("insurance_id", Stored(name).InsuranceId);
                 Assert.Equal(new[] { "Claims 555-0009", "Appeals 555-0002" }, new InsuranceAddressController().FetchByQuery(q).Select(a => a.Name + " " + a.Phone));
             }
@@ -196,7 +192,7 @@ namespace Tests
                 Assert.Empty(Rows(f, "dbahDataGridView1", name));
                 Assert.Equal(0, Stored(name).InsuranceId);
                 Assert.False(dm.CheckAddressInsur(id));
-                Assert.Equal(keep, C<Control>(f, "lbrInsuranceName").Text);
+                Assert.Equal(keep, Ui.Field<Control>(f, "lbrInsuranceName").Text);
             }
         }
     }

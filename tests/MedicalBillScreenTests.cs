@@ -33,34 +33,25 @@ namespace Tests
             dm.InsertSpendingAccount("HSA", 1, "", "", "", "", "", "", "", "", 1500);
         }
 
-        static T C<T>(Form f, string name) where T : Control
-        {
-            for (Type t = f.GetType(); ; t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (field != null)
-                    return (T)field.GetValue(f);
-            }
-        }
 
-        static string Text(Form f, string name) { return C<Control>(f, name).Text; }
+        static string Text(Form f, string name) { return Ui.Field<Control>(f, name).Text; }
 
         static void Set(Form f, params string[] nameValues)
         {
             for (int i = 0; i < nameValues.Length; i += 2)
             {
-                var box = C<Control>(f, nameValues[i]) as ComboBox;
+                var box = Ui.Field<Control>(f, nameValues[i]) as ComboBox;
                 if (box != null)
                     box.SelectedIndex = box.FindStringExact(nameValues[i + 1]);
                 else
-                    C<Control>(f, nameValues[i]).Text = nameValues[i + 1];
+                    Ui.Field<Control>(f, nameValues[i]).Text = nameValues[i + 1];
             }
         }
 
         // Clicks an enabled button as a user would, on its tab; returns the messages it showed.
         static string Click(Form f, string button)
         {
-            Button b = C<Button>(f, button);
+            Button b = Ui.Field<Button>(f, button);
             for (Control c = b; c != null; c = c.Parent)
                 if (c is TabPage)
                     ((TabControl)c.Parent).SelectedTab = (TabPage)c;
@@ -70,23 +61,23 @@ namespace Tests
 
         static void Choose(Form f, string grid, int row)
         {
-            var g = C<DataGridView>(f, grid);
+            var g = Ui.Field<DataGridView>(f, grid);
             g.ClearSelection();
             g.Rows[row].Selected = true;
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(7, row) });
+            Ui.ClickCell(g, 7, row);
         }
 
         // Bills in the grid (its last row is the blank new-row line) and a cell of bill `row`.
-        static int Bills(Form f) { return C<DataGridView>(f, "dbahDataGridView1").Rows.Count - 1; }
+        static int Bills(Form f) { return Ui.Field<DataGridView>(f, "dbahDataGridView1").Rows.Count - 1; }
         static string Cell(Form f, string grid, int row, string header)
         {
-            var g = C<DataGridView>(f, grid);
+            var g = Ui.Field<DataGridView>(f, grid);
             return g.Rows[row].Cells[g.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == header).Index].Value.ToString();
         }
 
         static void Fill(Form f, string name, string charged, string paid)
         {
-            if (C<Button>(f, "btnNew").Enabled)
+            if (Ui.Field<Button>(f, "btnNew").Enabled)
                 Click(f, "btnNew");
             Set(f, "txtEpisodeOfCare", "E-" + name, "cmbProvider", "Dr Lee", "CmbMedicalCategory", "Doctor Visit",
                 "txtServiceName", name, "txtamtcharged", charged, "txtPaidatVisit", paid);
@@ -109,7 +100,7 @@ namespace Tests
                 using (FrmMedicalBill f = Application.OpenForms.OfType<FrmMedicalBill>().Last())
                 {
                     Assert.False(main.Visible);
-                    Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled);
+                    Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled && !Ui.Field<Button>(f, "btnNew").Enabled);
                     AddBill(f, "Checkup", "$120.00", "$20.00");
                     Assert.Equal(1, Bills(f));
                     Assert.Equal("Checkup", Cell(f, "dbahDataGridView1", 0, "Service Name"));
@@ -140,7 +131,7 @@ namespace Tests
                 Click(f, "btnCancel");
                 Assert.Equal("First visit", Text(f, "lbrServiceName"));
                 Assert.Equal("$120.00", Text(f, "lbramtCharged"));
-                Assert.True(C<Control>(f, "lbrServiceName").Visible && !C<Control>(f, "txtServiceName").Visible);
+                Assert.True(Ui.Field<Control>(f, "lbrServiceName").Visible && !Ui.Field<Control>(f, "txtServiceName").Visible);
             }
             using (var again = new FrmMedicalBill())
             {
@@ -196,7 +187,7 @@ namespace Tests
                 Click(f, "btnsMyEnter");
                 Click(f, "btnEdit");
                 Click(f, "btnEnter");
-                Assert.False(C<Button>(f, "btnInsEnter").Enabled);
+                Assert.False(Ui.Field<Button>(f, "btnInsEnter").Enabled);
                 Assert.Equal("$55.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
             }
         }

@@ -31,57 +31,48 @@ namespace Tests
             return f;
         }
 
-        static T C<T>(Form f, string name) where T : Control
-        {
-            for (Type t = f.GetType(); ; t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (field != null)
-                    return (T)field.GetValue(f);
-            }
-        }
 
-        static string Text(Form f, string name) { return C<Control>(f, name).Text; }
+        static string Text(Form f, string name) { return Ui.Field<Control>(f, name).Text; }
 
         static void Set(Form f, params string[] nameValues)
         {
             for (int i = 0; i < nameValues.Length; i += 2)
             {
-                var box = C<Control>(f, nameValues[i]) as ComboBox;
+                var box = Ui.Field<Control>(f, nameValues[i]) as ComboBox;
                 if (box != null)
                     box.SelectedIndex = box.FindStringExact(nameValues[i + 1]);
                 else
-                    C<Control>(f, nameValues[i]).Text = nameValues[i + 1];
+                    Ui.Field<Control>(f, nameValues[i]).Text = nameValues[i + 1];
             }
         }
 
         // Clicks an enabled button as a user would; returns the messages it showed.
         static string Click(Form f, string button)
         {
-            Button b = C<Button>(f, button);
+            Button b = Ui.Field<Button>(f, button);
             Assert.True(b.Enabled, button + " is enabled");
             return string.Join("|", Ui.Answer(b.PerformClick));
         }
 
         static void Choose(Form f, string grid, int row)
         {
-            var g = C<DataGridView>(f, grid);
+            var g = Ui.Field<DataGridView>(f, grid);
             g.ClearSelection();
             g.Rows[row].Selected = true;
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(8, row) });
+            Ui.ClickCell(g, 8, row);
         }
 
         // The grid's rows (its last row is blank), and the cell under `header` of each.
         static string[] Column(Form f, string grid, string header)
         {
-            var g = C<DataGridView>(f, grid);
+            var g = Ui.Field<DataGridView>(f, grid);
             int column = g.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == header).Index;
             return g.Rows.Cast<DataGridViewRow>().Take(g.Rows.Count - 1).Select(r => r.Cells[column].Value.ToString()).ToArray();
         }
 
         static void Fill(Form f, string name, string cost)
         {
-            if (C<Button>(f, "btnNew").Enabled)
+            if (Ui.Field<Button>(f, "btnNew").Enabled)
                 Click(f, "btnNew");
             Set(f, "txtPrescriptionName", name, "dtpPrescriptionDate", "3/5/2024", "cmbProvider", "Pharma", "txtCost", cost);
         }
@@ -101,7 +92,7 @@ namespace Tests
                 using (FrmPrescriptions f = Application.OpenForms.OfType<FrmPrescriptions>().Single())
                 {
                     Assert.Equal("Medical Bills Plus - Prescription Bills Entry (Ann)", f.Text);
-                    Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled);
+                    Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled && !Ui.Field<Button>(f, "btnNew").Enabled);
                     Assert.Empty(Column(f, "dbahDataGridView1", "Prescription"));
                     Fill(f, "Amoxicillin", "$40.00");
                     Assert.Equal("", Click(f, "btnEnter"));
@@ -131,7 +122,7 @@ namespace Tests
                 Choose(f, "dbahDataGridView1", 0);
                 Assert.Equal("Amoxicillin", Text(f, "lbrPrescriptionName"));
                 Assert.Equal("$40.00", Text(f, "txtTotalOwned"));
-                Assert.True(C<Control>(f, "lbrPrescriptionName").Visible && !C<Control>(f, "txtPrescriptionName").Visible);
+                Assert.True(Ui.Field<Control>(f, "lbrPrescriptionName").Visible && !Ui.Field<Control>(f, "txtPrescriptionName").Visible);
                 Click(f, "btnEdit");
                 Set(f, "txtPrescriptionName", "Amoxicillin 500", "txtCost", "$45.00");
                 Assert.Equal("", Click(f, "btnEnter"));
@@ -164,7 +155,7 @@ namespace Tests
                 Assert.True(Stored("Amoxicillin").Flag);
                 Assert.Equal("", Click(f, "btnDelete"));
                 Assert.Empty(Column(f, "dbahDataGridView1", "Prescription"));
-                Assert.True(C<Button>(f, "btnEnter").Enabled);
+                Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled);
             }
         }
 

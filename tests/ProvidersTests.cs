@@ -28,19 +28,15 @@ namespace Tests
             dm.InsertPerson("Ann", "", "");
         }
 
-        static T C<T>(Form f, string name) where T : Control
-        {
-            return (T)typeof(FrmProviders).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-        }
 
         // Clicks an enabled button; returns the messages it showed.
         static string Click(Form f, string button)
         {
-            Assert.True(C<Button>(f, button).Enabled, button + " is enabled");
-            return string.Join("|", Ui.Answer(C<Button>(f, button).PerformClick));
+            Assert.True(Ui.Field<Button>(f, button).Enabled, button + " is enabled");
+            return string.Join("|", Ui.Answer(Ui.Field<Button>(f, button).PerformClick));
         }
 
-        static DataGridView Grid(Form f) { return C<DataGridView>(f, "dbahDataGridView1"); }
+        static DataGridView Grid(Form f) { return Ui.Field<DataGridView>(f, "dbahDataGridView1"); }
 
         // The grid row of the named provider, or -1; and a cell of it by column header.
         static int Row(Form f, string name)
@@ -56,17 +52,17 @@ namespace Tests
 
         static void Choose(Form f, string name)
         {
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grid(f), new object[] { new DataGridViewCellEventArgs(1, Row(f, name)) });
+            Ui.ClickCell(Grid(f), 1, Row(f, name));
         }
 
         // With no provider yet the screen opens in entry mode, New disabled.
         static string Add(Form f, string name, string type)
         {
-            if (C<Button>(f, "btnNew").Enabled)
+            if (Ui.Field<Button>(f, "btnNew").Enabled)
                 Click(f, "btnNew");
-            C<TextBox>(f, "txtProviderName").Text = name;
-            C<TextBox>(f, "txtPhone").Text = "555-0100";
-            C<ComboBox>(f, "cmbProviderType").Text = type;
+            Ui.Field<TextBox>(f, "txtProviderName").Text = name;
+            Ui.Field<TextBox>(f, "txtPhone").Text = "555-0100";
+            Ui.Field<ComboBox>(f, "cmbProviderType").Text = type;
             return Click(f, "btnEnter");
         }
 
@@ -86,10 +82,10 @@ namespace Tests
                     Assert.Equal("Medical Bills Plus - Providers Entry", f.Text);
                     string type = "Dentist";
                     Assert.Equal("", Add(f, "Dr A", type));
-                    var box = C<ComboBox>(f, "cmbProviderType");
+                    var box = Ui.Field<ComboBox>(f, "cmbProviderType");
                     Click(f, "btnNew");
                     Assert.Equal("", box.Text);
-                    C<TextBox>(f, "txtProviderName").Text = "Dr B";
+                    Ui.Field<TextBox>(f, "txtProviderName").Text = "Dr B";
                     box.SelectedIndex = box.FindStringExact(type);
                     Click(f, "btnEnter");
                     Assert.Equal(type, Cell(f, "Dr A", "Provider Type"));
@@ -108,17 +104,17 @@ namespace Tests
                 Add(f, "Dr C", "");
                 Add(f, "Dr D", "");
                 Choose(f, "Dr C");
-                Assert.Equal("Dr C", C<TextBox>(f, "txtProviderName").Text);
+                Assert.Equal("Dr C", Ui.Field<TextBox>(f, "txtProviderName").Text);
                 Click(f, "btnEdit");
-                C<TextBox>(f, "txtPhone").Text = "555-0199";
+                Ui.Field<TextBox>(f, "txtPhone").Text = "555-0199";
                 Click(f, "btnEnter");
                 Assert.Equal("555-0199", new Provider(Id("Dr C")).Phone);
                 Assert.Equal("555-0100", new Provider(Id("Dr D")).Phone);
                 Assert.Equal("555-0199", Cell(f, "Dr C", "Phone"));
-                Assert.True(C<TextBox>(f, "txtPhone").ReadOnly);
+                Assert.True(Ui.Field<TextBox>(f, "txtPhone").ReadOnly);
                 Click(f, "btnNew");
                 Click(f, "btnCancel");
-                Assert.Equal("Dr C", C<TextBox>(f, "txtProviderName").Text);
+                Assert.Equal("Dr C", Ui.Field<TextBox>(f, "txtProviderName").Text);
                 Assert.Equal(Row(f, "Dr C"), Assert.Single(Grid(f).SelectedRows.Cast<DataGridViewRow>()).Index);
             }
         }
@@ -131,7 +127,7 @@ namespace Tests
                 int count = new ProviderController().FetchAll().Count;
                 Assert.Equal("Please Insert a Valid Provider Name", Add(f, " ", "Lab"));
                 Assert.Equal(count, new ProviderController().FetchAll().Count);
-                Assert.True(C<Button>(f, "btnEnter").Enabled);
+                Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled);
             }
         }
 
@@ -146,7 +142,7 @@ namespace Tests
                 Assert.Equal("", Click(f, "btnDelete"));
                 Assert.Equal(-1, Row(f, "Dr F"));
                 Assert.Equal(0, Id("Dr F"));
-                Assert.Equal("Dr E", C<TextBox>(f, "txtProviderName").Text);
+                Assert.Equal("Dr E", Ui.Field<TextBox>(f, "txtProviderName").Text);
             }
         }
 
@@ -187,13 +183,13 @@ namespace Tests
         {
             using (FrmProviders f = Open())
             {
-                Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled && !C<TextBox>(f, "txtProviderName").ReadOnly);
+                Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled && !Ui.Field<Button>(f, "btnNew").Enabled && !Ui.Field<TextBox>(f, "txtProviderName").ReadOnly);
                 Assert.Equal("", Add(f, "Dr First", ""));
                 Assert.Equal(0, Row(f, "Dr First"));
-                Assert.True(C<Button>(f, "btnNew").Enabled && C<TextBox>(f, "txtProviderName").ReadOnly);
+                Assert.True(Ui.Field<Button>(f, "btnNew").Enabled && Ui.Field<TextBox>(f, "txtProviderName").ReadOnly);
                 Assert.Equal("", Click(f, "btnDelete"));
-                Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnDelete").Enabled);
-                Assert.Equal("", C<TextBox>(f, "txtProviderName").Text);
+                Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled && !Ui.Field<Button>(f, "btnDelete").Enabled);
+                Assert.Equal("", Ui.Field<TextBox>(f, "txtProviderName").Text);
             }
         }
     }

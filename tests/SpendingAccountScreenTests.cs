@@ -29,20 +29,11 @@ namespace Tests
             dm.PersonName = "Pat";
         }
 
-        static T C<T>(Form f, string name)
-        {
-            for (Type t = f.GetType(); ; t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (field != null)
-                    return (T)field.GetValue(f);
-            }
-        }
 
         // Clicks an enabled button as a user would, on its tab; returns the messages it showed.
         static string Click(Form f, string button)
         {
-            Button b = C<Button>(f, button);
+            Button b = Ui.Field<Button>(f, button);
             for (Control c = b; c != null; c = c.Parent)
                 if (c is TabPage)
                     ((TabControl)c.Parent).SelectedTab = (TabPage)c;
@@ -53,19 +44,19 @@ namespace Tests
         static void Set(Form f, params string[] nameValues)
         {
             for (int i = 0; i < nameValues.Length; i += 2)
-                C<Control>(f, nameValues[i]).Text = nameValues[i + 1];
+                Ui.Field<Control>(f, nameValues[i]).Text = nameValues[i + 1];
         }
 
         // With no account yet the screen opens in entry mode, New disabled.
         static string Add(Form f, string name, string type, string amount)
         {
-            if (C<Button>(f, "btnNew").Enabled)
+            if (Ui.Field<Button>(f, "btnNew").Enabled)
                 Click(f, "btnNew");
             Set(f, "txtAccountName", name, "cmbSpendingType", type, "txtCity", "Springfield", "txtPhone", "555-0100", "txtSpendingAmount", amount);
             return Click(f, "btnEnter");
         }
 
-        static DataGridView Grid(Form f) { return C<DataGridView>(f, "dbahDataGridView1"); }
+        static DataGridView Grid(Form f) { return Ui.Field<DataGridView>(f, "dbahDataGridView1"); }
 
         // The listed cells of the named account (name, type, city, state, phone, amount), or null.
         static string Row(Form f, string name)
@@ -77,7 +68,7 @@ namespace Tests
         static void Choose(Form f, string name)
         {
             int row = Grid(f).Rows.Cast<DataGridViewRow>().First(r => name.Equals(r.Cells[1].Value)).Index;
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grid(f), new object[] { new DataGridViewCellEventArgs(1, row) });
+            Ui.ClickCell(Grid(f), 1, row);
         }
 
         static int Id(string name) { return Convert.ToInt32(new SpendingAccount(SpendingAccount.Columns.SpendingAccountName, name).SpendingAccountId); }
@@ -89,17 +80,17 @@ namespace Tests
             using (var main = new FrmMain())
             {
                 main.Show();
-                C<Button>(main, "TISpendingAmounts").PerformClick();
+                Ui.Field<Button>(main, "TISpendingAmounts").PerformClick();
                 using (FrmSpendingAmt f = Application.OpenForms.OfType<FrmSpendingAmt>().Last())
                 {
                     Assert.False(main.Visible);
                     Assert.Equal("Medical Bills Plus - Spending Accounts Entry", f.Text);
-                    Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnNew").Enabled);
+                    Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled && !Ui.Field<Button>(f, "btnNew").Enabled);
                     Assert.Equal("", Add(f, "FSA 2026", "FSA", "$1000.00"));
                     Assert.Equal("FSA 2026,FSA,Springfield,,555-0100,$1000.00", Row(f, "FSA 2026"));
                     Assert.Equal(1000f, new SpendingAccount(Id("FSA 2026")).SpendingAmount);
                     Assert.Equal("FSA", new SpendingAccountType(new SpendingAccount(Id("FSA 2026")).SpendingAccountTypeId).SpendingAccountTypeX);
-                    Assert.True(C<TextBox>(f, "txtAccountName").ReadOnly && C<Button>(f, "btnNew").Enabled);
+                    Assert.True(Ui.Field<TextBox>(f, "txtAccountName").ReadOnly && Ui.Field<Button>(f, "btnNew").Enabled);
                 }
             }
         }
@@ -113,7 +104,7 @@ namespace Tests
                 Add(f, "HSA B", "hsa", "$700.00");
                 Choose(f, "HSA A");
                 Click(f, "btnEdit");
-                Assert.True(C<bool>(f, "MainEditMode"));
+                Assert.True(Ui.Field<bool>(f, "MainEditMode"));
                 Set(f, "txtSpendingAmount", "$1250.50");
                 Assert.Equal("", Click(f, "btnEnter"));
                 Assert.Equal(1250.5f, new SpendingAccount(Id("HSA A")).SpendingAmount);
@@ -121,7 +112,7 @@ namespace Tests
                 Assert.Equal("HSA A,HSA,Springfield,,555-0100,$1250.50", Row(f, "HSA A"));
                 Assert.Equal("HSA B,HSA,Springfield,,555-0100,$700.00", Row(f, "HSA B"));
                 Assert.Single(new SpendingAccountTypeController().FetchAll());
-                Assert.False(C<bool>(f, "MainEditMode"));
+                Assert.False(Ui.Field<bool>(f, "MainEditMode"));
             }
         }
 
@@ -132,7 +123,7 @@ namespace Tests
             {
                 Assert.Equal("Please Insert a Valid Spending Account Name", Add(f, " ", "FSA", "$300.00"));
                 Assert.Empty(new SpendingAccountController().FetchAll());
-                Assert.True(C<Button>(f, "btnEnter").Enabled);
+                Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled);
             }
         }
 
@@ -144,14 +135,14 @@ namespace Tests
             using (var bill = new FrmMedicalBill())
             {
                 bill.Show();
-                var accounts = C<ComboBox>(bill, "cmbSpendingAccount");
+                var accounts = Ui.Field<ComboBox>(bill, "cmbSpendingAccount");
                 Assert.Equal(new object[] { "", "FSA 2026" }, accounts.Items.Cast<object>());
                 Set(bill, "txtServiceName", "Checkup", "txtamtcharged", "$300.00");
                 Assert.Equal("", Click(bill, "btnEnter"));
                 accounts.SelectedIndex = 1;
                 Set(bill, "txtSpnAmtPAid", "$200.00");
                 Assert.Equal("", Click(bill, "btnSpenEnter"));
-                Assert.Equal("$800.00", C<Control>(bill, "txtSpnTotalPaid").Text);
+                Assert.Equal("$800.00", Ui.Field<Control>(bill, "txtSpnTotalPaid").Text);
             }
         }
 
@@ -183,10 +174,10 @@ namespace Tests
                 Assert.Equal("", Click(f, "btnDelete"));
                 Assert.Null(Row(f, "HSA 2026"));
                 Assert.Equal(0, Id("HSA 2026"));
-                Assert.Equal("FSA 2026", C<TextBox>(f, "txtAccountName").Text);
+                Assert.Equal("FSA 2026", Ui.Field<TextBox>(f, "txtAccountName").Text);
                 Assert.Equal("", Click(f, "btnDelete"));
                 Assert.False(dm.CheckSpendings());
-                Assert.True(C<Button>(f, "btnEnter").Enabled && !C<Button>(f, "btnDelete").Enabled && !C<TextBox>(f, "txtAccountName").ReadOnly);
+                Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled && !Ui.Field<Button>(f, "btnDelete").Enabled && !Ui.Field<TextBox>(f, "txtAccountName").ReadOnly);
             }
         }
     }

@@ -38,6 +38,23 @@ namespace Tests
             return CloseModals(run, f => f.DialogResult = answer);
         }
 
+        // A form's control or state field by its name, looked up in the form's class and then in its bases.
+        public static T Field<T>(Form f, string name)
+        {
+            for (Type t = f.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return (T)field.GetValue(f);
+            }
+        }
+
+        // Clicks a cell of a grid as the mouse does, through the grid's own OnCellClick.
+        public static void ClickCell(DataGridView g, int column, int row)
+        {
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(column, row) });
+        }
+
         static string TextOf(Control c)
         {
             FieldInfo message = c.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
