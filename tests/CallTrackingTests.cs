@@ -32,14 +32,6 @@ namespace Tests
             return Show(new FrmCallTracking());
         }
 
-
-        static string Click(Form f, string button)
-        {
-            Button b = Ui.Field<Button>(f, button);
-            Assert.True(b.Enabled, button + " is enabled");
-            return string.Join("|", Ui.Answer(b.PerformClick));
-        }
-
         static DataGridView Grid(Form f) { return Ui.Field<DataGridView>(f, "dbahDataGridView1"); }
 
         // The grid row of the call with this description, or -1.
@@ -76,12 +68,12 @@ namespace Tests
         {
             string desc = "Call " + Guid.NewGuid().ToString("N").Substring(0, 8);
             if (Ui.Field<Button>(f, "btnNew").Enabled)
-                Click(f, "btnNew");
+                Ui.Click(f, "btnNew");
             Ui.Field<DateTimePicker>(f, "dtCallDate").Value = new DateTime(2024, 3, 5);
             StepTo(Ui.Field<TimerUpDown>(f, "txtCallTime"), time);
             Ui.Field<TextBox>(f, "txtDescription").Text = desc;
             Ui.Field<TextBox>(f, "txtNotes").Text = notes;
-            Assert.Equal("", Click(f, "btnEnter"));
+            Assert.Equal("", Ui.Click(f, "btnEnter"));
             return desc;
         }
 
@@ -127,9 +119,9 @@ namespace Tests
                 desc = Add(f, "02:30:00 PM", "first");
                 Add(f, "03:00:00 PM");
                 Choose(f, desc);
-                Click(f, "btnEdit");
+                Ui.Click(f, "btnEdit");
                 Ui.Field<TextBox>(f, "txtNotes").Text = "asked about the claim";
-                Click(f, "btnEnter");
+                Ui.Click(f, "btnEnter");
             }
             using (var f = Show(new FrmCallTracking()))
             {
@@ -145,9 +137,9 @@ namespace Tests
             {
                 Add(f, "02:30:00 PM");
                 int rows = Grid(f).Rows.Count;
-                Click(f, "btnNew");
+                Ui.Click(f, "btnNew");
                 Ui.Field<TextBox>(f, "txtDescription").Text = " ";
-                Assert.Equal("Please Insert a Valid Call Description", Click(f, "btnEnter"));
+                Assert.Equal("Please Insert a Valid Call Description", Ui.Click(f, "btnEnter"));
                 Assert.Equal(rows, Grid(f).Rows.Count);
             }
         }
@@ -160,10 +152,10 @@ namespace Tests
             {
                 string first = Add(f, "02:30:00 PM"), second = Add(f, "03:00:00 PM");
                 Choose(f, second);
-                Click(f, "btnDelete");
+                Ui.Click(f, "btnDelete");
                 Assert.Equal(-1, Row(f, second));
                 Assert.Equal(first, Ui.Field<TextBox>(f, "txtDescription").Text);
-                Click(f, "btnDelete");
+                Ui.Click(f, "btnDelete");
                 Assert.Equal(-1, Row(f, first));
                 Assert.False(dm.CheckCallTracking());
                 Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled && !Ui.Field<Button>(f, "btnNew").Enabled);

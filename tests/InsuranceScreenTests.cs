@@ -29,19 +29,10 @@ namespace Tests
             dm.InsertPerson("Ann", "", "");
         }
 
-
         static void Set(Form f, params string[] nameValues)
         {
             for (int i = 0; i < nameValues.Length; i += 2)
                 Ui.Field<Control>(f, nameValues[i]).Text = nameValues[i + 1];
-        }
-
-        // Clicks an enabled button as a user would; returns the messages it showed.
-        static string Click(Form f, string button)
-        {
-            Button b = Ui.Field<Button>(f, button);
-            Assert.True(b.Enabled, button + " is enabled");
-            return string.Join("|", Ui.Answer(b.PerformClick));
         }
 
         // The grid rows (the blank last row left out) that show `text`, and choosing the first of them.
@@ -64,7 +55,7 @@ namespace Tests
         static void New(Form f)
         {
             if (Ui.Field<Button>(f, "btnNew").Enabled)
-                Click(f, "btnNew");
+                Ui.Click(f, "btnNew");
         }
 
         static string AddInsurer(Form f, string name, params string[] nameValues)
@@ -72,15 +63,15 @@ namespace Tests
             New(f);
             Set(f, "txtInsuranceName", name);
             Set(f, nameValues);
-            Assert.Equal("", Click(f, "btnEnter"));
+            Assert.Equal("", Ui.Click(f, "btnEnter"));
             return name;
         }
 
         static void AddAddress(Form f, string name, string phone)
         {
-            Click(f, "btnAddrNew");
+            Ui.Click(f, "btnAddrNew");
             Set(f, "txtAddrName", name, "txtAddrPhone", phone, "txtAddrMemo", "claims");
-            Assert.Equal("", Click(f, "btnAddrEnter"));
+            Assert.Equal("", Ui.Click(f, "btnAddrEnter"));
         }
 
         static Insurance Stored(string name) { return new Insurance(Insurance.Columns.InsuranceName, name); }
@@ -115,14 +106,14 @@ namespace Tests
                 string name = AddInsurer(f, "Aetna", "txtStdDeductible", "$500.00");
                 AddInsurer(f, "Other");
                 Choose(f, "dbahDataGridView1", name);
-                Click(f, "btnEdit");
+                Ui.Click(f, "btnEdit");
                 Set(f, "txtPhone", "555-0100", "txtStdDeductible", "$750.00");
-                Click(f, "btnEnter");
+                Ui.Click(f, "btnEnter");
                 Assert.Equal("555-0100", Stored(name).Phone);
                 Assert.Equal(750f, Stored(name).StdDeductible);
-                Click(f, "btnEdit");
+                Ui.Click(f, "btnEdit");
                 Set(f, "txtPhone", "changed");
-                Click(f, "btnCancel");
+                Ui.Click(f, "btnCancel");
                 Assert.Equal("555-0100", Ui.Field<Control>(f, "lbrPhone").Text);
                 Assert.Equal("555-0100", Stored(name).Phone);
             }
@@ -136,7 +127,7 @@ namespace Tests
                 int count = new InsuranceController().FetchAll().Count;
                 New(f);
                 Set(f, "txtInsuranceName", "  ", "txtCity", "Albany");
-                Assert.Equal("Please Insert a Valid Insurance Name", Click(f, "btnEnter"));
+                Assert.Equal("Please Insert a Valid Insurance Name", Ui.Click(f, "btnEnter"));
                 Assert.Equal(count, new InsuranceController().FetchAll().Count);
                 Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled);
             }
@@ -155,9 +146,9 @@ namespace Tests
                 Choose(f, "dbahDataGridView1", name);
                 Assert.Equal(new[] { 0, 1 }, Rows(f, "dbahDataGridView2", "Claims").Concat(Rows(f, "dbahDataGridView2", "Appeals")));
                 Choose(f, "dbahDataGridView2", "Claims");
-                Click(f, "btnAddrEdit");
+                Ui.Click(f, "btnAddrEdit");
                 Set(f, "txtAddrPhone", "555-0009");
-                Click(f, "btnAddrEnter");
+                Ui.Click(f, "btnAddrEnter");
                 Assert.Equal("555-0009", Ui.Field<Control>(f, "lbrAddrPhone").Text);
                 var q = new SubSonic.Query("insurance_address").WHERE("insurance_id", Stored(name).InsuranceId);
                 Assert.Equal(new[] { "Claims 555-0009", "Appeals 555-0002" }, new InsuranceAddressController().FetchByQuery(q).Select(a => a.Name + " " + a.Phone));
@@ -173,7 +164,7 @@ namespace Tests
                 AddInsurer(f, "Other");
                 dm.InsertPersonInsurance(Convert.ToInt32(new Person(Person.Columns.PersonName, "Ann").PersonId), Convert.ToInt32(Stored(name).InsuranceId), 0, 0, 0, true);
                 Choose(f, "dbahDataGridView1", name);
-                Assert.Equal("Insurance is assigned to family members", Click(f, "btnDelete"));
+                Assert.Equal("Insurance is assigned to family members", Ui.Click(f, "btnDelete"));
                 Assert.Single(Rows(f, "dbahDataGridView1", name));
                 Assert.NotEqual(0, Stored(name).InsuranceId);
             }
@@ -188,7 +179,7 @@ namespace Tests
                 string name = AddInsurer(f, "United");
                 AddAddress(f, "Claims", "555-0001");
                 int id = Convert.ToInt32(Stored(name).InsuranceId);
-                Assert.Equal("", Click(f, "btnDelete"));
+                Assert.Equal("", Ui.Click(f, "btnDelete"));
                 Assert.Empty(Rows(f, "dbahDataGridView1", name));
                 Assert.Equal(0, Stored(name).InsuranceId);
                 Assert.False(dm.CheckAddressInsur(id));

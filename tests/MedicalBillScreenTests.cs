@@ -33,7 +33,6 @@ namespace Tests
             dm.InsertSpendingAccount("HSA", 1, "", "", "", "", "", "", "", "", 1500);
         }
 
-
         static string Text(Form f, string name) { return Ui.Field<Control>(f, name).Text; }
 
         static void Set(Form f, params string[] nameValues)
@@ -46,17 +45,6 @@ namespace Tests
                 else
                     Ui.Field<Control>(f, nameValues[i]).Text = nameValues[i + 1];
             }
-        }
-
-        // Clicks an enabled button as a user would, on its tab; returns the messages it showed.
-        static string Click(Form f, string button)
-        {
-            Button b = Ui.Field<Button>(f, button);
-            for (Control c = b; c != null; c = c.Parent)
-                if (c is TabPage)
-                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
-            Assert.True(b.Enabled, button + " is enabled");
-            return string.Join("|", Ui.Answer(b.PerformClick));
         }
 
         static void Choose(Form f, string grid, int row)
@@ -78,7 +66,7 @@ namespace Tests
         static void Fill(Form f, string name, string charged, string paid)
         {
             if (Ui.Field<Button>(f, "btnNew").Enabled)
-                Click(f, "btnNew");
+                Ui.Click(f, "btnNew");
             Set(f, "txtEpisodeOfCare", "E-" + name, "cmbProvider", "Dr Lee", "CmbMedicalCategory", "Doctor Visit",
                 "txtServiceName", name, "txtamtcharged", charged, "txtPaidatVisit", paid);
         }
@@ -86,7 +74,7 @@ namespace Tests
         static void AddBill(Form f, string name, string charged, string paid)
         {
             Fill(f, name, charged, paid);
-            Assert.Equal("", Click(f, "btnEnter"));
+            Assert.Equal("", Ui.Click(f, "btnEnter"));
         }
 
         [Fact]
@@ -120,15 +108,15 @@ namespace Tests
                 Choose(f, "dbahDataGridView1", 0);
                 Assert.Equal("First", Text(f, "txtServiceName"));
                 Assert.Equal("$100.00", Text(f, "txtTotalOwned"));
-                Click(f, "btnEdit");
+                Ui.Click(f, "btnEdit");
                 Set(f, "txtServiceName", "First visit");
-                Click(f, "btnEnter");
+                Ui.Click(f, "btnEnter");
                 Assert.Equal(2, Bills(f));
                 Assert.Equal("First visit", Cell(f, "dbahDataGridView1", 0, "Service Name"));
                 Assert.Equal("Second", Cell(f, "dbahDataGridView1", 1, "Service Name"));
-                Click(f, "btnEdit");
+                Ui.Click(f, "btnEdit");
                 Set(f, "txtServiceName", "Changed", "txtamtcharged", "$99.00");
-                Click(f, "btnCancel");
+                Ui.Click(f, "btnCancel");
                 Assert.Equal("First visit", Text(f, "lbrServiceName"));
                 Assert.Equal("$120.00", Text(f, "lbramtCharged"));
                 Assert.True(Ui.Field<Control>(f, "lbrServiceName").Visible && !Ui.Field<Control>(f, "txtServiceName").Visible);
@@ -147,9 +135,9 @@ namespace Tests
             using (FrmMedicalBill f = Open())
             {
                 AddBill(f, "Checkup", "$120.00", "$20.00");
-                Click(f, "btnNotesNew");
+                Ui.Click(f, "btnNotesNew");
                 Set(f, "txtNotes", "Bring the X-ray");
-                Assert.Equal("", Click(f, "btnNotesEnter"));
+                Assert.Equal("", Ui.Click(f, "btnNotesEnter"));
                 Assert.Equal(1, Bills(f));
                 Assert.Equal("Bring the X-ray", Text(f, "lbrNotes"));
             }
@@ -161,13 +149,13 @@ namespace Tests
             using (FrmMedicalBill f = Open())
             {
                 Fill(f, "Checkup", "$120.00", "$20.00");
-                Click(f, "btnsMyNew");
+                Ui.Click(f, "btnsMyNew");
                 Assert.Equal(1, Bills(f));
                 Set(f, "txtAmtPaid", "$15.00");
-                Click(f, "btnsMyEnter");
-                Assert.Equal("", Click(f, "btnsMyEdit"));
+                Ui.Click(f, "btnsMyEnter");
+                Assert.Equal("", Ui.Click(f, "btnsMyEdit"));
                 Set(f, "txtAmtPaid", "$20.00");
-                Click(f, "btnsMyEnter");
+                Ui.Click(f, "btnsMyEnter");
                 Assert.Equal("$80.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
             }
         }
@@ -179,14 +167,14 @@ namespace Tests
             {
                 AddBill(f, "Checkup", "$120.00", "$20.00");
                 Set(f, "cmbInsurance", "Ins One", "txtInsAmtPaid", "$30.00");
-                Click(f, "btnInsEnter");
-                Click(f, "btnsMyCancel");
-                Click(f, "btnEdit");
-                Click(f, "btnsMyNew");
+                Ui.Click(f, "btnInsEnter");
+                Ui.Click(f, "btnsMyCancel");
+                Ui.Click(f, "btnEdit");
+                Ui.Click(f, "btnsMyNew");
                 Set(f, "txtAmtPaid", "$15.00");
-                Click(f, "btnsMyEnter");
-                Click(f, "btnEdit");
-                Click(f, "btnEnter");
+                Ui.Click(f, "btnsMyEnter");
+                Ui.Click(f, "btnEdit");
+                Ui.Click(f, "btnEnter");
                 Assert.False(Ui.Field<Button>(f, "btnInsEnter").Enabled);
                 Assert.Equal("$55.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
             }
@@ -198,9 +186,9 @@ namespace Tests
             using (FrmMedicalBill f = Open())
             {
                 Set(f, "txtServiceName", " ", "txtamtcharged", "$120.00");
-                Assert.Equal("Please Insert a Valid Service Name", Click(f, "btnEnter"));
+                Assert.Equal("Please Insert a Valid Service Name", Ui.Click(f, "btnEnter"));
                 Set(f, "txtServiceName", "Checkup", "txtamtcharged", "$0.00");
-                Assert.Equal("Please enter a value greater than zero for amount charged", Click(f, "btnEnter"));
+                Assert.Equal("Please enter a value greater than zero for amount charged", Ui.Click(f, "btnEnter"));
                 Assert.Equal(0, Bills(f));
             }
         }
@@ -212,22 +200,22 @@ namespace Tests
             {
                 AddBill(f, "Checkup", "$120.00", "$20.00");
                 Set(f, "cmbInsurance", "Ins One", "txtInsAmtPaid", "$30.00", "txtInsDiscount", "$10.00");
-                Click(f, "btnInsEnter");
+                Ui.Click(f, "btnInsEnter");
                 Assert.Equal("$30.00", Text(f, "lblInsTot"));
                 Assert.Equal("$10.00", Text(f, "txtTotalDiscounts"));
                 Assert.Equal("$60.00", Text(f, "txtTotalOwned"));
                 Assert.Equal("$60.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
-                Click(f, "btnInsEdit");
+                Ui.Click(f, "btnInsEdit");
                 Set(f, "txtInsAmtPaid", "$40.00");
-                Click(f, "btnInsEnter");
-                Click(f, "btnInsNew");
+                Ui.Click(f, "btnInsEnter");
+                Ui.Click(f, "btnInsNew");
                 Set(f, "cmbInsurance", "Ins One", "txtInsAmtPaid", "$5.00");
-                Click(f, "btnInsEnter");
+                Ui.Click(f, "btnInsEnter");
                 Assert.Equal(new[] { "$40.00", "$5.00" }, new[] { Cell(f, "dbahDataGridView3", 0, "Paid"), Cell(f, "dbahDataGridView3", 1, "Paid") });
                 Assert.Equal("$45.00", Text(f, "txtTotalOwned"));
                 Assert.Equal("$45.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
                 Choose(f, "dbahDataGridView3", 0);
-                Click(f, "btnInsDelete");
+                Ui.Click(f, "btnInsDelete");
                 Assert.Equal("$5.00", Text(f, "lblInsTot"));
                 Assert.Equal("$95.00", Text(f, "txtTotalOwned"));
                 Assert.Equal("$95.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
@@ -241,15 +229,15 @@ namespace Tests
             {
                 AddBill(f, "Checkup", "$120.00", "$20.00");
                 Set(f, "txtAmtPaid", "$15.00");
-                Click(f, "btnsMyEnter");
+                Ui.Click(f, "btnsMyEnter");
                 Assert.Equal("$15.00", Text(f, "lblMyTot"));
                 Assert.Equal("$85.00", Text(f, "txtTotalOwned"));
-                Click(f, "btnsMyEdit");
+                Ui.Click(f, "btnsMyEdit");
                 Set(f, "txtAmtPaid", "$20.00");
-                Click(f, "btnsMyEnter");
+                Ui.Click(f, "btnsMyEnter");
                 Assert.Equal("$80.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
                 Choose(f, "dbahDataGridView2", 0);
-                Click(f, "btnsMyDelete");
+                Ui.Click(f, "btnsMyDelete");
                 Assert.Equal("$0.00", Text(f, "lblMyTot"));
                 Assert.Equal("$100.00", Text(f, "txtTotalOwned"));
                 Assert.Equal("$100.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
@@ -263,17 +251,17 @@ namespace Tests
             {
                 AddBill(f, "Checkup", "$120.00", "$20.00");
                 Set(f, "cmbSpendingAccount", "HSA", "txtSpnAmtPAid", "$25.00");
-                Click(f, "btnSpenEnter");
+                Ui.Click(f, "btnSpenEnter");
                 Assert.Equal("$25.00", Text(f, "lblspenTot"));
                 Assert.Equal("$75.00", Text(f, "txtTotalOwned"));
                 Assert.Equal("$1475.00", Text(f, "txtSpnTotalPaid"));
-                Click(f, "btnSpenEdit");
+                Ui.Click(f, "btnSpenEdit");
                 Set(f, "txtSpnAmtPAid", "$30.00");
-                Click(f, "btnSpenEnter");
+                Ui.Click(f, "btnSpenEnter");
                 Assert.Equal("$70.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
                 Assert.Equal("$1470.00", Text(f, "txtSpnTotalPaid"));
                 Choose(f, "dbahDataGridView4", 0);
-                Click(f, "btnSpenDelete");
+                Ui.Click(f, "btnSpenDelete");
                 Assert.Equal("$100.00", Text(f, "txtTotalOwned"));
                 Assert.Equal("$100.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
             }
@@ -286,13 +274,13 @@ namespace Tests
             {
                 AddBill(f, "Paid", "$120.00", "$20.00");
                 Set(f, "txtAmtPaid", "$15.00");
-                Click(f, "btnsMyEnter");
+                Ui.Click(f, "btnsMyEnter");
                 AddBill(f, "Unpaid", "$50.00", "$0.00");
                 Choose(f, "dbahDataGridView1", 0);
-                Assert.Equal("My Payments is assigned to medical bills", Click(f, "btnDelete"));
+                Assert.Equal("My Payments is assigned to medical bills", Ui.Click(f, "btnDelete"));
                 Assert.Equal(2, Bills(f));
                 Choose(f, "dbahDataGridView1", 1);
-                Assert.Equal("", Click(f, "btnDelete"));
+                Assert.Equal("", Ui.Click(f, "btnDelete"));
                 Assert.Equal(1, Bills(f));
                 Assert.Equal("Paid", Text(f, "txtServiceName"));
             }

@@ -31,7 +31,6 @@ namespace Tests
             return f;
         }
 
-
         static string Text(Form f, string name) { return Ui.Field<Control>(f, name).Text; }
 
         static void Set(Form f, params string[] nameValues)
@@ -44,14 +43,6 @@ namespace Tests
                 else
                     Ui.Field<Control>(f, nameValues[i]).Text = nameValues[i + 1];
             }
-        }
-
-        // Clicks an enabled button as a user would; returns the messages it showed.
-        static string Click(Form f, string button)
-        {
-            Button b = Ui.Field<Button>(f, button);
-            Assert.True(b.Enabled, button + " is enabled");
-            return string.Join("|", Ui.Answer(b.PerformClick));
         }
 
         static void Choose(Form f, string grid, int row)
@@ -73,7 +64,7 @@ namespace Tests
         static void Fill(Form f, string name, string cost)
         {
             if (Ui.Field<Button>(f, "btnNew").Enabled)
-                Click(f, "btnNew");
+                Ui.Click(f, "btnNew");
             Set(f, "txtPrescriptionName", name, "dtpPrescriptionDate", "3/5/2024", "cmbProvider", "Pharma", "txtCost", cost);
         }
 
@@ -95,7 +86,7 @@ namespace Tests
                     Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled && !Ui.Field<Button>(f, "btnNew").Enabled);
                     Assert.Empty(Column(f, "dbahDataGridView1", "Prescription"));
                     Fill(f, "Amoxicillin", "$40.00");
-                    Assert.Equal("", Click(f, "btnEnter"));
+                    Assert.Equal("", Ui.Click(f, "btnEnter"));
                     Assert.Equal("Pharma 3/5/2024 Amoxicillin $40.00",
                         string.Join(" ", new[] { "Provider", "Date", "Prescription", "Total Owed" }.Select(h => Column(f, "dbahDataGridView1", h).Single())));
                     Assert.True(Stored("Amoxicillin").Flag);
@@ -116,16 +107,16 @@ namespace Tests
             using (FrmPrescriptions f = Open())
             {
                 Fill(f, "Amoxicillin", "$40.00");
-                Click(f, "btnEnter");
+                Ui.Click(f, "btnEnter");
                 Fill(f, "Insulin", "$90.00");
-                Click(f, "btnEnter");
+                Ui.Click(f, "btnEnter");
                 Choose(f, "dbahDataGridView1", 0);
                 Assert.Equal("Amoxicillin", Text(f, "lbrPrescriptionName"));
                 Assert.Equal("$40.00", Text(f, "txtTotalOwned"));
                 Assert.True(Ui.Field<Control>(f, "lbrPrescriptionName").Visible && !Ui.Field<Control>(f, "txtPrescriptionName").Visible);
-                Click(f, "btnEdit");
+                Ui.Click(f, "btnEdit");
                 Set(f, "txtPrescriptionName", "Amoxicillin 500", "txtCost", "$45.00");
-                Assert.Equal("", Click(f, "btnEnter"));
+                Assert.Equal("", Ui.Click(f, "btnEnter"));
                 Assert.Equal(new[] { "Amoxicillin 500", "Insulin" }, Column(f, "dbahDataGridView1", "Prescription"));
                 Assert.Equal(new[] { "$45.00", "$90.00" }, Column(f, "dbahDataGridView1", "Total Owed"));
                 Assert.Equal("Pharma", Text(f, "lbrprovider"));
@@ -140,20 +131,20 @@ namespace Tests
             {
                 // New in the payments section first saves the prescription being entered.
                 Fill(f, "Amoxicillin", "$40.00");
-                Click(f, "btnsMyNew");
+                Ui.Click(f, "btnsMyNew");
                 Set(f, "txtAmtPaid", "$10.00");
-                Click(f, "btnsMyEnter");
+                Ui.Click(f, "btnsMyEnter");
                 Assert.Equal("$30.00", Text(f, "txtTotalOwned"));
                 Assert.Equal(new[] { "$30.00" }, Column(f, "dbahDataGridView1", "Total Owed"));
                 MedicalBill rx = Stored("Amoxicillin");
                 Assert.Equal(rx.MedicalBillId, new MedicalBillPaymentController().FetchAll().Cast<MedicalBillPayment>().Single().MedicalBillId);
-                Assert.Equal("My Payments is assigned to prescription bills", Click(f, "btnDelete"));
+                Assert.Equal("My Payments is assigned to prescription bills", Ui.Click(f, "btnDelete"));
                 Choose(f, "dbahDataGridView2", 0);
-                Click(f, "btnsMyDelete");
+                Ui.Click(f, "btnsMyDelete");
                 Assert.Equal("$40.00", Text(f, "txtTotalOwned"));
                 Assert.Equal(new[] { "$40.00" }, Column(f, "dbahDataGridView1", "Total Owed"));
                 Assert.True(Stored("Amoxicillin").Flag);
-                Assert.Equal("", Click(f, "btnDelete"));
+                Assert.Equal("", Ui.Click(f, "btnDelete"));
                 Assert.Empty(Column(f, "dbahDataGridView1", "Prescription"));
                 Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled);
             }
@@ -165,7 +156,7 @@ namespace Tests
             using (FrmPrescriptions f = Open())
             {
                 Fill(f, " ", "$40.00");
-                Assert.Equal("Please Insert a Valid Prescription Name", Click(f, "btnEnter"));
+                Assert.Equal("Please Insert a Valid Prescription Name", Ui.Click(f, "btnEnter"));
                 Assert.Empty(Column(f, "dbahDataGridView1", "Prescription"));
                 Assert.False(new DataManipulation().CheckPrescriptionBill());
             }

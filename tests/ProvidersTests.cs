@@ -28,14 +28,6 @@ namespace Tests
             dm.InsertPerson("Ann", "", "");
         }
 
-
-        // Clicks an enabled button; returns the messages it showed.
-        static string Click(Form f, string button)
-        {
-            Assert.True(Ui.Field<Button>(f, button).Enabled, button + " is enabled");
-            return string.Join("|", Ui.Answer(Ui.Field<Button>(f, button).PerformClick));
-        }
-
         static DataGridView Grid(Form f) { return Ui.Field<DataGridView>(f, "dbahDataGridView1"); }
 
         // The grid row of the named provider, or -1; and a cell of it by column header.
@@ -59,11 +51,11 @@ namespace Tests
         static string Add(Form f, string name, string type)
         {
             if (Ui.Field<Button>(f, "btnNew").Enabled)
-                Click(f, "btnNew");
+                Ui.Click(f, "btnNew");
             Ui.Field<TextBox>(f, "txtProviderName").Text = name;
             Ui.Field<TextBox>(f, "txtPhone").Text = "555-0100";
             Ui.Field<ComboBox>(f, "cmbProviderType").Text = type;
-            return Click(f, "btnEnter");
+            return Ui.Click(f, "btnEnter");
         }
 
         static long Id(string name) { return new Provider(Provider.Columns.ProviderName, name).ProviderId; }
@@ -83,11 +75,11 @@ namespace Tests
                     string type = "Dentist";
                     Assert.Equal("", Add(f, "Dr A", type));
                     var box = Ui.Field<ComboBox>(f, "cmbProviderType");
-                    Click(f, "btnNew");
+                    Ui.Click(f, "btnNew");
                     Assert.Equal("", box.Text);
                     Ui.Field<TextBox>(f, "txtProviderName").Text = "Dr B";
                     box.SelectedIndex = box.FindStringExact(type);
-                    Click(f, "btnEnter");
+                    Ui.Click(f, "btnEnter");
                     Assert.Equal(type, Cell(f, "Dr A", "Provider Type"));
                     Assert.Equal(type, Cell(f, "Dr B", "Provider Type"));
                     Assert.Equal(1, new ProviderTypeController().FetchAll().Count(t => t.ProviderTypeDesc == type));
@@ -105,15 +97,15 @@ namespace Tests
                 Add(f, "Dr D", "");
                 Choose(f, "Dr C");
                 Assert.Equal("Dr C", Ui.Field<TextBox>(f, "txtProviderName").Text);
-                Click(f, "btnEdit");
+                Ui.Click(f, "btnEdit");
                 Ui.Field<TextBox>(f, "txtPhone").Text = "555-0199";
-                Click(f, "btnEnter");
+                Ui.Click(f, "btnEnter");
                 Assert.Equal("555-0199", new Provider(Id("Dr C")).Phone);
                 Assert.Equal("555-0100", new Provider(Id("Dr D")).Phone);
                 Assert.Equal("555-0199", Cell(f, "Dr C", "Phone"));
                 Assert.True(Ui.Field<TextBox>(f, "txtPhone").ReadOnly);
-                Click(f, "btnNew");
-                Click(f, "btnCancel");
+                Ui.Click(f, "btnNew");
+                Ui.Click(f, "btnCancel");
                 Assert.Equal("Dr C", Ui.Field<TextBox>(f, "txtProviderName").Text);
                 Assert.Equal(Row(f, "Dr C"), Assert.Single(Grid(f).SelectedRows.Cast<DataGridViewRow>()).Index);
             }
@@ -139,7 +131,7 @@ namespace Tests
                 Add(f, "Dr E", "");
                 Add(f, "Dr F", "");
                 Choose(f, "Dr F");
-                Assert.Equal("", Click(f, "btnDelete"));
+                Assert.Equal("", Ui.Click(f, "btnDelete"));
                 Assert.Equal(-1, Row(f, "Dr F"));
                 Assert.Equal(0, Id("Dr F"));
                 Assert.Equal("Dr E", Ui.Field<TextBox>(f, "txtProviderName").Text);
@@ -155,7 +147,7 @@ namespace Tests
                 dm.InsertMedicalBill(Convert.ToInt32(new Person(Person.Columns.PersonName, "Ann").PersonId), Convert.ToInt32(Id("Dr G")), "", 1, "Doctor Visit", 1,
                     DateTime.Today, "Checkup", 100, 0, "", 0, 0, 0, 0, 0, 0, 0, 100, "");
                 Choose(f, "Dr G");
-                Assert.Equal("The provider is assigned to medical bills", Click(f, "btnDelete"));
+                Assert.Equal("The provider is assigned to medical bills", Ui.Click(f, "btnDelete"));
                 Assert.NotEqual(-1, Row(f, "Dr G"));
                 Assert.NotEqual(0, Id("Dr G"));
             }
@@ -187,7 +179,7 @@ namespace Tests
                 Assert.Equal("", Add(f, "Dr First", ""));
                 Assert.Equal(0, Row(f, "Dr First"));
                 Assert.True(Ui.Field<Button>(f, "btnNew").Enabled && Ui.Field<TextBox>(f, "txtProviderName").ReadOnly);
-                Assert.Equal("", Click(f, "btnDelete"));
+                Assert.Equal("", Ui.Click(f, "btnDelete"));
                 Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled && !Ui.Field<Button>(f, "btnDelete").Enabled);
                 Assert.Equal("", Ui.Field<TextBox>(f, "txtProviderName").Text);
             }

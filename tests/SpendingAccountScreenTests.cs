@@ -29,18 +29,6 @@ namespace Tests
             dm.PersonName = "Pat";
         }
 
-
-        // Clicks an enabled button as a user would, on its tab; returns the messages it showed.
-        static string Click(Form f, string button)
-        {
-            Button b = Ui.Field<Button>(f, button);
-            for (Control c = b; c != null; c = c.Parent)
-                if (c is TabPage)
-                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
-            Assert.True(b.Enabled, button + " is enabled");
-            return string.Join("|", Ui.Answer(b.PerformClick));
-        }
-
         static void Set(Form f, params string[] nameValues)
         {
             for (int i = 0; i < nameValues.Length; i += 2)
@@ -51,9 +39,9 @@ namespace Tests
         static string Add(Form f, string name, string type, string amount)
         {
             if (Ui.Field<Button>(f, "btnNew").Enabled)
-                Click(f, "btnNew");
+                Ui.Click(f, "btnNew");
             Set(f, "txtAccountName", name, "cmbSpendingType", type, "txtCity", "Springfield", "txtPhone", "555-0100", "txtSpendingAmount", amount);
-            return Click(f, "btnEnter");
+            return Ui.Click(f, "btnEnter");
         }
 
         static DataGridView Grid(Form f) { return Ui.Field<DataGridView>(f, "dbahDataGridView1"); }
@@ -103,10 +91,10 @@ namespace Tests
                 Add(f, "HSA A", "HSA", "$500.00");
                 Add(f, "HSA B", "hsa", "$700.00");
                 Choose(f, "HSA A");
-                Click(f, "btnEdit");
+                Ui.Click(f, "btnEdit");
                 Assert.True(Ui.Field<bool>(f, "MainEditMode"));
                 Set(f, "txtSpendingAmount", "$1250.50");
-                Assert.Equal("", Click(f, "btnEnter"));
+                Assert.Equal("", Ui.Click(f, "btnEnter"));
                 Assert.Equal(1250.5f, new SpendingAccount(Id("HSA A")).SpendingAmount);
                 Assert.Equal(700f, new SpendingAccount(Id("HSA B")).SpendingAmount);
                 Assert.Equal("HSA A,HSA,Springfield,,555-0100,$1250.50", Row(f, "HSA A"));
@@ -138,10 +126,10 @@ namespace Tests
                 var accounts = Ui.Field<ComboBox>(bill, "cmbSpendingAccount");
                 Assert.Equal(new object[] { "", "FSA 2026" }, accounts.Items.Cast<object>());
                 Set(bill, "txtServiceName", "Checkup", "txtamtcharged", "$300.00");
-                Assert.Equal("", Click(bill, "btnEnter"));
+                Assert.Equal("", Ui.Click(bill, "btnEnter"));
                 accounts.SelectedIndex = 1;
                 Set(bill, "txtSpnAmtPAid", "$200.00");
-                Assert.Equal("", Click(bill, "btnSpenEnter"));
+                Assert.Equal("", Ui.Click(bill, "btnSpenEnter"));
                 Assert.Equal("$800.00", Ui.Field<Control>(bill, "txtSpnTotalPaid").Text);
             }
         }
@@ -157,7 +145,7 @@ namespace Tests
                 dm.InsertMedicalBillSpending(Convert.ToInt32(new MedicalBill(MedicalBill.Columns.ServiceName, "Checkup").MedicalBillId), person, Id("FSA 2026"),
                     DateTime.Today, "", "", 200, 800);
                 Choose(f, "FSA 2026");
-                Assert.Equal("The spending account is assigned to medical bills", Click(f, "btnDelete"));
+                Assert.Equal("The spending account is assigned to medical bills", Ui.Click(f, "btnDelete"));
                 Assert.NotNull(Row(f, "FSA 2026"));
                 Assert.NotEqual(0, Id("FSA 2026"));
             }
@@ -171,11 +159,11 @@ namespace Tests
                 Add(f, "FSA 2026", "FSA", "$1000.00");
                 Add(f, "HSA 2026", "HSA", "$500.00");
                 Choose(f, "HSA 2026");
-                Assert.Equal("", Click(f, "btnDelete"));
+                Assert.Equal("", Ui.Click(f, "btnDelete"));
                 Assert.Null(Row(f, "HSA 2026"));
                 Assert.Equal(0, Id("HSA 2026"));
                 Assert.Equal("FSA 2026", Ui.Field<TextBox>(f, "txtAccountName").Text);
-                Assert.Equal("", Click(f, "btnDelete"));
+                Assert.Equal("", Ui.Click(f, "btnDelete"));
                 Assert.False(dm.CheckSpendings());
                 Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled && !Ui.Field<Button>(f, "btnDelete").Enabled && !Ui.Field<TextBox>(f, "txtAccountName").ReadOnly);
             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace Tests
 {
@@ -47,6 +48,17 @@ namespace Tests
                 if (field != null)
                     return (T)field.GetValue(f);
             }
+        }
+
+        // Clicks an enabled button as a user would, on its tab if it has one; returns the messages it showed.
+        public static string Click(Form f, string button)
+        {
+            Button b = Field<Button>(f, button);
+            for (Control c = b; c != null; c = c.Parent)
+                if (c is TabPage)
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            Assert.True(b.Enabled, button + " is enabled");
+            return string.Join("|", Answer(b.PerformClick));
         }
 
         // Clicks a cell of a grid as the mouse does, through the grid's own OnCellClick.
