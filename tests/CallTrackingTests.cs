@@ -46,7 +46,7 @@ namespace Tests
         static void Choose(Form f, string desc)
         {
             int row = Row(f, desc);
-            Ui.ClickCell(Grid(f), 1, row);
+            Ui.ClickRow(Grid(f), row);
         }
 
         // Steps each field of the time box with its up button, the field picked by a click in it, as a user would.

@@ -31,7 +31,7 @@ namespace Tests
 
         void Choose(string grid, int row)
         {
-            Ui.ClickCell(Get<DataGridView>(grid), 1, row);
+            Ui.ClickRow(Get<DataGridView>(grid), row);
         }
 
         void Open()

@@ -115,7 +115,7 @@ namespace Tests
                 FrmMainTests.Click(f, "taskItem20_Click");
                 Manage(f, u =>
                 {
-                    Ui.ClickCell(Grid(u), 1, 1);
+                    Ui.ClickRow(Grid(u), 1);
                     Press(u, "btnDelete");
                     Assert.Equal(new[] { "Lab" }, Listed(u));
                 });

@@ -46,9 +46,7 @@ namespace Tests
         {
             var g = Ui.Field<DataGridView>(f, grid);
             int row = Rows(f, grid, text)[0];
-            g.ClearSelection();
-            g.Rows[row].Selected = true;
-            Ui.ClickCell(g, 1, row);
+            Ui.ClickRow(g, row);
         }
 
         // With no insurer yet the screen opens in entry mode, New disabled.

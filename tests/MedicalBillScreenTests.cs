@@ -50,9 +50,7 @@ namespace Tests
         static void Choose(Form f, string grid, int row)
         {
             var g = Ui.Field<DataGridView>(f, grid);
-            g.ClearSelection();
-            g.Rows[row].Selected = true;
-            Ui.ClickCell(g, 7, row);
+            Ui.ClickRow(g, row);
         }
 
         // Bills in the grid (its last row is the blank new-row line) and a cell of bill `row`.
@@ -241,6 +239,24 @@ namespace Tests
                 Assert.Equal("$0.00", Text(f, "lblMyTot"));
                 Assert.Equal("$100.00", Text(f, "txtTotalOwned"));
                 Assert.Equal("$100.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+            }
+        }
+
+        [Fact]
+        public void OneClickOnAPaymentShowsItAndDeleteRemovesThatPayment()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Checkup", "$120.00", "$20.00");
+                Set(f, "txtAmtPaid", "$15.00");
+                Ui.Click(f, "btnsMyEnter");
+                Ui.Click(f, "btnsMyNew");
+                Set(f, "txtAmtPaid", "$20.00");
+                Ui.Click(f, "btnsMyEnter");
+                Choose(f, "dbahDataGridView2", 0);
+                Assert.Equal("15.00", Text(f, "txtAmtPaid"));
+                Ui.Click(f, "btnsMyDelete");
+                Assert.Equal(new[] { 20f }, new MedicalBillPaymentController().FetchAll().Cast<MedicalBillPayment>().Select(p => p.AmtPaid));
             }
         }
 

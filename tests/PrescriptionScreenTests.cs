@@ -48,9 +48,7 @@ namespace Tests
         static void Choose(Form f, string grid, int row)
         {
             var g = Ui.Field<DataGridView>(f, grid);
-            g.ClearSelection();
-            g.Rows[row].Selected = true;
-            Ui.ClickCell(g, 8, row);
+            Ui.ClickRow(g, row);
         }
 
         // The grid's rows (its last row is blank), and the cell under `header` of each.

@@ -44,7 +44,7 @@ namespace Tests
 
         static void Choose(Form f, string name)
         {
-            Ui.ClickCell(Grid(f), 1, Row(f, name));
+            Ui.ClickRow(Grid(f), Row(f, name));
         }
 
         // With no provider yet the screen opens in entry mode, New disabled.
@@ -124,7 +124,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DeletingAnUnusedProviderRemovesIt()
+        public void DeletingTheLastProviderRemovesItAndShowsTheOneAbove()
         {
             using (FrmProviders f = Open())
             {
@@ -135,6 +135,7 @@ namespace Tests
                 Assert.Equal(-1, Row(f, "Dr F"));
                 Assert.Equal(0, Id("Dr F"));
                 Assert.Equal("Dr E", Ui.Field<TextBox>(f, "txtProviderName").Text);
+                Assert.Equal(Row(f, "Dr E"), Assert.Single(Grid(f).SelectedRows.Cast<DataGridViewRow>()).Index);
             }
         }
 

@@ -56,7 +56,7 @@ namespace Tests
         static void Choose(Form f, string name)
         {
             int row = Grid(f).Rows.Cast<DataGridViewRow>().First(r => name.Equals(r.Cells[1].Value)).Index;
-            Ui.ClickCell(Grid(f), 1, row);
+            Ui.ClickRow(Grid(f), row);
         }
 
         static int Id(string name) { return Convert.ToInt32(new SpendingAccount(SpendingAccount.Columns.SpendingAccountName, name).SpendingAccountId); }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -61,10 +62,18 @@ namespace Tests
             return string.Join("|", Answer(b.PerformClick));
         }
 
-        // Clicks a cell of a grid as the mouse does, through the grid's own OnCellClick.
-        public static void ClickCell(DataGridView g, int column, int row)
+        // Clicks a row of a grid (its first visible cell), on its tab if it has one, with the mouse: the grid's own
+        // OnMouseDown and OnMouseUp at the cell.
+        public static void ClickRow(DataGridView g, int row)
         {
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(column, row) });
+            int column = g.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index;
+            for (Control c = g; c != null; c = c.Parent)
+                if (c is TabPage)
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            Rectangle cell = g.GetCellDisplayRectangle(column, row, false);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { e });
         }
 
         static string TextOf(Control c)

@@ -83,7 +83,11 @@ namespace WindowsApplication9
         {
             try
             {
-                if (MainEditMode || dbahDataGridView1.SelectedRow == null) return;
+                if (MainEditMode) return;
+                // The click may come before the row is selected.
+                if (e.RowIndex >= 0)
+                    dbahDataGridView1.Rows[e.RowIndex].Selected = true;
+                if (dbahDataGridView1.SelectedRow == null) return;
                 ShowInsurance();
             }
             catch (Exception ex)
@@ -277,7 +281,11 @@ namespace WindowsApplication9
         {
             try
             {
-                if (MainEditMode || dbahDataGridView2.SelectedRow == null) return;
+                if (MainEditMode) return;
+                // The click may come before the row is selected.
+                if (e.RowIndex >= 0)
+                    dbahDataGridView2.Rows[e.RowIndex].Selected = true;
+                if (dbahDataGridView2.SelectedRow == null) return;
                 ShowAddress();
             }
             catch (Exception ex)

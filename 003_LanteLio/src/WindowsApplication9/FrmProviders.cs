@@ -241,7 +241,9 @@ namespace WindowsApplication9
                     NoProviderMode();
                     return;
                 }
-                // The neighbour is chosen while the deleted row is still listed, then that row goes.
+                // The neighbour is chosen while the deleted row is still listed, then that row goes; the
+                // current cell is let go first, as removing its row would select the row after it.
+                dbahDataGridView1.CurrentCell = null;
                 objDataManipulation.AfterDeleteGrid(index, dbahDataGridView1);
                 dbahDataGridView1.Rows.RemoveAt(index);
                 ShowProvider();
