@@ -245,6 +245,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TheStoredBillTotalsIncludeThePaymentJustSaved()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Checkup", "$250.00", "$0.00");
+                Set(f, "txtAmtPaid", "$40.00");
+                Ui.Click(f, "btnsMyEnter");
+                Assert.Equal(40, new MedicalBill(1).TotalAmtPaid);
+                Ui.Click(f, "btnsMyEdit");
+                Set(f, "txtAmtPaid", "$45.00");
+                Ui.Click(f, "btnsMyEnter");
+                Assert.Equal(45, new MedicalBill(1).TotalAmtPaid);
+                Set(f, "cmbInsurance", "Ins One", "txtInsAmtPaid", "$100.00");
+                Ui.Click(f, "btnInsEnter");
+                Assert.Equal(100, new MedicalBill(1).TotalInsurPaid);
+            }
+        }
+
+        [Fact]
         public void SpendingPaymentsLowerTheTotalOwedAndShowWhatTheAccountHasLeft()
         {
             using (FrmMedicalBill f = Open())

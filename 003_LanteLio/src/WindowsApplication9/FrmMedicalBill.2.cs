@@ -327,8 +327,15 @@ namespace WindowsApplication9
 
                 if (InsEditMode == true)
                 {
-                    // The parent bill is rewritten with the new totals before the insurance row is
-                    // saved, so both stay in step.
+                    // txtInsDeductible is passed for two consecutive parameters. txtInsPercent
+                    // must hold an integer, or Convert throws and the whole entry is abandoned
+                    // with only a log line.
+                    objDataManipulation.UpdateMedicalBillInsurance(Convert.ToInt32(objDataManipulation.MedicalBillInsuranceId), Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objperson.PersonId), InsuranceId,
+                        txtInsClaim.Text, objgeneral.currency(txtInsAmtBilled.Text), objgeneral.currency(txtInsNotCovered.Text), objgeneral.currency(txtCovered.Text),objgeneral.currency(txtInsCopay.Text), objgeneral.currency( txtInsDeductible.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDiscount.Text), Convert.ToInt32(txtInsPercent.Text),
+                        objgeneral.currency(txtInsAmtPaid.Text), (Convert.ToDateTime(dtpInsDatePaid.Text)), txtInsCheck.Text, txtInsComment.Text);
+                    // The parent bill is rewritten after the insurance row is saved, with the
+                    // insurance total counted again, so the stored totals include the row.
+                    objDataManipulation.CheckMedicalBillInsurance(lblInsTot, txtTotalDiscounts, objDataManipulation.MedicalBillId);
                     objDataManipulation.UpdateMedicalBill(Convert.ToInt32(objDataManipulation.MedicalBillId),
                         Convert.ToInt32(objperson.PersonId), ProviderId, txtEpisodeOfCare.Text, MedicalCategory, CmbMedicalCategory.Text,
                         Status, Convert.ToDateTime(dtservicedate.Text), txtServiceName.Text,
@@ -337,13 +344,6 @@ namespace WindowsApplication9
 
                         objgeneral.currency(txtParkings.Text), 0, objgeneral.currency(lblInsTot.Text.Replace("$", "")), objgeneral.currency(lblMyTot.Text.Replace("$", "")), objgeneral.currency(txtTotalOwned.Text.Replace("$", "")), txtNotes.Text);
 
-
-                    // txtInsDeductible is passed for two consecutive parameters. txtInsPercent
-                    // must hold an integer, or Convert throws and the whole entry is abandoned
-                    // with only a log line.
-                    objDataManipulation.UpdateMedicalBillInsurance(Convert.ToInt32(objDataManipulation.MedicalBillInsuranceId), Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objperson.PersonId), InsuranceId,
-                        txtInsClaim.Text, objgeneral.currency(txtInsAmtBilled.Text), objgeneral.currency(txtInsNotCovered.Text), objgeneral.currency(txtCovered.Text),objgeneral.currency(txtInsCopay.Text), objgeneral.currency( txtInsDeductible.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDiscount.Text), Convert.ToInt32(txtInsPercent.Text),
-                        objgeneral.currency(txtInsAmtPaid.Text), (Convert.ToDateTime(dtpInsDatePaid.Text)), txtInsCheck.Text, txtInsComment.Text);
 
                     objFillGridview.FillMedicalBillList(dbahDataGridView1, objDataManipulation.PersonName);
                     // Refilling the grid loses its selection, so the previously chosen bill row is
@@ -356,6 +356,12 @@ namespace WindowsApplication9
                 }
                 else if (InsInsertMode == true)
                 {
+                    // Same argument order as the update, apart from the leading
+                    // MedicalBillInsuranceId.
+                    objDataManipulation.InsertMedicalBillInsurance(Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objperson.PersonId), InsuranceId,
+                        txtInsClaim.Text, objgeneral.currency(txtInsAmtBilled.Text),  objgeneral.currency(txtInsNotCovered.Text), objgeneral.currency(txtCovered.Text), objgeneral.currency(txtInsCopay.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDiscount.Text), Convert.ToInt32(txtInsPercent.Text),
+                        objgeneral.currency(txtInsAmtPaid.Text), (Convert.ToDateTime(dtpInsDatePaid.Text)), txtInsCheck.Text, txtInsComment.Text);
+                    objDataManipulation.CheckMedicalBillInsurance(lblInsTot, txtTotalDiscounts, objDataManipulation.MedicalBillId);
                     objDataManipulation.UpdateMedicalBill(Convert.ToInt32(objDataManipulation.MedicalBillId),
                         Convert.ToInt32(objperson.PersonId), ProviderId, txtEpisodeOfCare.Text, MedicalCategory, CmbMedicalCategory.Text,
                         Status, Convert.ToDateTime(dtservicedate.Text), txtServiceName.Text,
@@ -363,12 +369,6 @@ namespace WindowsApplication9
                         objgeneral.currency(txtamtcharged.Text), objgeneral.currency(txtPaidatVisit.Text), txtcheck.Text,  objgeneral.currency(txtAmtAdjusted.Text), objgeneral.currency("0.00"), objgeneral.currency(txtTolls.Text),
 
                         objgeneral.currency(txtParkings.Text), 0, objgeneral.currency(lblInsTot.Text.Replace("$", "")), objgeneral.currency(lblMyTot.Text.Replace("$", "")), objgeneral.currency(txtTotalOwned.Text.Replace("$", "")), txtNotes.Text);
-
-                    // Same argument order as the update, apart from the leading
-                    // MedicalBillInsuranceId.
-                    objDataManipulation.InsertMedicalBillInsurance(Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objperson.PersonId), InsuranceId,
-                        txtInsClaim.Text, objgeneral.currency(txtInsAmtBilled.Text),  objgeneral.currency(txtInsNotCovered.Text), objgeneral.currency(txtCovered.Text), objgeneral.currency(txtInsCopay.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDiscount.Text), Convert.ToInt32(txtInsPercent.Text),
-                        objgeneral.currency(txtInsAmtPaid.Text), (Convert.ToDateTime(dtpInsDatePaid.Text)), txtInsCheck.Text, txtInsComment.Text);
 
                     objFillGridview.FillMedicalBillList(dbahDataGridView1, objDataManipulation.PersonName);
                     objDataManipulation.SelectRemoveGrid(dbahDataGridView1);

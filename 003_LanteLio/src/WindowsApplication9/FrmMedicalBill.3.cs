@@ -489,15 +489,16 @@ namespace WindowsApplication9
 
                 if (MyEditMode)
                 {
+                    objDataManipulation.UpdateMedicalBillPayment(Convert.ToInt32(objDataManipulation.MedicalBillPaymentId), Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), 0, RmbAccountId, 1,
+                        objgeneral.currency(txtAmtPaid.Text.Replace("$", "")), Convert.ToDateTime(dtpDatePaid.Text),
+                         txtcheckno.Text, objgeneral.currency(txtRmbAmt.Text.Replace("$", "")), Convert.ToDateTime(dtpReimbersment.Text));
+                    // The bill is rewritten after the payment row, with the payment total counted
+                    // again, so the stored bill totals include the row just saved.
+                    objDataManipulation.CheckMedicalBillPayment(lblMyTot, objDataManipulation.MedicalBillId);
                    objDataManipulation.UpdateMedicalBill(Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), ProviderId, txtEpisodeOfCare.Text, MedicalCatId, CmbMedicalCategory.Text,
                        StatusId, Convert.ToDateTime(dtservicedate.Text), txtServiceName.Text, objgeneral.currency(txtamtcharged.Text), objgeneral.currency(txtPaidatVisit.Text), txtcheck.Text, objgeneral.currency(txtAmtAdjusted.Text),
                         objgeneral.currency("0.00"), objgeneral.currency(txtTolls.Text), objgeneral.currency(txtParkings.Text), 0, objgeneral.currency(lblInsTot.Text.Replace("$", "")),
                         objgeneral.currency(lblMyTot.Text.Replace("$", "")), objgeneral.currency(txtTotalOwned.Text.Replace("$", "")), txtNotes.Text);
-                    // The bill is rewritten before the payment row, so the stored bill totals
-                    // match the labels at the time of the save.
-                    objDataManipulation.UpdateMedicalBillPayment(Convert.ToInt32(objDataManipulation.MedicalBillPaymentId), Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), 0, RmbAccountId, 1,
-                        objgeneral.currency(txtAmtPaid.Text.Replace("$", "")), Convert.ToDateTime(dtpDatePaid.Text),
-                         txtcheckno.Text, objgeneral.currency(txtRmbAmt.Text.Replace("$", "")), Convert.ToDateTime(dtpReimbersment.Text));
                     
                     objFillGridview.FillMedicalBillList(dbahDataGridView1, objDataManipulation.PersonName);
                     objDataManipulation.SelectRemoveGrid(dbahDataGridView1);
@@ -508,13 +509,14 @@ namespace WindowsApplication9
                 }
                 else if (MyInsertMode)
                 {
+                    objDataManipulation.InsertMedicalBillPayment(Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), 0, RmbAccountId, 1,
+                        objgeneral.currency(txtAmtPaid.Text.Replace("$", "")), Convert.ToDateTime(dtpDatePaid.Text),
+                         txtcheckno.Text, objgeneral.currency(txtRmbAmt.Text.Replace("$", "")), Convert.ToDateTime(dtpReimbersment.Text));
+                    objDataManipulation.CheckMedicalBillPayment(lblMyTot, objDataManipulation.MedicalBillId);
                     objDataManipulation.UpdateMedicalBill(Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), ProviderId, txtEpisodeOfCare.Text, MedicalCatId, CmbMedicalCategory.Text,
                        StatusId, Convert.ToDateTime(dtservicedate.Text), txtServiceName.Text, objgeneral.currency(txtamtcharged.Text), objgeneral.currency(txtPaidatVisit.Text), txtcheck.Text, objgeneral.currency(txtAmtAdjusted.Text),
                        objgeneral.currency("0.00"), objgeneral.currency(txtTolls.Text), objgeneral.currency(txtParkings.Text), 0, objgeneral.currency(lblInsTot.Text.Replace("$", "")),
                        objgeneral.currency(lblMyTot.Text.Replace("$", "")), objgeneral.currency(txtTotalOwned.Text.Replace("$", "")),txtNotes.Text);
-                    objDataManipulation.InsertMedicalBillPayment(Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), 0, RmbAccountId, 1,
-                        objgeneral.currency(txtAmtPaid.Text.Replace("$", "")), Convert.ToDateTime(dtpDatePaid.Text),
-                         txtcheckno.Text, objgeneral.currency(txtRmbAmt.Text.Replace("$", "")), Convert.ToDateTime(dtpReimbersment.Text));
                     
                     objFillGridview.FillMedicalBillList(dbahDataGridView1, objDataManipulation.PersonName);
                     objFillGridview.FillMedicalBillList(dbahDataGridView1, objDataManipulation.PersonName);
