@@ -151,6 +151,27 @@ namespace Tests
         }
 
         [Fact]
+        public void Choosing_a_spending_account_shows_what_it_has_left_and_a_payment_stores_what_it_leaves()
+        {
+            using (FrmPrescriptions f = Open())
+            {
+                Fill(f, "Amoxicillin", "$40.00");
+                Ui.Click(f, "btnEnter");
+                Set(f, "cmbSpendingAccount", "HSA");
+                Assert.Equal("$1500.00", Text(f, "txtSpnTotalPaid"));
+                Set(f, "txtSpnAmtPAid", "$30.00");
+                Ui.Click(f, "btnSpenEnter");
+                Assert.Equal(1470, new MedicalBillSpending(1).TotalPaid);
+                Ui.Click(f, "btnSpenEdit");
+                Set(f, "txtSpnAmtPAid", "$35.00");
+                Ui.Click(f, "btnSpenEnter");
+                Assert.Equal(1465, new MedicalBillSpending(1).TotalPaid);
+                Set(f, "cmbRmbSpending", "HSA");
+                Assert.Equal("$1465.00", Text(f, "txtRmbAmtRemaining"));
+            }
+        }
+
+        [Fact]
         public void A_prescription_without_name_is_refused()
         {
             using (FrmPrescriptions f = Open())

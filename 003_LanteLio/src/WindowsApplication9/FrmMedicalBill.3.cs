@@ -69,9 +69,10 @@ namespace WindowsApplication9
                 LanteLio.SpendingAccount objSpAccount = new LanteLio.SpendingAccount(LanteLio.SpendingAccount.Columns.SpendingAccountName, cmbSpendingAccount.Text);
                 // Remaining balance for the spending account: the shown total paid, without its
                 // "$", minus the amount entered now. For example, "$500.00" and "120.00" give 380.
+                // An edit adds back the old amount, which the shown balance has taken off already.
                 // If either text is empty or not a number, float.Parse throws, the catch logs it
                 // and nothing is saved.
-                float LeftValue = float.Parse(this.txtSpnTotalPaid.Text.Replace("$", "")) - float.Parse(txtSpnAmtPAid.Text);
+                float LeftValue = float.Parse(this.txtSpnTotalPaid.Text.Replace("$", "")) - float.Parse(txtSpnAmtPAid.Text) + (SpnEditMode ? float.Parse(EditMySpendingPayments) : 0);
 
                 // Edit mode rewrites the existing spending row; insert mode adds a new one. In
                 // both modes the parent bill is rewritten first with the current totals from the

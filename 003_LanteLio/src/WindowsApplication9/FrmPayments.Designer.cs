@@ -299,6 +299,7 @@ namespace WindowsApplication9
             this.lblRmbSpending.Text = "Reimbursed From";
             this.cmbRmbSpending.Location = new Point(96, 34);
             this.cmbRmbSpending.Size = new Size(100, 20);
+            this.cmbRmbSpending.SelectedIndexChanged += new System.EventHandler(this.cmbRmbSpending_SelectedIndexChanged);
             this.lbrRmbSpending.Location = new Point(96, 34);
             this.lbrRmbSpending.Size = new Size(100, 20);
             this.lbrRmbSpending.Visible = false;
@@ -532,6 +533,7 @@ namespace WindowsApplication9
             this.lblSpendingAccount.Text = "Account";
             this.cmbSpendingAccount.Location = new Point(96, 8);
             this.cmbSpendingAccount.Size = new Size(100, 20);
+            this.cmbSpendingAccount.SelectedIndexChanged += new System.EventHandler(this.cmbSpendingAccount_SelectedIndexChanged);
             this.lbrSpendingAccount.Location = new Point(96, 8);
             this.lbrSpendingAccount.Size = new Size(100, 20);
             this.lbrSpendingAccount.Visible = false;

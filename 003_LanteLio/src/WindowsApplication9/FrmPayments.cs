@@ -38,7 +38,7 @@ namespace WindowsApplication9
         protected bool SpenNewModeDone = false;
         protected bool MyPayNewModeDone = false;
         protected bool editdiscount = false;
-        // Amounts of the entry before an edit, so Calc counts only the change.
+        // Amounts of the entry before an edit, so Calc and the spending save count only the change.
         protected string EditInsurancePayment = "0.00";
         protected string EditTotalDiscounts = "0.00";
         protected string EditMypayment = "0.00";
@@ -369,6 +369,32 @@ namespace WindowsApplication9
             }
         }
 
+        // Choosing a spending account shows what it has left, as a save does after it; the spending
+        // save works out the account's total paid from this figure.
+        private void cmbSpendingAccount_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                objDataManipulation.SpendingLeft(txtSpnTotalPaid, cmbSpendingAccount.Text);
+            }
+            catch (Exception ex)
+            {
+                oLogger.ObjLogger.Error(ex.Message);
+            }
+        }
+
+        private void cmbRmbSpending_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                objDataManipulation.SpendingLeft(txtRmbAmtRemaining, cmbRmbSpending.Text);
+            }
+            catch (Exception ex)
+            {
+                oLogger.ObjLogger.Error(ex.Message);
+            }
+        }
+
         // Deleting a row adds its amounts back to the bill's total owed (DataManipulation does it),
         // then the bill and its sections are shown again.
         private void btnsMyDelete_Click(object sender, EventArgs e)
@@ -650,8 +676,9 @@ namespace WindowsApplication9
                 int billId = BillId();
                 int personId = Convert.ToInt32(new Person(Person.Columns.PersonName, objDataManipulation.PersonName).PersonId);
                 int accountId = Convert.ToInt32(cmbSpendingAccount.SelectedKeyValue<Int64, string>());
-                // What the account has left for the year after this payment.
-                float left = objgeneral.currency(txtSpnTotalPaid.Text.Replace("$", "")) - objgeneral.currency(txtSpnAmtPAid.Text);
+                // What the account has left for the year after this payment; the box has an edited
+                // payment's old amount taken off already.
+                float left = objgeneral.currency(txtSpnTotalPaid.Text.Replace("$", "")) - objgeneral.currency(txtSpnAmtPAid.Text) + (SpnEditMode ? objgeneral.currency(EditMySpendingPayments) : 0);
                 if (SpnEditMode)
                     objDataManipulation.UpdateMedicalBillSpending(Convert.ToInt32(objDataManipulation.MedicalBillSpendingId), billId, personId, accountId,
                         Convert.ToDateTime(dtpspending.Text), txtSpnCheck.Text, txtSpnComment.Text, objgeneral.currency(txtSpnAmtPAid.Text), left);
