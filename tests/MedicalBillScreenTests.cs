@@ -130,6 +130,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ACancelledEditIsNotSavedByALaterPayment()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Checkup", "$120.00", "$20.00");
+                Set(f, "txtAmtPaid", "$15.00");
+                Ui.Click(f, "btnsMyEnter");
+                Ui.Click(f, "btnEdit");
+                Set(f, "txtServiceName", "Changed");
+                Ui.Click(f, "btnCancel");
+                Ui.Click(f, "btnsMyNew");
+                Set(f, "txtAmtPaid", "$5.00");
+                Ui.Click(f, "btnsMyEnter");
+                Assert.Equal("Checkup", new MedicalBill(1).ServiceName);
+            }
+        }
+
+        [Fact]
         public void NotesAreSavedWithTheShownBill()
         {
             using (FrmMedicalBill f = Open())

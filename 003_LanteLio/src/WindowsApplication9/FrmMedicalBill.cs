@@ -680,11 +680,16 @@ namespace WindowsApplication9
                     btnEdit.Enabled = true;
                     DisableControls();
                     // Cancelling from view mode (neither insert nor edit) clears the fields.
-                    // Cancelling an edit leaves them as they are.
+                    // Cancelling an edit shows the bill as stored again and ends the edit, so no
+                    // later save writes what was cancelled.
                     if (EditMode == false)
                     {
                         ClearTextBox();
                         TextBoxToLabel();
+                    }
+                    else
+                    {
+                        UpdateOnCancelAfterEdit();
                     }
                 }
                 MainEditMode = false;
