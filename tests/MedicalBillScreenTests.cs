@@ -128,6 +128,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ACancelledEditIsNotSavedByALaterPayment()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Checkup", "$120.00", "$20.00");
+                Set(f, "txtAmtPaid", "$15.00");
+                Ui.Click(f, "btnsMyEnter");
+                Ui.Click(f, "btnEdit");
+                Set(f, "txtServiceName", "Changed");
+                Ui.Click(f, "btnCancel");
+                Ui.Click(f, "btnsMyNew");
+                Set(f, "txtAmtPaid", "$5.00");
+                Ui.Click(f, "btnsMyEnter");
+                Assert.Equal("Checkup", new MedicalBill(1).ServiceName);
+            }
+        }
+
+        [Fact]
         public void NotesAreSavedWithTheShownBill()
         {
             using (FrmMedicalBill f = Open())
@@ -257,6 +275,25 @@ namespace Tests
                 Assert.Equal("15.00", Text(f, "txtAmtPaid"));
                 Ui.Click(f, "btnsMyDelete");
                 Assert.Equal(new[] { 20f }, new MedicalBillPaymentController().FetchAll().Cast<MedicalBillPayment>().Select(p => p.AmtPaid));
+            }
+        }
+
+        [Fact]
+        public void TheStoredBillTotalsIncludeThePaymentJustSaved()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Checkup", "$250.00", "$0.00");
+                Set(f, "txtAmtPaid", "$40.00");
+                Ui.Click(f, "btnsMyEnter");
+                Assert.Equal(40, new MedicalBill(1).TotalAmtPaid);
+                Ui.Click(f, "btnsMyEdit");
+                Set(f, "txtAmtPaid", "$45.00");
+                Ui.Click(f, "btnsMyEnter");
+                Assert.Equal(45, new MedicalBill(1).TotalAmtPaid);
+                Set(f, "cmbInsurance", "Ins One", "txtInsAmtPaid", "$100.00");
+                Ui.Click(f, "btnInsEnter");
+                Assert.Equal(100, new MedicalBill(1).TotalInsurPaid);
             }
         }
 

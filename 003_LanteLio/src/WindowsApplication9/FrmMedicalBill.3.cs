@@ -69,9 +69,10 @@ namespace WindowsApplication9
                 LanteLio.SpendingAccount objSpAccount = new LanteLio.SpendingAccount(LanteLio.SpendingAccount.Columns.SpendingAccountName, cmbSpendingAccount.Text);
                 // Remaining balance for the spending account: the shown total paid, without its
                 // "$", minus the amount entered now. For example, "$500.00" and "120.00" give 380.
+                // An edit adds back the old amount, which the shown balance has taken off already.
                 // If either text is empty or not a number, float.Parse throws, the catch logs it
                 // and nothing is saved.
-                float LeftValue = float.Parse(this.txtSpnTotalPaid.Text.Replace("$", "")) - float.Parse(txtSpnAmtPAid.Text);
+                float LeftValue = float.Parse(this.txtSpnTotalPaid.Text.Replace("$", "")) - float.Parse(txtSpnAmtPAid.Text) + (SpnEditMode ? float.Parse(EditMySpendingPayments) : 0);
 
                 // Edit mode rewrites the existing spending row; insert mode adds a new one. In
                 // both modes the parent bill is rewritten first with the current totals from the
@@ -489,15 +490,16 @@ namespace WindowsApplication9
 
                 if (MyEditMode)
                 {
+                    objDataManipulation.UpdateMedicalBillPayment(Convert.ToInt32(objDataManipulation.MedicalBillPaymentId), Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), 0, RmbAccountId, 1,
+                        objgeneral.currency(txtAmtPaid.Text.Replace("$", "")), Convert.ToDateTime(dtpDatePaid.Text),
+                         txtcheckno.Text, objgeneral.currency(txtRmbAmt.Text.Replace("$", "")), Convert.ToDateTime(dtpReimbersment.Text));
+                    // The bill is rewritten after the payment row, with the payment total counted
+                    // again, so the stored bill totals include the row just saved.
+                    objDataManipulation.CheckMedicalBillPayment(lblMyTot, objDataManipulation.MedicalBillId);
                    objDataManipulation.UpdateMedicalBill(Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), ProviderId, txtEpisodeOfCare.Text, MedicalCatId, CmbMedicalCategory.Text,
                        StatusId, Convert.ToDateTime(dtservicedate.Text), txtServiceName.Text, objgeneral.currency(txtamtcharged.Text), objgeneral.currency(txtPaidatVisit.Text), txtcheck.Text, objgeneral.currency(txtAmtAdjusted.Text),
                         objgeneral.currency("0.00"), objgeneral.currency(txtTolls.Text), objgeneral.currency(txtParkings.Text), 0, objgeneral.currency(lblInsTot.Text.Replace("$", "")),
                         objgeneral.currency(lblMyTot.Text.Replace("$", "")), objgeneral.currency(txtTotalOwned.Text.Replace("$", "")), txtNotes.Text);
-                    // The bill is rewritten before the payment row, so the stored bill totals
-                    // match the labels at the time of the save.
-                    objDataManipulation.UpdateMedicalBillPayment(Convert.ToInt32(objDataManipulation.MedicalBillPaymentId), Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), 0, RmbAccountId, 1,
-                        objgeneral.currency(txtAmtPaid.Text.Replace("$", "")), Convert.ToDateTime(dtpDatePaid.Text),
-                         txtcheckno.Text, objgeneral.currency(txtRmbAmt.Text.Replace("$", "")), Convert.ToDateTime(dtpReimbersment.Text));
                     
                     objFillGridview.FillMedicalBillList(dbahDataGridView1, objDataManipulation.PersonName);
                     objDataManipulation.SelectRemoveGrid(dbahDataGridView1);
@@ -508,13 +510,14 @@ namespace WindowsApplication9
                 }
                 else if (MyInsertMode)
                 {
+                    objDataManipulation.InsertMedicalBillPayment(Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), 0, RmbAccountId, 1,
+                        objgeneral.currency(txtAmtPaid.Text.Replace("$", "")), Convert.ToDateTime(dtpDatePaid.Text),
+                         txtcheckno.Text, objgeneral.currency(txtRmbAmt.Text.Replace("$", "")), Convert.ToDateTime(dtpReimbersment.Text));
+                    objDataManipulation.CheckMedicalBillPayment(lblMyTot, objDataManipulation.MedicalBillId);
                     objDataManipulation.UpdateMedicalBill(Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), ProviderId, txtEpisodeOfCare.Text, MedicalCatId, CmbMedicalCategory.Text,
                        StatusId, Convert.ToDateTime(dtservicedate.Text), txtServiceName.Text, objgeneral.currency(txtamtcharged.Text), objgeneral.currency(txtPaidatVisit.Text), txtcheck.Text, objgeneral.currency(txtAmtAdjusted.Text),
                        objgeneral.currency("0.00"), objgeneral.currency(txtTolls.Text), objgeneral.currency(txtParkings.Text), 0, objgeneral.currency(lblInsTot.Text.Replace("$", "")),
                        objgeneral.currency(lblMyTot.Text.Replace("$", "")), objgeneral.currency(txtTotalOwned.Text.Replace("$", "")),txtNotes.Text);
-                    objDataManipulation.InsertMedicalBillPayment(Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objPerson.PersonId), 0, RmbAccountId, 1,
-                        objgeneral.currency(txtAmtPaid.Text.Replace("$", "")), Convert.ToDateTime(dtpDatePaid.Text),
-                         txtcheckno.Text, objgeneral.currency(txtRmbAmt.Text.Replace("$", "")), Convert.ToDateTime(dtpReimbersment.Text));
                     
                     objFillGridview.FillMedicalBillList(dbahDataGridView1, objDataManipulation.PersonName);
                     objFillGridview.FillMedicalBillList(dbahDataGridView1, objDataManipulation.PersonName);
