@@ -38,7 +38,8 @@ namespace Tests
 
         static string Db() { return ElsaVio.Properties.Settings.Default.UserConnectionString; }
 
-        // Runs `run`: a file dialog gets `file` typed and its Open/Save button pressed, message boxes the next of `answers`.
+        // Runs `run`: a file dialog gets `file` typed and its Open/Save button pressed, message boxes the next of `answers`
+        // (the button is pressed after the timer's tick, so that the overwrite question it may ask is answered too).
         static void Answer(Action run, string file, params DialogResult[] answers)
         {
             var queue = new Queue<DialogResult>(answers);
@@ -47,7 +48,7 @@ namespace Tests
                 if (d.GetType().GetField("msgbox_text", Any) != null) { d.DialogResult = queue.Dequeue(); return; }
                 object dialog = d.GetType().GetField("owner", Any).GetValue(d);
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = file;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+                d.BeginInvoke(new Action(((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick));
             });
         }
 
@@ -92,6 +93,19 @@ namespace Tests
                 Assert.EndsWith("mbplus.db", Db());
                 string bak = Path.Combine(Data, "bak.db");
                 Answer(() => Choose(f, "PopUpMenu2", "BackUp DataBase"), bak);
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Data, "mbplus.db")), File.ReadAllBytes(bak));
+            }
+        }
+
+        [Fact]
+        public void BackUp_DataBase_onto_a_file_that_exists_writes_over_it_once_the_user_says_yes()
+        {
+            using (FrmMain f = Start())
+            {
+                string bak = Path.Combine(Data, "bak.db");
+                File.WriteAllText(bak, "old");
+                Click(f, "taskItem4_Click");
+                Answer(() => Choose(f, "PopUpMenu2", "BackUp DataBase"), bak, DialogResult.Yes);
                 Assert.Equal(File.ReadAllBytes(Path.Combine(Data, "mbplus.db")), File.ReadAllBytes(bak));
             }
         }

@@ -2997,9 +2997,9 @@ namespace WindowsApplication9
                     // gives "C:\\x\\a.db". A connection string with more keys would keep them in
                     // the path.
                     datapath = datapath.Substring(datapath.IndexOf("=")+1);
-					// File.Copy without overwrite throws when the target exists. Any exception
-					// here is swallowed without logging.
-					File.Copy(datapath,filepath);
+					// Writes over the chosen file (the dialog has asked). Any exception here is
+					// swallowed without logging.
+					File.Copy(datapath,filepath,true);
 				}
 			}
 			}
