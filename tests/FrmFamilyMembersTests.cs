@@ -81,6 +81,26 @@ namespace Tests
         }
 
         [Fact]
+        public void SelectFamilyMembersListsThePeopleAsAddedRenamedAndDeletedHere()
+        {
+            Open();
+            Add("Ann");
+            Shown(form, "taskItem13_Click_1");
+            Add("Bob");
+            Get<Button>("btnEdit").PerformClick();
+            Get<TextBox>("txtPersonName").Text = "Rob";
+            Assert.Empty(Press("btnEnter"));
+            Shown(form, "taskItem13_Click_1");
+            Assert.Equal(new[] { "Ann", "Rob" }, FrmMainTests.Popup(form, "popupMenu").MenuItems.Select(i => i.Text));
+            FrmMainTests.Choose(form, "popupMenu", "Rob");
+            Assert.Equal("Rob", People().Single(p => p.ActiveStatus == 1).PersonName);
+            Choose("dbahDataGridView1", 0);
+            Assert.Empty(Press("btnDelete"));
+            Shown(form, "taskItem13_Click_1");
+            Assert.Equal(new[] { "Rob" }, FrmMainTests.Popup(form, "popupMenu").MenuItems.Select(i => i.Text));
+        }
+
+        [Fact]
         public void EditingBobsMedicalHistoryStoresIt()
         {
             Open();

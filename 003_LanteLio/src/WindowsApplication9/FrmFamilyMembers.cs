@@ -265,6 +265,7 @@ namespace WindowsApplication9
                     InsertMode = false;
                 }
                 objDataManipulation.NoPersonMode();
+                popupMenu = null;
                 objFillGridview.FillFamilyMemberList(dbahDataGridView1);
                 objDataManipulation.EditMode(btnNew, btnEdit, btnEnter, btnCancel, dbahDataGridView1, IndexNewRow);
                 btnDelete.Enabled = true;
@@ -325,6 +326,7 @@ namespace WindowsApplication9
                     MessageBox.Show(objDataManipulation.ResultMessage, "Medical Bills Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
+                popupMenu = null;
                 objFillGridview.FillFamilyMemberList(dbahDataGridView1);
                 if (objDataManipulation.CheckFamilyMember() == false)
                 {

@@ -252,8 +252,8 @@ namespace WindowsApplication9
 		}
 		
 		/// <summary>
-		/// Family member popup. Its items are read from the Person table only on first use; people
-		/// added afterwards do not appear until the form is recreated.
+		/// Family member popup. Its items are read from the Person table on first use, and again
+		/// after the Family Members screen has added, renamed or deleted one (it nulls the menu).
 		/// </summary>
 		private void ShowPopupMenu(int x, int y)
 		{
