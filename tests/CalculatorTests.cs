@@ -98,6 +98,21 @@ namespace Tests
         }
 
         [Fact]
+        public void AltDownOpensTheCalculatorOnTheAmountTyped()
+        {
+            CalculatorBox box;
+            using (var f = NewForm(out box))
+            {
+                box.txtCalculator.Focus();
+                box.txtCalculator.SelectAll();
+                Type(box.txtCalculator, "150");
+                typeof(CalculatorBox).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { Keys.Alt | Keys.Down });
+                Type(Popup(box), "+10=");
+                Assert.Equal("$160.00", box.txtCalculator.Text);
+            }
+        }
+
+        [Fact]
         public void DividingByZeroShowsError()
         {
             CalculatorBox box;

@@ -161,13 +161,13 @@ namespace Calculator
 			calculatorForm.Show(Operator);
 		}
 		/// <summary>
-		/// Expects the "$" prefix; the operator overload also accepts text without it.
+		/// Takes the amount with or without the "$" prefix, as the operator overload does.
 		/// </summary>
 		private void ShowCalculator()
 		{
-			if(this.IsValidDouble(txtCalculator.Text.Remove(0,1)))
+			if(this.IsValidDouble(txtCalculator.Text.TrimStart('$')))
 			{
-				this.Value = Double.Parse(txtCalculator.Text.Remove(0,1));
+				this.Value = Double.Parse(txtCalculator.Text.TrimStart('$'));
 			}
 			else
 			{
