@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using BusinessAccessLayer;
 using LanteLio;
@@ -108,6 +109,13 @@ namespace Tests
                 Answer(() => Choose(f, "PopUpMenu2", "BackUp DataBase"), bak, DialogResult.Yes);
                 Assert.Equal(File.ReadAllBytes(Path.Combine(Data, "mbplus.db")), File.ReadAllBytes(bak));
             }
+        }
+
+        [Fact]
+        public void The_help_file_ships_where_Help_Context_and_Help_open_it()
+        {
+            using (FrmMain f = Start())
+                Assert.Equal("ITSF", Encoding.ASCII.GetString(File.ReadAllBytes(Application.StartupPath + "/App_Data/mbplus.chm"), 0, 4));
         }
 
         [Fact]
