@@ -99,14 +99,14 @@ namespace Tests
         }
 
         [Fact]
-        public void BackUp_DataBase_onto_a_file_that_exists_writes_over_it_once_the_user_says_yes()
+        public void BackUp_DataBase_onto_a_file_that_exists_writes_over_it_once_the_user_agrees()
         {
             using (FrmMain f = Start())
             {
                 string bak = Path.Combine(Data, "bak.db");
                 File.WriteAllText(bak, "old");
                 Click(f, "taskItem4_Click");
-                Answer(() => Choose(f, "PopUpMenu2", "BackUp DataBase"), bak, DialogResult.Yes);
+                Answer(() => Choose(f, "PopUpMenu2", "BackUp DataBase"), bak, DialogResult.OK);
                 Assert.Equal(File.ReadAllBytes(Path.Combine(Data, "mbplus.db")), File.ReadAllBytes(bak));
             }
         }
