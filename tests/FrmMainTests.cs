@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using BusinessAccessLayer;
 using LanteLio;
@@ -38,7 +39,8 @@ namespace Tests
 
         static string Db() { return ElsaVio.Properties.Settings.Default.UserConnectionString; }
 
-        // Runs `run`: a file dialog gets `file` typed and its Open/Save button pressed, message boxes the next of `answers`.
+        // Runs `run`: a file dialog gets `file` typed and its Open/Save button pressed, message boxes the next of `answers`
+        // (the button is pressed after the timer's tick, so that the overwrite question it may ask is answered too).
         static void Answer(Action run, string file, params DialogResult[] answers)
         {
             var queue = new Queue<DialogResult>(answers);
@@ -47,7 +49,7 @@ namespace Tests
                 if (d.GetType().GetField("msgbox_text", Any) != null) { d.DialogResult = queue.Dequeue(); return; }
                 object dialog = d.GetType().GetField("owner", Any).GetValue(d);
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = file;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+                d.BeginInvoke(new Action(((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick));
             });
         }
 
@@ -94,6 +96,26 @@ namespace Tests
                 Answer(() => Choose(f, "PopUpMenu2", "BackUp DataBase"), bak);
                 Assert.Equal(File.ReadAllBytes(Path.Combine(Data, "mbplus.db")), File.ReadAllBytes(bak));
             }
+        }
+
+        [Fact]
+        public void BackUp_DataBase_onto_a_file_that_exists_writes_over_it_once_the_user_agrees()
+        {
+            using (FrmMain f = Start())
+            {
+                string bak = Path.Combine(Data, "bak.db");
+                File.WriteAllText(bak, "old");
+                Click(f, "taskItem4_Click");
+                Answer(() => Choose(f, "PopUpMenu2", "BackUp DataBase"), bak, DialogResult.OK);
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Data, "mbplus.db")), File.ReadAllBytes(bak));
+            }
+        }
+
+        [Fact]
+        public void The_help_file_ships_where_Help_Context_and_Help_open_it()
+        {
+            using (FrmMain f = Start())
+                Assert.Equal("ITSF", Encoding.ASCII.GetString(File.ReadAllBytes(Application.StartupPath + "/App_Data/mbplus.chm"), 0, 4));
         }
 
         [Fact]

@@ -252,8 +252,8 @@ namespace WindowsApplication9
 		}
 		
 		/// <summary>
-		/// Family member popup. Its items are read from the Person table only on first use; people
-		/// added afterwards do not appear until the form is recreated.
+		/// Family member popup. Its items are read from the Person table on first use, and again
+		/// after the Family Members screen has added, renamed or deleted one (it nulls the menu).
 		/// </summary>
 		private void ShowPopupMenu(int x, int y)
 		{
@@ -2997,9 +2997,9 @@ namespace WindowsApplication9
                     // gives "C:\\x\\a.db". A connection string with more keys would keep them in
                     // the path.
                     datapath = datapath.Substring(datapath.IndexOf("=")+1);
-					// File.Copy without overwrite throws when the target exists. Any exception
-					// here is swallowed without logging.
-					File.Copy(datapath,filepath);
+					// Writes over the chosen file (the dialog has asked). Any exception here is
+					// swallowed without logging.
+					File.Copy(datapath,filepath,true);
 				}
 			}
 			}
