@@ -88,6 +88,15 @@ namespace DBAccessHelp
             }
         } // PullData()
 
+        // Mono raises CellClick before it selects the clicked row, so the row is selected first and
+        // the screens' CellClick handlers read the row that was clicked.
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                this.Rows[e.RowIndex].Selected = true;
+            base.OnCellClick(e);
+        }
+
 
         public IDataRow SelectedRow
         {

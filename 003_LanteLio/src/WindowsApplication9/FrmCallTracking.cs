@@ -112,9 +112,6 @@ namespace WindowsApplication9
                 // An open entry stays as it is until Enter or Cancel.
                 if (InsertMode || EditMode)
                     return;
-                // The click may come before the row is selected.
-                if (e.RowIndex >= 0)
-                    dbahDataGridView1.Rows[e.RowIndex].Selected = true;
                 ShowCall();
             }
             catch (Exception ex)

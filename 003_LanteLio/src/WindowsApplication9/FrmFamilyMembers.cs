@@ -182,9 +182,6 @@ namespace WindowsApplication9
                 // An open entry stays as it is until Enter or Cancel.
                 if (InsertMode || EditMode || InsInsertMode || InsEditMode)
                     return;
-                // The click may come before the row is selected.
-                if (e.RowIndex >= 0)
-                    dbahDataGridView1.Rows[e.RowIndex].Selected = true;
                 ShowPerson();
             }
             catch (Exception ex)
@@ -352,9 +349,6 @@ namespace WindowsApplication9
             {
                 if (InsertMode || EditMode || InsInsertMode || InsEditMode)
                     return;
-                // The click may come before the row is selected.
-                if (e.RowIndex >= 0)
-                    dbahDataGridView2.Rows[e.RowIndex].Selected = true;
                 ShowPersonInsurance();
             }
             catch (Exception ex)

@@ -83,11 +83,7 @@ namespace WindowsApplication9
         {
             try
             {
-                if (MainEditMode) return;
-                // The click may come before the row is selected.
-                if (e.RowIndex >= 0)
-                    dbahDataGridView1.Rows[e.RowIndex].Selected = true;
-                if (dbahDataGridView1.SelectedRow == null) return;
+                if (MainEditMode || dbahDataGridView1.SelectedRow == null) return;
                 ShowInsurance();
             }
             catch (Exception ex)
@@ -281,11 +277,7 @@ namespace WindowsApplication9
         {
             try
             {
-                if (MainEditMode) return;
-                // The click may come before the row is selected.
-                if (e.RowIndex >= 0)
-                    dbahDataGridView2.Rows[e.RowIndex].Selected = true;
-                if (dbahDataGridView2.SelectedRow == null) return;
+                if (MainEditMode || dbahDataGridView2.SelectedRow == null) return;
                 ShowAddress();
             }
             catch (Exception ex)

@@ -523,9 +523,6 @@ namespace WindowsApplication9
         {
             try
             {
-                // The click may come before the row is selected.
-                if (e.RowIndex >= 0)
-                    dbahDataGridView1.Rows[e.RowIndex].Selected = true;
                 if (dbahDataGridView1.SelectedRow == null) return;
                 UpdateOnCancelAfterEdit();
             }

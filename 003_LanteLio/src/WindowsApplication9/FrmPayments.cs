@@ -322,9 +322,6 @@ namespace WindowsApplication9
         {
             try
             {
-                // The click may come before the row is selected.
-                if (e.RowIndex >= 0)
-                    dbahDataGridView2.Rows[e.RowIndex].Selected = true;
                 if (dbahDataGridView2.SelectedRow == null) return;
                 editindexmypayments = dbahDataGridView2.SelectedRows[0].Index;
                 MyInsertMode = MyEditMode = false;
@@ -342,9 +339,6 @@ namespace WindowsApplication9
         {
             try
             {
-                // The click may come before the row is selected.
-                if (e.RowIndex >= 0)
-                    dbahDataGridView3.Rows[e.RowIndex].Selected = true;
                 if (dbahDataGridView3.SelectedRow == null) return;
                 editindexinsurance = dbahDataGridView3.SelectedRows[0].Index;
                 InsInsertMode = InsEditMode = false;
@@ -362,9 +356,6 @@ namespace WindowsApplication9
         {
             try
             {
-                // The click may come before the row is selected.
-                if (e.RowIndex >= 0)
-                    dbahDataGridView4.Rows[e.RowIndex].Selected = true;
                 if (dbahDataGridView4.SelectedRow == null) return;
                 editindexspending = dbahDataGridView4.SelectedRows[0].Index;
                 SpnInsertMode = SpnEditMode = false;

@@ -82,9 +82,6 @@ namespace WindowsApplication9
             {
                 if (InsertMode || EditMode)
                     return;
-                // The click may come before the row is selected.
-                if (e.RowIndex >= 0)
-                    dbahDataGridView1.Rows[e.RowIndex].Selected = true;
                 ShowProvider();
             }
             catch (Exception ex)

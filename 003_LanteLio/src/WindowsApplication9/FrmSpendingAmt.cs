@@ -126,8 +126,6 @@ namespace WindowsApplication9
                 // An open entry stays as it is until Enter or Cancel.
                 if (InsertMode || EditMode)
                     return;
-                if (e.RowIndex >= 0)
-                    dbahDataGridView1.Rows[e.RowIndex].Selected = true;
                 ShowAccount();
             }
             catch (Exception ex)
