@@ -146,6 +146,23 @@ namespace Tests
         }
 
         [Fact]
+        public void ACancelledNoteIsNotSavedByALaterPayment()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Checkup", "$120.00", "$20.00");
+                Set(f, "txtAmtPaid", "$15.00");
+                Ui.Click(f, "btnsMyEnter");
+                Ui.Click(f, "btnNotesEdit");
+                Set(f, "txtNotes", "cancelled note");
+                Ui.Click(f, "btnNotesCancel");
+                Ui.Click(f, "btnsMyNew");
+                Assert.Equal("", new MedicalBill(1).Notes);
+                Assert.Equal("", Text(f, "lbrNotes"));
+            }
+        }
+
+        [Fact]
         public void NotesAreSavedWithTheShownBill()
         {
             using (FrmMedicalBill f = Open())
@@ -235,6 +252,7 @@ namespace Tests
                 Assert.Equal("$5.00", Text(f, "lblInsTot"));
                 Assert.Equal("$95.00", Text(f, "txtTotalOwned"));
                 Assert.Equal("$95.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+                Assert.Equal(5, new MedicalBill(1).TotalInsurPaid);
             }
         }
 
@@ -257,6 +275,7 @@ namespace Tests
                 Assert.Equal("$0.00", Text(f, "lblMyTot"));
                 Assert.Equal("$100.00", Text(f, "txtTotalOwned"));
                 Assert.Equal("$100.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+                Assert.Equal(0, new MedicalBill(1).TotalAmtPaid);
             }
         }
 

@@ -1343,9 +1343,9 @@ namespace BusinessAccessLayer
         }
 
         /// <summary>
-        /// Deleting a payment first adds its amount back onto the bill's TotalAmtOwed, then removes
-        /// the payment row. Example: owed 40.00, payment 60.00, result 100.00. Every other bill
-        /// field is written back unchanged, the flag too.
+        /// Deleting a payment first takes its amount off the bill's TotalAmtPaid and adds it back
+        /// onto TotalAmtOwed, then removes the payment row. Example: owed 40.00, payment 60.00,
+        /// result 100.00. Every other bill field is written back unchanged, the flag too.
         /// </summary>
         public void DeleteMedicallBillPayment(int medicalBillPayment)
         {
@@ -1357,15 +1357,16 @@ namespace BusinessAccessLayer
                 billControl.Update(medicalbill.MedicalBillId,medicalbill.PersonId,medicalbill.ProviderId,medicalbill.ServiceControlNbr,
                     medicalbill.MedicalCategoryId,medicalbill.MedicalCategory,medicalbill.MedicalStatusId,medicalbill.ServiceDate,
                     medicalbill.ServiceName,medicalbill.AmtCharge,medicalbill.AmtPaidVisit,medicalbill.VisitCheckNbr,medicalbill.AmtAdjusted,
-                    medicalbill.AmtOwed,medicalbill.Tolls,medicalbill.Parking,medicalbill.Miles,medicalbill.TotalInsurPaid,medicalbill.TotalAmtPaid,
+                    medicalbill.AmtOwed,medicalbill.Tolls,medicalbill.Parking,medicalbill.Miles,medicalbill.TotalInsurPaid,medicalbill.TotalAmtPaid - medPayment.AmtPaid,
                     (medicalbill.TotalAmtOwed)+medPayment.AmtPaid,medicalbill.Notes,medicalbill.Flag);
 
                 c.Delete(medicalBillPayment);
         }
 
         /// <summary>
-        /// Adds both the insurer's paid amount and its discount back to TotalAmtOwed before
-        /// deleting the row. Example: owed 20.00, paid 70.00, discount 10.00, result 100.00.
+        /// Takes the insurer's paid amount off TotalInsurPaid and adds both it and its discount
+        /// back to TotalAmtOwed before deleting the row. Example: owed 20.00, paid 70.00,
+        /// discount 10.00, result 100.00.
         /// </summary>
         public void DeleteMedicallBillInsurance(int medicalBillInsurance)
         {
@@ -1377,7 +1378,7 @@ namespace BusinessAccessLayer
                 billControl.Update(medicalbill.MedicalBillId,medicalbill.PersonId,medicalbill.ProviderId,medicalbill.ServiceControlNbr,
                     medicalbill.MedicalCategoryId,medicalbill.MedicalCategory,medicalbill.MedicalStatusId,medicalbill.ServiceDate,
                     medicalbill.ServiceName,medicalbill.AmtCharge,medicalbill.AmtPaidVisit,medicalbill.VisitCheckNbr,medicalbill.AmtAdjusted,
-                    medicalbill.AmtOwed,medicalbill.Tolls,medicalbill.Parking,medicalbill.Miles,medicalbill.TotalInsurPaid,medicalbill.TotalAmtPaid,
+                    medicalbill.AmtOwed,medicalbill.Tolls,medicalbill.Parking,medicalbill.Miles,medicalbill.TotalInsurPaid - medInsurance.InsurancePaid,medicalbill.TotalAmtPaid,
                     (medicalbill.TotalAmtOwed) + medInsurance.InsurancePaid + medInsurance.InsuranceDiscount, medicalbill.Notes,medicalbill.Flag);
 
                 c.Delete(medicalBillInsurance);

@@ -525,6 +525,12 @@ namespace WindowsApplication9
                     btnNotesEdit.Enabled = false;
                     return;
                 }
+                // Cancelling the notes' edit shows the bill as stored again and ends the edit, as
+                // the bill's own Cancel does, so no later save writes the cancelled text.
+                if (EditMode == true)
+                {
+                    UpdateOnCancelAfterEdit();
+                }
                 MainEditMode = false;
                 txtNotes.Visible = false;
                 lbrNotes.Visible = true;
