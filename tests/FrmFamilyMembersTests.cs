@@ -176,6 +176,25 @@ namespace Tests
         }
 
         [Fact]
+        public void ARowClickedDuringAnInsuranceEntryIsNotLeftHighlightedForDelete()
+        {
+            data.InsertInsurance("Acme", "", "", "", "", "", "", "", "", "", "", 500, 2000, 20, 0, 0, 0);
+            Open();
+            Add("Ann");
+            Add("Ben");
+            Add("Carl");
+            Choose("dbahDataGridView1", 1);
+            Get<Button>("btnInsNew").PerformClick();
+            ComboBox insurer = Get<ComboBox>("cmbInsurance");
+            insurer.SelectedIndex = insurer.Items.IndexOf("Acme");
+            Choose("dbahDataGridView1", 2);
+            Assert.Empty(Press("btnInsEnter"));
+            Assert.Equal(new[] { 1 }, Get<DataGridView>("dbahDataGridView1").SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+            Assert.Empty(Press("btnDelete"));
+            Assert.Equal(new[] { "Ann", "Carl" }, People().Select(p => p.PersonName));
+        }
+
+        [Fact]
         public void DeletingBobRemovesHim()
         {
             Open();

@@ -154,6 +154,26 @@ namespace Tests
         }
 
         [Fact]
+        public void ARowClickedDuringAnAddressEntryIsNotLeftHighlightedForDelete()
+        {
+            using (FrmInsurance f = Open())
+            {
+                string name = AddInsurer(f, "Aetna Care");
+                string other = AddInsurer(f, "Cigna Plus");
+                Choose(f, "dbahDataGridView1", name);
+                Ui.Click(f, "btnAddrNew");
+                Set(f, "txtAddrName", "Extra Addr");
+                Choose(f, "dbahDataGridView1", other);
+                Ui.Click(f, "btnAddrEnter");
+                Assert.Equal(name, Ui.Field<Control>(f, "lbrInsuranceName").Text);
+                Assert.Equal(Rows(f, "dbahDataGridView1", name), Ui.Field<DataGridView>(f, "dbahDataGridView1").SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+                Assert.Equal("", Ui.Click(f, "btnDelete"));
+                Assert.Equal(0, Stored(name).InsuranceId);
+                Assert.NotEqual(0, Stored(other).InsuranceId);
+            }
+        }
+
+        [Fact]
         public void DeletingAnInsurerAFamilyMemberHasIsRefused()
         {
             using (FrmInsurance f = Open())

@@ -340,6 +340,20 @@ namespace Tests
         }
 
         [Fact]
+        public void AnAccountChosenWithTheKeyboardIsStoredWithThePayment()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Checkup", "$120.00", "$20.00");
+                Set(f, "cmbSpendingAccount", "HSA", "txtSpnAmtPAid", "$5.00");
+                Ui.PressReturn(Ui.Field<Control>(f, "cmbSpendingAccount"));
+                Ui.Click(f, "btnSpenEnter");
+                Assert.Equal(new SpendingAccount(SpendingAccount.Columns.SpendingAccountName, "HSA").SpendingAccountId,
+                    new MedicalBillSpendingController().FetchAll().Cast<MedicalBillSpending>().Single().SpendingAccountId);
+            }
+        }
+
+        [Fact]
         public void ABillWithPaymentsIsNotDeleted()
         {
             using (FrmMedicalBill f = Open())

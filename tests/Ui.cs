@@ -76,6 +76,14 @@ namespace Tests
                 typeof(DataGridView).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { e });
         }
 
+        // Presses Return in a control as the keyboard does: its key-down, character and key-up messages.
+        public static void PressReturn(Control c)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (int msg in new[] { 0x100, 0x102, 0x101 })
+                wndProc.Invoke(c, new object[] { Message.Create(c.Handle, msg, (IntPtr)Keys.Return, IntPtr.Zero) });
+        }
+
         static string TextOf(Control c)
         {
             FieldInfo message = c.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -366,6 +366,16 @@ namespace DBAccessHelp
 			if (ShowDropDownDuringInput)
 				DroppedDown = true;
 		}
+		/// <summary>
+		/// Mono drops the selection when Return confirms a list choice and keeps its text, so the
+		/// item that the text names is selected again before the key's handlers run.
+		/// </summary>
+		protected override void OnKeyUp(KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Return && SelectedIndex == -1)
+				SelectedIndex = FindStringExact(Text);
+			base.OnKeyUp(e);
+		}
 		#endregion
 
 		/// <summary>

@@ -458,8 +458,9 @@ namespace WindowsApplication9
                         objgeneral.currency(txtMaxOutOfPocket.Text), objgeneral.currency(txtCopay.Text), chkPrimary.Checked);
                     IndexNewRow = dbahDataGridView2.Rows.Count - 1;
                 }
-                btnNew.Enabled = true;
-                btnEdit.Enabled = true;
+                // The member shown is highlighted again, as a row clicked during the entry was
+                // ignored.
+                objDataManipulation.EditMode(btnNew, btnEdit, btnEnter, btnCancel, dbahDataGridView1, editindex);
                 btnDelete.Enabled = true;
                 ShowInsurances(IndexNewRow);
                 MainEditMode = false;
@@ -475,8 +476,7 @@ namespace WindowsApplication9
             try
             {
                 MainEditMode = false;
-                btnNew.Enabled = true;
-                btnEdit.Enabled = true;
+                objDataManipulation.EditMode(btnNew, btnEdit, btnEnter, btnCancel, dbahDataGridView1, editindex);
                 btnDelete.Enabled = true;
                 ShowInsurances(editindexinsurance);
             }

@@ -344,7 +344,7 @@ namespace WindowsApplication9
                     addrindex = dbahDataGridView2.Rows.Count - 1;
                     AddrInsertMode = false;
                 }
-                btnNew.Enabled = btnEdit.Enabled = btnDelete.Enabled = true;
+                EndAddrEntry();
                 ShowAddresses(addrindex);
             }
             catch (Exception ex)
@@ -358,7 +358,7 @@ namespace WindowsApplication9
             try
             {
                 MainEditMode = AddrInsertMode = AddrEditMode = false;
-                btnNew.Enabled = btnEdit.Enabled = btnDelete.Enabled = true;
+                EndAddrEntry();
                 ShowAddresses(addrindex);
             }
             catch (Exception ex)
@@ -379,6 +379,16 @@ namespace WindowsApplication9
             {
                 oLogger.ObjLogger.Error(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Unlocks the insurer's buttons and highlights the insurer shown again, as a row clicked
+        /// during the address entry was ignored.
+        /// </summary>
+        private void EndAddrEntry()
+        {
+            objDataManipulation.EditMode(btnNew, btnEdit, btnEnter, btnCancel, dbahDataGridView1, editindex);
+            btnDelete.Enabled = true;
         }
 
         /// <summary>
