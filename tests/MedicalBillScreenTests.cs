@@ -128,7 +128,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ACancelledEditIsNotSavedByALaterPayment()
+        public void ACancelledEditOrNoteIsNotSavedByALaterPayment()
         {
             using (FrmMedicalBill f = Open())
             {
@@ -142,17 +142,6 @@ namespace Tests
                 Set(f, "txtAmtPaid", "$5.00");
                 Ui.Click(f, "btnsMyEnter");
                 Assert.Equal("Checkup", new MedicalBill(1).ServiceName);
-            }
-        }
-
-        [Fact]
-        public void ACancelledNoteIsNotSavedByALaterPayment()
-        {
-            using (FrmMedicalBill f = Open())
-            {
-                AddBill(f, "Checkup", "$120.00", "$20.00");
-                Set(f, "txtAmtPaid", "$15.00");
-                Ui.Click(f, "btnsMyEnter");
                 Ui.Click(f, "btnNotesEdit");
                 Set(f, "txtNotes", "cancelled note");
                 Ui.Click(f, "btnNotesCancel");
