@@ -269,7 +269,7 @@ namespace Tests
         }
 
         [Fact]
-        public void OneClickOnAPaymentShowsItAndDeleteRemovesThatPayment()
+        public void OneClickOnAPaymentShowsItAloneHighlightedAfterACancelledNewAndDeleteRemovesThatPayment()
         {
             using (FrmMedicalBill f = Open())
             {
@@ -281,6 +281,10 @@ namespace Tests
                 Ui.Click(f, "btnsMyEnter");
                 Choose(f, "dbahDataGridView2", 0);
                 Assert.Equal("15.00", Text(f, "txtAmtPaid"));
+                Ui.Click(f, "btnsMyNew");
+                Ui.Click(f, "btnsMyCancel");
+                Assert.Equal(new[] { 0 }, Ui.Field<DataGridView>(f, "dbahDataGridView2").SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+                Assert.Equal("$15.00", Text(f, "lbrAmtPaid"));
                 Ui.Click(f, "btnsMyDelete");
                 Assert.Equal(new[] { 20f }, new MedicalBillPaymentController().FetchAll().Cast<MedicalBillPayment>().Select(p => p.AmtPaid));
             }
@@ -325,6 +329,25 @@ namespace Tests
                 Ui.Click(f, "btnSpenDelete");
                 Assert.Equal("$100.00", Text(f, "txtTotalOwned"));
                 Assert.Equal("$100.00", Cell(f, "dbahDataGridView1", 0, "Total Owed"));
+            }
+        }
+
+        [Fact]
+        public void PaymentsOnTabsNotYetShownShowTheirDatePaidOnOpening()
+        {
+            using (FrmMedicalBill f = Open())
+            {
+                AddBill(f, "Checkup", "$120.00", "$20.00");
+                Set(f, "cmbInsurance", "Ins One", "txtInsAmtPaid", "$30.00", "cmbSpendingAccount", "HSA", "txtSpnAmtPAid", "$5.00");
+                Ui.Field<DateTimePicker>(f, "dtpInsDatePaid").Value = new DateTime(2026, 12, 10);
+                Ui.Field<DateTimePicker>(f, "dtpspending").Value = new DateTime(2026, 12, 11);
+                Ui.Click(f, "btnInsEnter");
+                Ui.Click(f, "btnSpenEnter");
+            }
+            using (var f = new FrmMedicalBill())
+            {
+                f.Show();
+                Assert.Equal(new[] { "12/10/2026", "12/11/2026" }, new[] { Text(f, "lbrInsDatePaid"), Text(f, "lbrspending") });
             }
         }
 

@@ -97,6 +97,17 @@ namespace DBAccessHelp
             base.OnCellClick(e);
         }
 
+        // Mono keeps the rows selected before when a row is selected in code, even with MultiSelect
+        // off, so the others are let go first and one row stays selected.
+        protected override void SetSelectedRowCore(int rowIndex, bool selected)
+        {
+            if (selected && !this.MultiSelect)
+                foreach (DataGridViewRow row in this.Rows)
+                    if (row.Selected && row.Index != rowIndex)
+                        base.SetSelectedRowCore(row.Index, false);
+            base.SetSelectedRowCore(rowIndex, selected);
+        }
+
 
         public IDataRow SelectedRow
         {

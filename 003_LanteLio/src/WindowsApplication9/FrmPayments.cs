@@ -83,9 +83,11 @@ namespace WindowsApplication9
 
         protected static void CopyToLabels(Control[] inputs, Control[] labels)
         {
-            // An amount box gives its text without the "$".
+            // An amount box gives its text without the "$"; a date box on a tab not yet shown gives no
+            // Text under Mono, so its Value is shown, in the grids' short date form.
             for (int i = 0; i < inputs.Length; i++)
-                labels[i].Text = inputs[i] is CalculatorBox ? "$" + inputs[i].Text : inputs[i].Text;
+                labels[i].Text = inputs[i] is CalculatorBox ? "$" + inputs[i].Text
+                    : inputs[i] is DateTimePicker ? ((DateTimePicker)inputs[i]).Value.ToShortDateString() : inputs[i].Text;
         }
 
         protected static void ClearInputs(Control[] inputs)
