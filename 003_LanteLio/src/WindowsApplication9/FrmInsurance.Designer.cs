@@ -206,7 +206,7 @@ namespace WindowsApplication9
             this.dbahDataGridView1.RowHeadersVisible = false;
             this.dbahDataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dbahDataGridView1.Size = new Size(610, 120);
-            SetColumns(this.dbahDataGridView1, "", "Insurance", "", "City", "State", "", "Phone", "", "", "", "", "", "Deductible", "Max Out of Pocket", "Copay", "", "", "");
+            FrmPayments.SetColumns(this.dbahDataGridView1, "", "Insurance", "", "City", "State", "", "Phone", "", "", "", "", "", "Deductible", "Max Out of Pocket", "Copay", "", "", "");
             this.dbahDataGridView1.CellClick += new DataGridViewCellEventHandler(this.dbahDataGridView1_CellClick);
             // 
             // panel1
@@ -366,7 +366,7 @@ namespace WindowsApplication9
             this.dbahDataGridView2.RowHeadersVisible = false;
             this.dbahDataGridView2.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dbahDataGridView2.Size = new Size(598, 96);
-            SetColumns(this.dbahDataGridView2, "", "", "Name", "Phone", "Email", "Fax", "Memo");
+            FrmPayments.SetColumns(this.dbahDataGridView2, "", "", "Name", "Phone", "Email", "Fax", "Memo");
             this.dbahDataGridView2.CellClick += new DataGridViewCellEventHandler(this.dbahDataGridView2_CellClick);
             this.label1.AutoSize = true;
             this.label1.Location = new Point(3, 6);

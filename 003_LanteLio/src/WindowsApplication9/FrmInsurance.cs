@@ -447,44 +447,14 @@ namespace WindowsApplication9
         private Control[] AddrInputs { get { return new Control[] { txtAddrName, txtAddrPhone, txtAddrEmail, txtAddrFax, txtAddrMemo }; } }
         private Control[] AddrLabels { get { return new Control[] { lbrAddrName, lbrAddrPhone, lbrAddrEmail, lbrAddrFax, lbrAddrMemo }; } }
 
-        private void TextBoxToLabel() { CopyToLabels(MainInputs, MainLabels); }
-        private void mainEnableControls() { ShowLabels(MainInputs, MainLabels, false); }
-        private void mainDisableControls() { ShowLabels(MainInputs, MainLabels, true); }
+        private void TextBoxToLabel() { FrmPayments.CopyToLabels(MainInputs, MainLabels); }
+        private void mainEnableControls() { FrmPayments.ShowLabels(MainInputs, MainLabels, false); }
+        private void mainDisableControls() { FrmPayments.ShowLabels(MainInputs, MainLabels, true); }
         private void mainClearTextBox() { ClearInputs(MainInputs); }
-        private void AddrTextToLabel() { CopyToLabels(AddrInputs, AddrLabels); }
-        private void AddrEnableControls() { ShowLabels(AddrInputs, AddrLabels, false); }
-        private void AddrDisableControls() { ShowLabels(AddrInputs, AddrLabels, true); }
+        private void AddrTextToLabel() { FrmPayments.CopyToLabels(AddrInputs, AddrLabels); }
+        private void AddrEnableControls() { FrmPayments.ShowLabels(AddrInputs, AddrLabels, false); }
+        private void AddrDisableControls() { FrmPayments.ShowLabels(AddrInputs, AddrLabels, true); }
         private void AddrClearTextBox() { ClearInputs(AddrInputs); }
-
-        private static void ShowLabels(Control[] inputs, Control[] labels, bool view)
-        {
-            for (int i = 0; i < inputs.Length; i++)
-            {
-                inputs[i].Visible = !view;
-                labels[i].Visible = view;
-            }
-        }
-
-        private static void CopyToLabels(Control[] inputs, Control[] labels)
-        {
-            // An amount box gives its text without the "$".
-            for (int i = 0; i < inputs.Length; i++)
-                labels[i].Text = inputs[i] is CalculatorBox ? "$" + inputs[i].Text : inputs[i].Text;
-        }
-
-        /// <summary>
-        /// Gives a grid one column per field of the rows it shows; a field with an empty header is
-        /// kept in a hidden column (column 0 holds the id the grid's SelectedRow looks up).
-        /// </summary>
-        private static void SetColumns(DataGridView grid, params string[] headers)
-        {
-            grid.ColumnCount = headers.Length;
-            for (int i = 0; i < headers.Length; i++)
-            {
-                grid.Columns[i].HeaderText = headers[i];
-                grid.Columns[i].Visible = headers[i] != "";
-            }
-        }
 
         private static void ClearInputs(Control[] inputs)
         {

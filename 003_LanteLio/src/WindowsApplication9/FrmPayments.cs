@@ -72,7 +72,7 @@ namespace WindowsApplication9
         /// <summary>
         /// Shows the labels in place of the inputs (view) or the inputs in place of the labels.
         /// </summary>
-        protected static void ShowLabels(Control[] inputs, Control[] labels, bool view)
+        internal static void ShowLabels(Control[] inputs, Control[] labels, bool view)
         {
             for (int i = 0; i < inputs.Length; i++)
             {
@@ -81,7 +81,7 @@ namespace WindowsApplication9
             }
         }
 
-        protected static void CopyToLabels(Control[] inputs, Control[] labels)
+        internal static void CopyToLabels(Control[] inputs, Control[] labels)
         {
             // An amount box gives its text without the "$"; a date box on a tab not yet shown gives no
             // Text under Mono, so its Value is shown, in the grids' short date form.
@@ -115,7 +115,7 @@ namespace WindowsApplication9
         /// Gives a grid one column per field of the rows it shows; a field with an empty header is
         /// kept in a hidden column (column 0 holds the id the grid's SelectedRow looks up).
         /// </summary>
-        protected static void SetColumns(DataGridView grid, params string[] headers)
+        internal static void SetColumns(DataGridView grid, params string[] headers)
         {
             grid.ColumnCount = headers.Length;
             for (int i = 0; i < headers.Length; i++)

@@ -99,7 +99,7 @@ namespace WindowsApplication9
             this.dbahDataGridView1.TabIndex = 30;
             this.dbahDataGridView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dbahDataGridView1_CellClick);
             // One column per SpendingAccount field, in its order; an empty header keeps the field hidden.
-            SetColumns(this.dbahDataGridView1, "", "Account Name", "Type", "", "City", "State", "", "Phone", "", "", "", "Yearly Amount");
+            FrmPayments.SetColumns(this.dbahDataGridView1, "", "Account Name", "Type", "", "City", "State", "", "Phone", "", "", "", "Yearly Amount");
             // 
             // left column, below the buttons: account name, type, address, city, state, zip
             // 
@@ -201,16 +201,6 @@ namespace WindowsApplication9
             input.TabIndex = tabIndex;
             this.panel1.Controls.Add(label);
             this.panel1.Controls.Add(input);
-        }
-
-        private static void SetColumns(System.Windows.Forms.DataGridView grid, params string[] headers)
-        {
-            grid.ColumnCount = headers.Length;
-            for (int i = 0; i < headers.Length; i++)
-            {
-                grid.Columns[i].HeaderText = headers[i];
-                grid.Columns[i].Visible = headers[i] != "";
-            }
         }
 
         private System.Windows.Forms.Panel panel1;
