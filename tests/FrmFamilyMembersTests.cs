@@ -207,15 +207,18 @@ namespace Tests
         }
 
         [Fact]
-        public void DeletingTheActiveMemberMakesAnotherOneActive()
+        public void DeletingTheFirstOfThreeMembersShowsTheNextOneAndMakesItActive()
         {
             Open();
             Add("Ann");
             Add("Bob");
+            Add("Cid");
             Choose("dbahDataGridView1", 0);
             Assert.Empty(Press("btnDelete"));
             Assert.Equal(1, People().Single(p => p.PersonName == "Bob").ActiveStatus);
             Assert.Equal("Bob", data.PersonName);
+            Assert.Equal(new[] { 0 }, Get<DataGridView>("dbahDataGridView1").SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+            Assert.Equal("Bob", Get<TextBox>("txtPersonName").Text);
         }
 
         [Fact]

@@ -225,7 +225,9 @@ namespace WindowsApplication9
                     btnNew_Click(sender, e);
                     return;
                 }
-                objDataManipulation.AfterDeleteGrid(editindex, dbahDataGridView1);
+                // The grid is filled again without the deleted row, so the row that followed the first one is row 0.
+                if (editindex != 0)
+                    objDataManipulation.AfterDeleteGrid(editindex, dbahDataGridView1);
                 if (dbahDataGridView1.SelectedRow == null)
                 {
                     dbahDataGridView1.Rows[0].Selected = true;
