@@ -198,5 +198,32 @@ namespace Tests
                 Assert.Equal(3L, combo.SelectedKeyValue<long, string>());
             }
         }
+
+        // The collections of the table classes that have the method.
+        static IEnumerable<Type> Collections(string method)
+        {
+            return typeof(Person).Assembly.GetTypes().Where(t => t.Namespace == "LanteLio" && t.Name.EndsWith("Collection") && t.GetMethod(method) != null);
+        }
+
+        // A new record of the collection's table with that key.
+        static object Record(Type collection, long id)
+        {
+            IRecordBase row = (IRecordBase)Activator.CreateInstance(collection.BaseType.GetGenericArguments()[0]);
+            row.SetColumnValue(row.GetSchema().PrimaryKey.ColumnName, id);
+            return row;
+        }
+
+        [Fact]
+        public void ReturnRow_gives_null_for_an_id_not_in_the_collection_after_one_that_is()
+        {
+            foreach (Type t in Collections("ReturnRow"))
+            {
+                IDataRows rows = (IDataRows)Activator.CreateInstance(t);
+                object row = Record(t, 5);
+                ((IList)rows).Add(row);
+                Assert.Same(row, rows.ReturnRow(5));
+                Assert.True(rows.ReturnRow(6) == null, t.Name);
+            }
+        }
     }
 }

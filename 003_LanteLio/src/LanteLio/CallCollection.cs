@@ -101,11 +101,11 @@ namespace LanteLio
         }
 
         /// <summary>
-        /// Returns the last match; with no match it returns whatever was found by an earlier call,
-        /// or null if none was.
+        /// Returns the last match, or null when none matches.
         /// </summary>
         public IDataRow ReturnRow(int Id)
         {
+            calls = null;
             foreach (Call obj in this)
             {
                 if (obj.CallId.Equals(Id))

@@ -114,6 +114,7 @@ get {return this[index];}
 /// </summary>
 public DBAccessHelp.IDataRow ReturnRow(int Id)
 {
+document = null;
 foreach (Document row in this)
 {
 if (row.DocumentId.Equals(Id))

@@ -114,6 +114,7 @@ get {return this[index];}
 /// </summary>
 public DBAccessHelp.IDataRow ReturnRow(int Id)
 {
+documentType = null;
 foreach (DocumentType row in this)
 {
 if (row.DocumentTypeId.Equals(Id))

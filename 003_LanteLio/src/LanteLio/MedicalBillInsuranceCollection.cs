@@ -110,11 +110,11 @@ namespace LanteLio
 
 
         /// <summary>
-        /// The last matching row wins. With no match, the row kept from an earlier call is
-        /// returned, or null if none was ever found.
+        /// The last matching row wins. With no match, null is returned.
         /// </summary>
         public IDataRow ReturnRow(int Id)
         {
+            mbill = null;
             foreach (MedicalBillInsurance item in this)
             {
                 if (item.MedicalBillInsuranceId.Equals(Id))

@@ -86,6 +86,7 @@ namespace LanteLio
         MedicalBillPayment mbillps;
         public IDataRow ReturnRow(int Id)
         {
+            mbillps = null;
             foreach (MedicalBillPayment d in this)
             {
                 if (d.MedicalBillPaymentId.Equals((long)Id))

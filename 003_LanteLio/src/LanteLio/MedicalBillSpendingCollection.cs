@@ -103,11 +103,11 @@ namespace LanteLio
 
 
         /// <summary>
-        /// If several rows share the id, the last one wins. If none matches, this returns whatever
-        /// the previous call found, or null.
+        /// If several rows share the id, the last one wins. If none matches, this returns null.
         /// </summary>
         public IDataRow ReturnRow(int Id)
         {
+            mbill = null;
             foreach (MedicalBillSpending _OwnRow in this)
             {
 

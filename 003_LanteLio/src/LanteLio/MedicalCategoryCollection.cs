@@ -103,13 +103,13 @@ namespace LanteLio {
 		/// </summary>
 		public IDataRow ReturnRow( int Id)
 		{
+			mCats = null;
 			foreach (MedicalCategory obj in this) {
 				if ( obj.MedicalCategoryId.Equals ( (long)Id ) ) {
 					mCats = obj;
 				}
 			}
-			// When no row matches, this returns whatever an earlier call stored, or null on the
-			// first call.
+			// When no row matches, this returns null.
 			return mCats;
 		}
 		#endregion

@@ -96,6 +96,7 @@ namespace LanteLio{
 
         public DBAccessHelp.IDataRow ReturnRow(int Id)
         {
+            this.medicalstatus = null;
             foreach (MedicalStatus medicalstatus in this)
             {
                 if (medicalstatus.MedicalStatusId.Equals(Id))

@@ -98,6 +98,7 @@ namespace LanteLio
 
         public DBAccessHelp.IDataRow ReturnRow(int Id)
         {
+            this.persons = null;
             foreach (Person person in this)
             {
                 if (person.PersonId.Equals(Id))

@@ -104,11 +104,11 @@ namespace LanteLio
 
         /// <summary>
         /// Returns the last row whose PersonInsuranceId equals Id, widened to long for the
-        /// comparison; when nothing matches, the row from an earlier successful call is returned,
-        /// or null if there was none.
+        /// comparison; when nothing matches, null is returned.
         /// </summary>
         public DBAccessHelp.IDataRow ReturnRow(int Id)
         {
+            personsIns = null;
             foreach (PersonInsurance p in this)
             {
                 if (p.PersonInsuranceId.Equals((long)Id))

@@ -104,7 +104,9 @@ namespace LanteLio
         
         public IDataRow ReturnRow(int Id)
         {
-            // The loop keeps going after a match, so the last matching row is the one returned.
+            // The loop keeps going after a match, so the last matching row is the one returned;
+            // with no match, null is.
+            providers = null;
             foreach (Provider search in this)
             {
                 if (search.ProviderId.Equals(Id))

@@ -113,14 +113,13 @@ namespace LanteLio
         public IDataRow ReturnRow(int Id) {
 			// The loop does not stop at the first match, so with duplicate ids the last match
 			// wins.
+			sAccount = null;
 			foreach (SpendingAccount spendingAccount in this) {
-                // Id is boxed as int, so this Equals only matches if SpendingAccountId is itself
-                // an int.
+                // Id is widened to long, so this Equals matches the long SpendingAccountId.
                 if(spendingAccount.SpendingAccountId.Equals(Id))
 					sAccount = spendingAccount;
             }
-            // sAccount is a field and is not reset, so when nothing matches this returns the row
-            // found by an earlier call, or null if there was none.
+            // sAccount is reset above, so when nothing matches this returns null.
             return sAccount;
         }
         #endregion

@@ -106,6 +106,7 @@ namespace LanteLio {
 		/// </summary>
 		/// <returns></returns>
 		public IDataRow ReturnRow(int Id){
+			sAccount = null;
 			foreach (SpendingAccountType DR in this){
 				if (DR.SpendingAccountTypeId.Equals((long)Id))
                     sAccount = DR;

@@ -101,6 +101,7 @@ namespace LanteLio {
         /// </summary>
         /// <returns></returns>
         public IDataRow ReturnRow(int Id) {
+            calls = null;
             foreach (Url DR in this) {
                 if (DR.UrlId.Equals((long)Id))
                     calls = DR;
