@@ -225,5 +225,40 @@ namespace Tests
                 Assert.True(rows.ReturnRow(6) == null, t.Name);
             }
         }
+
+        [Fact]
+        public void Filter_by_a_column_as_the_controllers_name_it_or_on_a_null_value_and_Remove_keep_the_right_rows()
+        {
+            foreach (Type t in Collections("Filter"))
+            {
+                Type item = t.BaseType.GetGenericArguments()[0];
+                // A nullable column, named as in the database, whose property gets a value in one row only.
+                FieldInfo col = item.GetNestedType("Columns").GetFields().First(f =>
+                    item.GetProperty(f.Name).PropertyType == typeof(string) || Nullable.GetUnderlyingType(item.GetProperty(f.Name).PropertyType) != null);
+                Type type = item.GetProperty(col.Name).PropertyType;
+                object value = type == typeof(string) ? "x" : Convert.ChangeType(1, Nullable.GetUnderlyingType(type));
+                Func<string, object, List<object>> filter = (column, v) =>
+                {
+                    IList rows = (IList)Activator.CreateInstance(t);
+                    rows.Add(Record(t, 1));
+                    rows.Add(Record(t, 2));
+                    item.GetProperty(col.Name).SetValue(rows[1], value, null);
+                    t.GetMethod("Where", new[] { typeof(string), typeof(object) }).Invoke(rows, new[] { column, v });
+                    return Rows(t.GetMethod("Filter").Invoke(rows, null));
+                };
+                string pk = ((IRecordBase)Record(t, 0)).GetSchema().PrimaryKey.ColumnName;
+                Assert.Equal(2L, ((IRecordBase)Assert.Single(filter(pk, 2L))).GetPrimaryKeyValue());
+                Assert.Equal(2L, ((IRecordBase)Assert.Single(filter((string)col.GetValue(null), value))).GetPrimaryKeyValue());
+
+                // Remove takes out the record given and leaves the list as it is for one not in it.
+                IList list = (IList)Activator.CreateInstance(t);
+                object first = Record(t, 1);
+                list.Add(first);
+                list.Add(Record(t, 2));
+                t.GetMethod("Remove", new[] { item }).Invoke(list, new[] { first });
+                t.GetMethod("Remove", new[] { item }).Invoke(list, new[] { Record(t, 3) });
+                Assert.Equal(2L, ((IRecordBase)Assert.Single(Rows(list))).GetPrimaryKeyValue());
+            }
+        }
     }
 }

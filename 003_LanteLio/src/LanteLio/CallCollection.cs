@@ -30,9 +30,11 @@ namespace LanteLio
                 foreach (SubSonic.Where w in this.wheres)
                 {
                     bool remove = false;
-                    // Assumes every where column names a readable Call property; a missing
-                    // property makes pi null and throws.
-                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(w.ColumnName);
+                    // A where names a database column, as the controllers' Where does, or a property;
+                    // the field of Columns that holds the column's name is named as its property.
+                    System.Reflection.FieldInfo fi = Array.Find(typeof(Call.Columns).GetFields(),
+                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
+                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
                     if (pi.CanRead)
                     {
                         object val = pi.GetValue(o, null);
@@ -44,7 +46,7 @@ namespace LanteLio
                                 // Compares boxed values, so the parameter must have the property's
                                 // exact type, e.g. long against int never matches and removes the
                                 // row.
-                                if (!val.Equals(w.ParameterValue))
+                                if (!object.Equals(val, w.ParameterValue))
                                     remove = true;
                                 break;
                         }

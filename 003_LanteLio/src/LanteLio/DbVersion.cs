@@ -26,20 +26,22 @@ namespace LanteLio {
             // Walks backwards so removing an item does not shift the items still to be visited.
             for (int i = this.Count - 1; i > -1; i--) {
                 DbVersion o = this[i];
-                // Each where clause is matched to a public property by name, so the clause must
-                // use the property name (such as "Version"), not the column name, or the property
-                // lookup returns null.
+                // Each where clause names a column (such as "version", as the controller's Where
+                // does) or a property (such as "Version"); the field of Columns that holds the
+                // column's name is named as its property.
                 foreach (SubSonic.Where w in this.wheres) {
                     bool remove = false;
-                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(w.ColumnName);
+                    System.Reflection.FieldInfo fi = Array.Find(typeof(DbVersion.Columns).GetFields(),
+                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
+                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
                     if (pi.CanRead) {
                         object val = pi.GetValue(o, null);
                         // Only equality comparisons are applied; any other comparison keeps the
                         // item.
                         switch (w.Comparison) {
                             case SubSonic.Comparison.Equals:
-                                // A null property value throws here rather than being removed.
-                                if (!val.Equals(w.ParameterValue)) {
+                                // A null property value equals only a null parameter.
+                                if (!object.Equals(val, w.ParameterValue)) {
                                     remove = true;
                                 }
                                 break;

@@ -28,7 +28,11 @@ public DocumentTypeCollection Filter()
                 foreach (SubSonic.Where w in this.wheres)
                 {
                     bool remove = false;
-                    PropertyInfo pi = o.GetType().GetProperty(w.ColumnName);
+                    // A where names a database column, as the controllers' Where does, or a property;
+                    // the field of Columns that holds the column's name is named as its property.
+                    FieldInfo fi = Array.Find(typeof(DocumentType.Columns).GetFields(),
+                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
+                    PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
                     if (pi.CanRead)
                     {
                         object val = pi.GetValue(o, null);
@@ -39,7 +43,7 @@ public DocumentTypeCollection Filter()
                             case SubSonic.Comparison.Equals:
                                 // Boxed Equals compares type as well as value, so the parameter
                                 // must have the property's exact type.
-                                if (!val.Equals(w.ParameterValue))
+                                if (!object.Equals(val, w.ParameterValue))
                                 {
                                     remove = true;
                                 }

@@ -37,14 +37,18 @@ namespace LanteLio
                 foreach (SubSonic.Where w in this.wheres)
                 {
                     bool remove = false;
-                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(w.ColumnName);
+                    // A where names a database column, as the controllers' Where does, or a property;
+                    // the field of Columns that holds the column's name is named as its property.
+                    System.Reflection.FieldInfo fi = Array.Find(typeof(Insurance.Columns).GetFields(),
+                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
+                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
                     if (pi.CanRead)
                     {
                         object val = pi.GetValue(o, null);
                         switch (w.Comparison)
                         {
                             case SubSonic.Comparison.Equals:
-                                if (!val.Equals(w.ParameterValue))
+                                if (!object.Equals(val, w.ParameterValue))
                                 {
                                     remove = true;
                                 }

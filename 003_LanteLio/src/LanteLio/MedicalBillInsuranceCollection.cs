@@ -34,8 +34,11 @@ namespace LanteLio
                 foreach (SubSonic.Where w in this.wheres)
                 {
                     bool remove = false;
-                    // Each condition's column name must match a property name on the row.
-                    PropertyInfo pi = o.GetType().GetProperty(w.ColumnName);
+                    // A where names a database column, as the controllers' Where does, or a property;
+                    // the field of Columns that holds the column's name is named as its property.
+                    FieldInfo fi = Array.Find(typeof(MedicalBillInsurance.Columns).GetFields(),
+                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
+                    PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
                     if (pi.CanRead)
                     {
                         object val = pi.GetValue(o, null);
@@ -44,7 +47,7 @@ namespace LanteLio
                             case SubSonic.Comparison.Equals:
                                 // Boxed Equals compares type as well as value, so a long 5 does
                                 // not equal an int 5 and that row is dropped.
-                                if (!val.Equals(w.ParameterValue))
+                                if (!object.Equals(val, w.ParameterValue))
                                 {
                                     remove = true;
                                 }

@@ -29,17 +29,21 @@ namespace LanteLio
                 foreach (Where w in this.wheres)
                 {
                     bool remove = false;
-                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(w.ColumnName);
+                    // A where names a database column, as the controllers' Where does, or a property;
+                    // the field of Columns that holds the column's name is named as its property.
+                    System.Reflection.FieldInfo fi = Array.Find(typeof(MedicalBillSpending.Columns).GetFields(),
+                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
+                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
                     if (pi.CanRead)
                     {
                         object value = pi.GetValue(o, null);
                         switch (w.Comparison)
                         {
                             case Comparison.Equals:
-                                // Uses the stored value's Equals, so the value and the parameter
-                                // must be of the same type to match; for example, a long 5 does
-                                // not equal an int 5.
-                                if (!value.Equals(w.ParameterValue))
+                                // Uses the stored value's Equals (a null value matches only a
+                                // null parameter), so the value and the parameter must be of the
+                                // same type to match; for example, a long 5 does not equal an int 5.
+                                if (!object.Equals(value, w.ParameterValue))
                                 {
                                     remove = true;
                                 }

@@ -28,15 +28,17 @@ namespace LanteLio {
                 MedicalCategory o = this[i];
                 foreach (SubSonic.Where w in this.wheres) {
                     bool remove = false;
-                    // Where clauses hold column names such as "medical_category_id", which are not
-                    // property names, so GetProperty can return null here.
-                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(w.ColumnName);
+                    // Where clauses hold column names such as "medical_category_id" (or property
+                    // names); the field of Columns that holds a column's name is named as its property.
+                    System.Reflection.FieldInfo fi = Array.Find(typeof(MedicalCategory.Columns).GetFields(),
+                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
+                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
                     if (pi.CanRead) {
                         object val = pi.GetValue(o, null);
                         // Only Equals comparisons are applied; any other comparison keeps the row.
                         switch (w.Comparison) {
 						case SubSonic.Comparison.Equals:
-							if (!val.Equals(w.ParameterValue)) {
+							if (!object.Equals(val, w.ParameterValue)) {
 								remove = true;
 							}
 							break;
@@ -71,9 +73,6 @@ namespace LanteLio {
 				}
 				count++;
 			}
-			// Reached after a removal as well as when nothing matched, so every call ends in this
-			// exception.
-			throw new Exception("The method or operation is not implemented.");
 		}
 
         public void Remove(int Index)

@@ -28,8 +28,11 @@ namespace LanteLio
                 foreach (SubSonic.Where w in this.wheres)
                 {
                     bool remove = false;
-                    // The where column name must match a property name on PersonInsurance exactly.
-                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(w.ColumnName);
+                    // A where names a database column, as the controllers' Where does, or a property;
+                    // the field of Columns that holds the column's name is named as its property.
+                    System.Reflection.FieldInfo fi = Array.Find(typeof(PersonInsurance.Columns).GetFields(),
+                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
+                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
                     if (pi.CanRead)
                     {
                         object val = pi.GetValue(o, null);
@@ -38,7 +41,7 @@ namespace LanteLio
                             case SubSonic.Comparison.Equals:
                                 // Only Equals comparisons are applied; conditions with any other
                                 // comparison keep every row.
-                                if (!val.Equals(w.ParameterValue))
+                                if (!object.Equals(val, w.ParameterValue))
                                 {
                                     remove = true;
                                 }

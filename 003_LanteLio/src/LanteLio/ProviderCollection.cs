@@ -33,7 +33,11 @@ namespace LanteLio
                 foreach (Where Filter in wheres)
                 {
                     remove = false;
-                    PropertyInfo filter = row.GetType().GetProperty(Filter.ColumnName);
+                    // A where names a database column, as the controllers' Where does, or a property;
+                    // the field of Columns that holds the column's name is named as its property.
+                    FieldInfo fi = Array.Find(typeof(Provider.Columns).GetFields(),
+                        f => String.Equals((string)f.GetValue(null), Filter.ColumnName, StringComparison.OrdinalIgnoreCase));
+                    PropertyInfo filter = row.GetType().GetProperty(fi != null ? fi.Name : Filter.ColumnName);
                     if (filter.CanRead)
                     {
                         object value = filter.GetValue(row, null);
@@ -45,7 +49,7 @@ namespace LanteLio
                                 {
                                     // Object.Equals also compares types, so a boxed int parameter
                                     // does not equal a long property of the same value.
-                                    if (!value.Equals(Filter.ParameterValue))
+                                    if (!object.Equals(value, Filter.ParameterValue))
                                     {
                                         remove = true;
                                     }

@@ -33,10 +33,11 @@ namespace LanteLio
                 foreach (SubSonic.Where w in this.wheres)
                 {
                     bool remove = false;
-                    // GetProperty returns null when no public property has the where's column
-                    // name, so pi.CanRead would throw; where names must match property names, not
-                    // database column names.
-                    PropertyInfo pi = o.GetType().GetProperty(w.ColumnName);
+                    // A where names a database column, as the controllers' Where does, or a property;
+                    // the field of Columns that holds the column's name is named as its property.
+                    FieldInfo fi = Array.Find(typeof(SpendingAccount.Columns).GetFields(),
+                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
+                    PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
                     if (pi.CanRead)
                     {
                         // Only Equals comparisons are evaluated; a where with any other comparison
@@ -44,9 +45,10 @@ namespace LanteLio
                         switch (w.Comparison) {
                             case SubSonic.Comparison.Equals:
                                 object val = pi.GetValue(o, null);
-                                // A null property value throws here, and Equals is type-sensitive,
-                                // so a boxed int parameter never equals a long property value.
-                                if (!val.Equals((object)w.ParameterValue))
+                                // A null property value equals only a null parameter, and Equals is
+                                // type-sensitive, so a boxed int parameter never equals a long
+                                // property value.
+                                if (!object.Equals(val, (object)w.ParameterValue))
                                     remove = true;
                                 break;
                         }
