@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     // The Prescription Bill screen (issue 9) through its controls, on a new database with an active family member
-    // (Ann), a provider and a spending account.
+    // (Ann) with an insurance, a provider and a spending account.
     public class PrescriptionScreenTests
     {
         static DataManipulation Data()
@@ -20,6 +20,9 @@ namespace Tests
             dm.PersonName = "Ann";
             dm.InsertProvider("Pharma", "", "", "", "", "", "", "", "", 1, "", "");
             dm.InsertSpendingAccount("HSA", 1, "", "", "", "", "", "", "", "", 1500);
+            dm.InsertInsurance("Ins One", "", "", "", "", "", "", "", "", "", "", 0, 0, 0, 0, 0, 0);
+            dm.InsertPersonInsurance(Convert.ToInt32(new Person(Person.Columns.PersonName, "Ann").PersonId),
+                Convert.ToInt32(new Insurance(Insurance.Columns.InsuranceName, "Ins One").InsuranceId), 0, 0, 0, true);
             return dm;
         }
 
@@ -123,7 +126,7 @@ namespace Tests
         }
 
         [Fact]
-        public void An_own_payment_lowers_the_total_owed_and_deleting_it_keeps_the_prescription()
+        public void Own_and_insurance_payments_lower_the_total_owed_and_deleting_them_keeps_the_prescription()
         {
             using (FrmPrescriptions f = Open())
             {
@@ -142,6 +145,14 @@ namespace Tests
                 Assert.Equal("$40.00", Text(f, "txtTotalOwned"));
                 Assert.Equal(new[] { "$40.00" }, Column(f, "dbahDataGridView1", "Total Owed"));
                 Assert.True(Stored("Amoxicillin").Flag);
+                Ui.Click(f, "btnInsNew");
+                Set(f, "cmbInsurance", "Ins One", "txtInsAmtPaid", "$25.00");
+                Ui.Click(f, "btnInsEnter");
+                Assert.Equal("$15.00", Text(f, "txtTotalOwned"));
+                Choose(f, "dbahDataGridView3", 0);
+                Ui.Click(f, "btnInsDelete");
+                Assert.Equal("$40.00", Text(f, "txtTotalOwned"));
+                Assert.True(Stored("Amoxicillin").Flag);
                 Assert.Equal("", Ui.Click(f, "btnDelete"));
                 Assert.Empty(Column(f, "dbahDataGridView1", "Prescription"));
                 Assert.True(Ui.Field<Button>(f, "btnEnter").Enabled);
@@ -149,7 +160,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Choosing_a_spending_account_shows_what_it_has_left_and_a_payment_stores_what_it_leaves()
+        public void Choosing_a_spending_account_shows_what_it_has_left_a_payment_stores_what_it_leaves_and_deleting_it_keeps_the_prescription()
         {
             using (FrmPrescriptions f = Open())
             {
@@ -166,6 +177,10 @@ namespace Tests
                 Assert.Equal(1465, new MedicalBillSpending(1).TotalPaid);
                 Set(f, "cmbRmbSpending", "HSA");
                 Assert.Equal("$1465.00", Text(f, "txtRmbAmtRemaining"));
+                Choose(f, "dbahDataGridView4", 0);
+                Ui.Click(f, "btnSpenDelete");
+                Assert.Equal("$40.00", Text(f, "txtTotalOwned"));
+                Assert.True(Stored("Amoxicillin").Flag);
             }
         }
 
