@@ -78,7 +78,16 @@ namespace Tests
         {
             using (FrmMain f = Start())
             {
-                new DataManipulation().InsertPerson("Ann", "", "");
+                // Ann and her insurer follow deleted rows, so their ids are 2.
+                DataManipulation dm = new DataManipulation();
+                foreach (string name in new[] { "Old", "Ann" })
+                {
+                    dm.InsertPerson(name, "", "");
+                    dm.InsertInsurance(name + " Ins", "", "", "", "", "", "", "", "", "", "", 0, 0, 0, 0, 0, 0);
+                }
+                new PersonController().Delete(1);
+                new InsuranceController().Delete(1);
+                dm.InsertPersonInsurance(2, 2, 0, 0, 0, true);
                 Click(f, "taskItem4_Click");
                 Assert.Equal(new[] { "New DataBase", "BackUp DataBase", "Open DataBase" }, Popup(f, "PopUpMenu2").MenuItems.Select(i => i.Text));
                 // With no entry assembly (the test domain) Application.Restart throws, logged, instead of starting a process.
@@ -89,6 +98,8 @@ namespace Tests
                 new DataManipulation().CreateDataBaseFile();
                 Assert.EndsWith("new.db", Db());
                 Assert.Equal("Ann", new PersonController().FetchAll().Single().PersonName);
+                PersonInsurance link = new PersonInsuranceController().FetchAll().Single();
+                Assert.Equal("Ann Ann Ins", new Person(link.PersonId).PersonName + " " + new Insurance(link.InsuranceId).InsuranceName);
                 Answer(() => Choose(f, "PopUpMenu2", "Open DataBase"), "mbplus.db");
                 new DataManipulation().CreateDataBaseFile();
                 Assert.EndsWith("mbplus.db", Db());

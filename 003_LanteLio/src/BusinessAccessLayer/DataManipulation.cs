@@ -1757,17 +1757,17 @@ namespace BusinessAccessLayer
             foreach(Person p in person)
             {
                 // ActiveStatus is quoted like the text fields, so the number goes in as a string
-                // literal.
-                sql = sql + "INSERT INTO person(person_name,medical_history,prescription_history,active_status) VALUES('"
-                    + EscapeSql(p.PersonName) + "','" + EscapeSql(p.MedicalHistory) + "','" + EscapeSql(p.PrescriptionHistory) + "','" 
+                // literal. Each parent row keeps its id, which the link rows below refer to.
+                sql = sql + "INSERT INTO person(person_id,person_name,medical_history,prescription_history,active_status) VALUES('"
+                    + p.PersonId + "','" + EscapeSql(p.PersonName) + "','" + EscapeSql(p.MedicalHistory) + "','" + EscapeSql(p.PrescriptionHistory) + "','" 
                     + p.ActiveStatus + "');";
             }
 
             InsuranceCollection insurance = new InsuranceController().FetchAll();
             foreach (Insurance ins in insurance)
             {
-                sql = sql + "INSERT INTO insurance(insurance_name,address,city,state,zip,phone,fax,email,url_addr,eligibility_phone,precert_phone,std_deductible,std_max_out_of_pocket,std_copay,fmly_deductible,fmly_max_out_of_pocket,fmly_copay) VALUES('"
-                    + EscapeSql(ins.InsuranceName) + "','" + EscapeSql(ins.Address) + "','" + EscapeSql(ins.City) + "','" + EscapeSql(ins.State) + "','" + EscapeSql(ins.Zip) + "','" + EscapeSql(ins.Phone) + "','" + EscapeSql(ins.Fax) + "','" + EscapeSql(ins.Email) + "','" + EscapeSql(ins.UrlAddr) + "','"+EscapeSql(ins.EligibilityPhone)+"','"+EscapeSql(ins.PrecertPhone)+"','"
+                sql = sql + "INSERT INTO insurance(insurance_id,insurance_name,address,city,state,zip,phone,fax,email,url_addr,eligibility_phone,precert_phone,std_deductible,std_max_out_of_pocket,std_copay,fmly_deductible,fmly_max_out_of_pocket,fmly_copay) VALUES('"
+                    + ins.InsuranceId + "','" + EscapeSql(ins.InsuranceName) + "','" + EscapeSql(ins.Address) + "','" + EscapeSql(ins.City) + "','" + EscapeSql(ins.State) + "','" + EscapeSql(ins.Zip) + "','" + EscapeSql(ins.Phone) + "','" + EscapeSql(ins.Fax) + "','" + EscapeSql(ins.Email) + "','" + EscapeSql(ins.UrlAddr) + "','"+EscapeSql(ins.EligibilityPhone)+"','"+EscapeSql(ins.PrecertPhone)+"','"
                     +ins.StdDeductible+"','"+ins.StdMaxOutOfPocket+"','"+ins.StdCopay+"','"+ins.FmlyDeductible+"','"+ins.FmlyMaxOutOfPocket+"','"+ins.FmlyCopay+"');";
             }
 
@@ -1792,8 +1792,8 @@ namespace BusinessAccessLayer
             ProviderTypeCollection protype = new ProviderTypeController().FetchAll();
             foreach (ProviderType pr in protype)
             {
-               sql = sql + "INSERT INTO provider_type(provider_type_desc) VALUES('"
-                    + EscapeSql(pr.ProviderTypeDesc) + "');";
+               sql = sql + "INSERT INTO provider_type(provider_type_id,provider_type_desc) VALUES('"
+                    + pr.ProviderTypeId + "','" + EscapeSql(pr.ProviderTypeDesc) + "');";
             }
 
             ProviderCollection provider = new ProviderController().FetchAll();
@@ -1808,8 +1808,8 @@ namespace BusinessAccessLayer
             SpendingAccountTypeCollection spendingtype = new SpendingAccountTypeController().FetchAll();
             foreach (SpendingAccountType spty in spendingtype)
             {
-                sql = sql + "INSERT INTO spending_account_type(spending_account_type) VALUES('"
-                    + EscapeSql(spty.SpendingAccountTypeX) + "');";
+                sql = sql + "INSERT INTO spending_account_type(spending_account_type_id,spending_account_type) VALUES('"
+                    + spty.SpendingAccountTypeId + "','" + EscapeSql(spty.SpendingAccountTypeX) + "');";
             }
 
             SpendingAccountCollection spending = new SpendingAccountController().FetchAll();
