@@ -40,11 +40,12 @@ namespace Tests
         static string Db() { return ElsaVio.Properties.Settings.Default.UserConnectionString; }
 
         // Runs `run`: a file dialog gets `file` typed and its Open/Save button pressed, message boxes the next of `answers`
-        // (the button is pressed after the timer's tick, so that the overwrite question it may ask is answered too).
-        static void Answer(Action run, string file, params DialogResult[] answers)
+        // (the button is pressed after the timer's tick, so that the overwrite question it may ask is answered too); returns
+        // what each showed.
+        static List<string> Answer(Action run, string file, params DialogResult[] answers)
         {
             var queue = new Queue<DialogResult>(answers);
-            Ui.CloseModals(run, d =>
+            return Ui.CloseModals(run, d =>
             {
                 if (d.GetType().GetField("msgbox_text", Any) != null) { d.DialogResult = queue.Dequeue(); return; }
                 object dialog = d.GetType().GetField("owner", Any).GetValue(d);
@@ -110,15 +111,19 @@ namespace Tests
         }
 
         [Fact]
-        public void BackUp_DataBase_onto_a_file_that_exists_writes_over_it_once_the_user_agrees()
+        public void BackUp_DataBase_onto_a_file_that_exists_writes_over_it_once_the_user_agrees_and_not_onto_the_open_database()
         {
             using (FrmMain f = Start())
             {
-                string bak = Path.Combine(Data, "bak.db");
+                string bak = Path.Combine(Data, "bak.db"), db = Path.Combine(Data, "mbplus.db");
                 File.WriteAllText(bak, "old");
                 Click(f, "taskItem4_Click");
                 Answer(() => Choose(f, "PopUpMenu2", "BackUp DataBase"), bak, DialogResult.OK);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(Data, "mbplus.db")), File.ReadAllBytes(bak));
+                Assert.Equal(File.ReadAllBytes(db), File.ReadAllBytes(bak));
+                byte[] stored = File.ReadAllBytes(db);
+                Assert.Equal("An Error occured when backing up the database, error:The backup file is the open database",
+                    Answer(() => Choose(f, "PopUpMenu2", "BackUp DataBase"), db, DialogResult.OK, DialogResult.OK).Last());
+                Assert.Equal(stored, File.ReadAllBytes(db));
             }
         }
 

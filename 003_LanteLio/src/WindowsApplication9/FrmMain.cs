@@ -2997,14 +2997,18 @@ namespace WindowsApplication9
                     // gives "C:\\x\\a.db". A connection string with more keys would keep them in
                     // the path.
                     datapath = datapath.Substring(datapath.IndexOf("=")+1);
-					// Writes over the chosen file (the dialog has asked). Any exception here is
-					// swallowed without logging.
+					// Writes over the chosen file (the dialog has asked). Mono's File.Copy empties
+					// a file copied onto itself before it fails, so the open database is refused.
+					if (Path.GetFullPath(filepath) == Path.GetFullPath(datapath))
+						throw new IOException("The backup file is the open database");
 					File.Copy(datapath,filepath,true);
 				}
 			}
 			}
-			catch
+			catch(Exception ex)
 			{
+				MessageBox.Show("An Error occured when backing up the database, error:" + ex.Message);
+				oLogger.ObjLogger.Error(ex.Message);
 			}
 		}
 
