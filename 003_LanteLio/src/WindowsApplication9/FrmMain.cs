@@ -2910,13 +2910,19 @@ namespace WindowsApplication9
                     SQLiteConnection.CreateFile(filepath);
                   
                     SQLiteConnection cn = new SQLiteConnection("Data Source=" + filepath);
-                    cn.Open();
-                    string txtSQLQuery = File.ReadAllText(Application.StartupPath + "\\mbplusdata.sql");
-                    // The schema file runs first, then the optional copy script, so the copied
-                    // rows go into tables that already exist.
-                    SQLiteCommand cmd = new SQLiteCommand(txtSQLQuery+sqlscript,  cn);
-                    cmd.ExecuteNonQuery();
-                    cn.Close();
+                    try
+                    {
+                        cn.Open();
+                        string txtSQLQuery = File.ReadAllText(Application.StartupPath + "\\mbplusdata.sql");
+                        // The schema file runs first, then the optional copy script, so the copied
+                        // rows go into tables that already exist.
+                        SQLiteCommand cmd = new SQLiteCommand(txtSQLQuery+sqlscript,  cn);
+                        cmd.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        cn.Close();
+                    }
                   
 
                     DialogResult result1=MessageBox.Show("Do you want to open new database", "ElsaVio", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
@@ -3057,7 +3063,7 @@ namespace WindowsApplication9
 		{
             try
             {
-                Process.Start("AcroRd32.exe",Application.StartupPath + "/App_Data/hcfa1500.pdf");
+                Process.Start("AcroRd32.exe","\"" + Application.StartupPath + "/App_Data/hcfa1500.pdf\"");
             }
             catch(Exception ex)
 			{
@@ -3760,11 +3766,11 @@ namespace WindowsApplication9
 			}
 		}
 		/// <summary>
-		/// Adds one to countforms for each open form whose Name is "frmCalculator". It never resets
-		/// the field, so repeated calls keep adding.
+		/// Sets countforms to 2 plus one for each open form whose Name is "frmCalculator".
 		/// </summary>
 		private void CalculateOpenForms()
 		{
+			this.countforms = 2;
 			for (int i=0;i<Application.OpenForms.Count ;i++)
 			{
 				if(Application.OpenForms[i].Name=="frmCalculator")
@@ -3778,9 +3784,7 @@ namespace WindowsApplication9
 		/// </summary>
 		public void CloseItem()
 		{
-			// The threshold in countforms starts at 2, and every call adds one to it for each open
-			// form named "frmCalculator". The value is kept between calls, so it only ever grows
-			// while this form exists.
+			// The threshold in countforms is 2 plus one for each open form named "frmCalculator".
 			CalculateOpenForms();
 			// When more forms are open than the threshold, the main form closes with IsExit set;
 			// otherwise it only hides, so the newly shown child form stays the visible one.
