@@ -33,5 +33,25 @@ namespace Tests
                 Assert.Equal(time, timer.Text);
             }
         }
+
+        // A box with no time in the "hh:mm:ss AM" layout (still empty, or a typed one-digit hour)
+        // is left as it is by both buttons.
+        [Theory]
+        [InlineData("")]
+        [InlineData("9:05:07 AM")]
+        public void UpAndDownLeaveATimeOutsideTheLayoutAsItIs(string time)
+        {
+            using (var f = new Form())
+            {
+                var timer = new TimerUpDown();
+                f.Controls.Add(timer);
+                f.Show();
+                timer.Text = time;
+                ((Button)timer.Controls["btnup"]).PerformClick();
+                Assert.Equal(time, timer.Text);
+                ((Button)timer.Controls["btndown"]).PerformClick();
+                Assert.Equal(time, timer.Text);
+            }
+        }
     }
 }

@@ -31,10 +31,12 @@ namespace UpDownTimer
             string Total;
             int iTime;
             string sUpdateTime;
-            // With nothing selected, the hours are stepped. This needs at least two characters of
-            // text, or Substring throws.
+            // With nothing selected, the hours are stepped; a box with no hours in it (empty) is
+            // left as it is.
             if (sTime.Length == 0)//no part of Time is Selected
             {
+                if (txtTime.Text.Length < 2)
+                    return;
                 //consider HOURS
                 sTime = txtTime.Text.Substring(0, 2);//select Hour part
                 txtTime.SelectionStart = 0;
@@ -45,8 +47,9 @@ namespace UpDownTimer
             // above, SelectionStart is 0, so the hours branch matches.
             if (sTime.Length == 2 && txtTime.SelectionStart == 0)
             {
-                // Throws FormatException if the field is not numeric.
-                iTime = Convert.ToInt32(sTime);
+                // A field that is not two digits (a typed one-digit hour) is left as it is.
+                if (!int.TryParse(sTime, out iTime))
+                    return;
                 // Hours run from 1 to 12. For example, 12 becomes 1 and 00 becomes 1.
                 if (iTime < 12)
                 {
@@ -70,7 +73,8 @@ namespace UpDownTimer
             else
                 if (sTime.Length == 2 && txtTime.SelectionStart == 3)//Minutes count UP
                 {
-                    iTime = Convert.ToInt32(sTime);
+                    if (!int.TryParse(sTime, out iTime))
+                        return;
                     // Minutes run from 0 to 59, and 59 wraps to 00.
                     if (iTime < 59)
                     {
@@ -91,7 +95,8 @@ namespace UpDownTimer
                 else
                     if (sTime.Length == 2 && txtTime.SelectionStart == 6)//Seconds count UP
                     {
-                        iTime = Convert.ToInt32(sTime);
+                        if (!int.TryParse(sTime, out iTime))
+                            return;
                         if (iTime < 59)
                         {
                             iTime = iTime + 1;
@@ -143,6 +148,8 @@ namespace UpDownTimer
             string sUpdateTime;
             if (sTime.Length == 0)//no part of Time is Selected
             {
+                if (txtTime.Text.Length < 2)
+                    return;
                 //consider HOURS
                 sTime = txtTime.Text.Substring(0, 2);//select Hour part
                 txtTime.SelectionStart = 0;
@@ -151,7 +158,8 @@ namespace UpDownTimer
 
             if (sTime.Length == 2 && txtTime.SelectionStart == 0)
             {
-                iTime = Convert.ToInt32(sTime);
+                if (!int.TryParse(sTime, out iTime))
+                    return;
                 // 01 becomes 12, and 00 also becomes 12.
                 if (iTime > 1)
                 {
@@ -172,7 +180,8 @@ namespace UpDownTimer
             else
                 if (sTime.Length == 2 && txtTime.SelectionStart == 3)//Minutes count Down
                 {
-                    iTime = Convert.ToInt32(sTime);
+                    if (!int.TryParse(sTime, out iTime))
+                        return;
                     // 00 wraps to 59.
                     if (iTime > 0)
                     {
@@ -193,7 +202,8 @@ namespace UpDownTimer
                 else
                     if (sTime.Length == 2 && txtTime.SelectionStart == 6)//Seconds count Down
                     {
-                        iTime = Convert.ToInt32(sTime);
+                        if (!int.TryParse(sTime, out iTime))
+                            return;
                         if (iTime > 0)
                         {
                             iTime = iTime - 1;
