@@ -94,6 +94,57 @@ namespace Tests
                 Assert.Equal("$7.00", box.txtCalculator.Text);
                 Type(Popup(box), "1=");
                 Assert.Equal("$6.00", box.txtCalculator.Text);
+
+                // A fraction left half typed when the calculator closes ends there: the next
+                // number typed in it starts with its integer part.
+                ((Button)box.Controls["btnDownArrow"]).PerformClick();
+                Type(Popup(box), "1.5");
+                Popup(box).Hide();
+                ((Button)box.Controls["btnDownArrow"]).PerformClick();
+                Type(Popup(box), "45=");
+                Assert.Equal("$45.00", box.txtCalculator.Text);
+            }
+        }
+
+        [Fact]
+        public void BackspaceTakesTheLastCharacterAndTypingGoesOnFromWhatIsLeft()
+        {
+            CalculatorBox box;
+            using (var f = NewForm(out box))
+            {
+                Type(box, "5+", "12\b5=");
+                Assert.Equal("$130.00", box.txtCalculator.Text);
+                Type(box, "5+", "12.34\b5=");
+                Assert.Equal("$17.35", box.txtCalculator.Text);
+                Type(box, "5+", "12.34\b=");
+                Assert.Equal("$17.3", box.txtCalculator.Text);
+                // The point taken and typed again: the decimal key enters the fraction once more.
+                Type(box, "5+", "12.3\b\b.5=");
+                Assert.Equal("$17.5", box.txtCalculator.Text);
+            }
+        }
+
+        [Fact]
+        public void AResultKeepsItsFractionWhereTheDecimalSeparatorIsAComma()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                CalculatorBox box;
+                using (var f = NewForm(out box))
+                {
+                    Type(box, "7,5*", "=");
+                    Assert.Equal("$56,25", box.txtCalculator.Text);
+                    Assert.Equal(56.25, box.Value);
+                    f.Controls["other"].Focus();
+                    Application.DoEvents();
+                    Assert.Equal("$56,25", box.txtCalculator.Text);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
@@ -109,6 +160,13 @@ namespace Tests
                 typeof(CalculatorBox).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { Keys.Alt | Keys.Down });
                 Type(Popup(box), "+10=");
                 Assert.Equal("$160.00", box.txtCalculator.Text);
+
+                // An amount whose last digit is 0 is not taken for the calculator's zero.
+                box.txtCalculator.SelectAll();
+                Type(box.txtCalculator, "10");
+                typeof(CalculatorBox).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { Keys.Alt | Keys.Down });
+                Type(Popup(box), "5=");
+                Assert.Equal("$5.00", box.txtCalculator.Text);
             }
         }
 
@@ -123,20 +181,27 @@ namespace Tests
                 Type(box, "5/", "0=");
                 Assert.Equal("Error", box.txtCalculator.Text);
                 Assert.Equal("Error", error);
+                // The box shows the next amount typed without its "$", and reads it whole.
+                Type(box.txtCalculator, "7");
+                Assert.Equal("7", box.txtCalculator.Text);
+                Assert.Equal(7, box.Value);
             }
         }
 
-        [Fact]
-        public void LeavingTheBoxPadsTheAmountToCents()
+        [Theory]
+        [InlineData("$7.5", "$7.50")]
+        [InlineData("$123456.789", "$123456.79")]
+        [InlineData("$12", "$12.00")]
+        public void LeavingTheBoxPadsTheAmountToCents(string typed, string left)
         {
             CalculatorBox box;
             using (var f = NewForm(out box))
             {
                 box.txtCalculator.Focus();
-                box.Text = "$7.5";
+                box.Text = typed;
                 f.Controls["other"].Focus();
                 Application.DoEvents();
-                Assert.Equal("$7.50", box.txtCalculator.Text);
+                Assert.Equal(left, box.txtCalculator.Text);
             }
         }
     }

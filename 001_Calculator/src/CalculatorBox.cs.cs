@@ -346,17 +346,16 @@ namespace Calculator
 		
 		#region Properties
 		/// <summary>
-		/// The first character is always dropped as the "$" prefix; text whose remainder does not
-		/// parse reads as 0.
+		/// The amount with or without its "$" prefix; text that does not parse reads as 0.
 		/// </summary>
 		public double Value
 		{
 			get
 			{
 				double res =  0;
-				if(this.IsValidDouble(txtCalculator.Text.Remove(0,1)))
+				if(this.IsValidDouble(txtCalculator.Text.TrimStart('$')))
 				{
-					res = Double.Parse(txtCalculator.Text.Remove(0,1));
+					res = Double.Parse(txtCalculator.Text.TrimStart('$'));
 				}
 				else
 				{
@@ -375,17 +374,20 @@ namespace Calculator
 		#region CallBack Methods
 		private void calculatorForm_ValueChanged(object sender, double value)
 		{	
-			// Skips rewriting when the text already shows this value. Values with no "." get ".00"
+			// A value from the calculator ends the number being typed. Skips rewriting when the
+			// text already shows this value. Values with no decimal separator get it and "00"
 			// appended.
-			if(txtCalculator.Text.Remove(0,1)!= value.ToString())
+			dot = "";
+			count = 0;
+			if(txtCalculator.Text.TrimStart('$')!= value.ToString())
 			{
-			    if(value.ToString().Contains("."))
+			    if(value.ToString().Contains(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator))
                 {
                     txtCalculator.Text = "$" + value.ToString();
                 }
                 else
                 {
-                    txtCalculator.Text = "$" + value.ToString() + ".00";
+                    txtCalculator.Text = "$" + value.ToString() + NumberFormatInfo.CurrentInfo.NumberDecimalSeparator + "00";
                 }
 				txtCalculator.SelectionLength=0;
 				txtCalculator.SelectionStart = txtCalculator.Text.Remove(0,1).Length;
@@ -412,11 +414,17 @@ namespace Calculator
                    
                     
                     txtCalculator.Text = txtCalculator.Text.Substring(0, txtCalculator.Text.Length - 1);
+                    // The calculator takes what is left. Fraction entry goes on while its point is
+                    // left, with count the fraction digits left.
+                    calculatorForm.Value = this.Value;
+                    dot = dot == "." && txtCalculator.Text.Contains(".") ? "." : "";
+                    count = dot == "." ? txtCalculator.Text.Length - txtCalculator.Text.IndexOf(".") - 1 : 0;
                
                     if (txtCalculator.Text.Length == 1)
                     {
                         return; 
                     } 
+                    return;
                 }
 
                 if (e.KeyChar.ToString() == "." && dot == ".")
@@ -424,8 +432,7 @@ namespace Calculator
                     return;
                 }
                    
-                // Any other key, including Backspace after its trim above, ends fraction entry and
-                // resets dot and count.
+                // Any other key ends fraction entry and resets dot and count.
                 if (e.KeyChar.ToString() != "0" && e.KeyChar.ToString() != "1" && e.KeyChar.ToString() != "2" &&
                     e.KeyChar.ToString() != "3" && e.KeyChar.ToString() != "4" && e.KeyChar.ToString() != "5" &&
                     e.KeyChar.ToString() != "6" && e.KeyChar.ToString() != "7" && e.KeyChar.ToString() != "8" &&
@@ -433,9 +440,10 @@ namespace Calculator
 
                 if (e.KeyChar == Convert.ToChar(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator))
                 {
+                    // A number left with no point (Backspace took it) gets one for the key below.
                     if (txtCalculator.Text.Remove(0, 1).IndexOf(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator) < 0)
                     {
-                        return;
+                        txtCalculator.Text = txtCalculator.Text + ".";
                     }
                 }
                 // A digit typed over the default "$0.00" replaces the zero: '7' gives "$7.00".
@@ -451,9 +459,10 @@ namespace Calculator
                     }
                     else if (e.KeyChar.ToString() != "." && dot != ".")
                     {
-                        // Integer digit: the ".00" tail is cut, the digit appended, then ".00"
-                        // restored, e.g. "$12.00" + '3' gives "$123.00".
-                        txtCalculator.Text = txtCalculator.Text.Remove(txtCalculator.Text.IndexOf(".") , 3) + e.KeyChar.ToString() + ".00";
+                        // Integer digit: the point and what follows it (the ".00" tail, or what
+                        // Backspace left of it) are cut, the digit appended, then ".00" restored,
+                        // e.g. "$12.00" + '3' gives "$123.00".
+                        txtCalculator.Text = txtCalculator.Text.Split('.')[0] + e.KeyChar.ToString() + ".00";
                     }
 
                     else if (e.KeyChar.ToString() != "." && dot == ".")
@@ -472,9 +481,9 @@ namespace Calculator
                     }
                     else
                     {
-                        // Decimal key: drops the two fraction digits, leaving "$12.", so the next
+                        // Decimal key: drops the fraction digits, leaving "$12.", so the next
                         // digits fill the fraction.
-                        txtCalculator.Text = txtCalculator.Text.Remove(txtCalculator.Text.IndexOf(".") + 1, 2);
+                        txtCalculator.Text = txtCalculator.Text.Substring(0, txtCalculator.Text.IndexOf(".") + 1);
                         dot = ".";
                     }
 
@@ -543,14 +552,14 @@ namespace Calculator
 		}
         /// <summary>
         /// Pads the fraction to two digits, e.g. "$12.3" gives "$12.30" and "$7." gives "$7.00";
-        /// longer fractions are rounded through currency.
+        /// longer fractions are rounded to cents through currency.
         /// </summary>
         public string convertCurrency(string value)
         {
-            if (value.Contains("."))
+            if (value.Contains(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator))
             {
                 value = value.Replace("$","") ;
-                String intgr = value.Substring(value.IndexOf(".")+1);
+                String intgr = value.Substring(value.IndexOf(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)+1);
 
 
                 if (intgr.Length == 0)
@@ -569,18 +578,18 @@ namespace Calculator
             }
             else
             {
-                value = value + ".00";
+                value = value.Replace("$","") + NumberFormatInfo.CurrentInfo.NumberDecimalSeparator + "00";
 
             }
             value = "$" + value;
             return value;
         }
-        public float currency(string value)
+        public decimal currency(string value)
         {
 
-            float f1 = float.Parse(value);
-            // Rounds through the "#0.00" format to two decimals.
-            float f2 = float.Parse(f1.ToString("#0.00"));
+            decimal f1 = decimal.Parse(value, NumberStyles.Float | NumberStyles.AllowThousands);
+            // Rounds through the "#0.00" format to two decimals, which the result keeps.
+            decimal f2 = decimal.Parse(f1.ToString("#0.00"));
             return f2;
         }
 

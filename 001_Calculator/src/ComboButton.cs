@@ -73,6 +73,7 @@ namespace Calculator
 			points[3].Y = points[0].Y;
 
 			e.Graphics.FillPolygon(blackBrush, points);
+			blackBrush.Dispose();
 		}
 	}
 }
