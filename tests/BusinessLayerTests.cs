@@ -124,7 +124,7 @@ namespace Tests
             DateTimePicker date = new DateTimePicker { Format = DateTimePickerFormat.Short };
             dm.FillMedicalBillData(episode, category, provider, status, check, service, new CalculatorBox(), new CalculatorBox(),
                 new CalculatorBox(), new CalculatorBox(), date, new CalculatorBox(), discounts, owed);
-            Assert.Equal(new[] { "EP-Checkup", "Doctor Visit", "Dr. Lee", "Open", "101", "Checkup", "$100.5" },
+            Assert.Equal(new[] { "EP-Checkup", "Doctor Visit", "Dr. Lee", "Open", "101", "Checkup", "$100.50" },
                 new Control[] { episode, category, provider, status, check, service, owed }.Select(c => c.Text));
             Assert.Equal(new DateTime(2024, 3, 5), date.Value.Date);
 
@@ -137,6 +137,15 @@ namespace Tests
             DBAHComboBox prescriber = new DBAHComboBox();
             dm.FillPrescriptionBillData(service, date, new CalculatorBox(), owed, prescriber, new RichTextBox(), new CalculatorBox());
             Assert.Equal(new[] { "Aspirin", "Dr. Lee" }, new[] { service.Text, prescriber.Text });
+        }
+
+        [Fact]
+        public void General_convertCurrency_keeps_two_decimals_and_the_cents_of_a_large_amount()
+        {
+            General general = new General();
+            Assert.Equal(new[] { "$12.00", "$12.50", "$3.46", "$123456.78", "$1234567.50" },
+                new[] { "12", "12.5", "3.456", "123456.78", "1234567.5" }.Select(general.convertCurrency));
+            Assert.Equal(123456.78f, general.currency("123456.78"));
         }
 
         [Fact]

@@ -1183,9 +1183,9 @@ namespace BusinessAccessLayer
 
         /// <summary>
         /// Formats a float's text as dollars. Whole numbers get ".00": 12 becomes "$12.00". Other
-        /// values are rounded to two decimals and shown as float text, so 12.5 shows "$12.5" and
-        /// 12.345 shows "$12.35". Text without a "." under a culture with a different decimal mark
-        /// gets ".00" appended unconditionally.
+        /// values are rounded to two decimals through double, so 12.5 shows "$12.50" and 12.345
+        /// shows "$12.35". Text without a "." under a culture with a different decimal mark gets
+        /// ".00" appended unconditionally.
         /// </summary>
         private string convertCurrency(string value)
         {
@@ -1195,7 +1195,7 @@ namespace BusinessAccessLayer
                 value = value + ".00";
 
             if (value.Substring(value.IndexOf(".") + 1) != "00")
-                value = currency(value).ToString();
+                value = double.Parse(value).ToString("#0.00");
 
             value="$"+value;
 
@@ -1204,11 +1204,11 @@ namespace BusinessAccessLayer
 
         /// <summary>
         /// Rounds to two decimals by formatting with "#0.00" and parsing back. Example: "3.14159"
-        /// gives 3.14. Throws FormatException on text that float.Parse cannot read.
+        /// gives 3.14. Throws FormatException on text that double.Parse cannot read.
         /// </summary>
         public float currency(string value)
         {
-            float test = float.Parse(value);
+            double test = double.Parse(value);
             float converttest = float.Parse(test.ToString("#0.00"));
 
             return converttest;

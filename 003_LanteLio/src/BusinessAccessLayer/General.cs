@@ -57,20 +57,20 @@ namespace BusinessAccessLayer
             {
                 value = value + ".00";
             }
-            // Anything after the point other than "00" is rounded through float, e.g. "3.456"
-            // gives "$3.46", but "3.50" gives "$3.5" because float ToString drops the trailing
-            // zero.
+            // Anything after the point other than "00" is rounded to two places through double,
+            // e.g. "3.456" gives "$3.46", "3.5" gives "$3.50" and "123456.78" stays "$123456.78".
             if (value.Substring(value.IndexOf(".") + 1) != "00")
             {
-                value = currency(value).ToString();
+                value = double.Parse(value).ToString("#0.00");
             }
             value = "$" + value;
             return value;
         }
         public float currency(string value)
         {
-            // Parses with the current culture, so the decimal separator must match it.
-            float newcurrency = float.Parse(value);
+            // Parses with the current culture, so the decimal separator must match it. The text is
+            // rounded as a double, so a large amount keeps its cents up to the float's own precision.
+            double newcurrency = double.Parse(value);
             float returnvalue = float.Parse(newcurrency.ToString("#0.00"));
             return returnvalue;
         }  

@@ -852,9 +852,9 @@ namespace LanteLio
         /// <summary>
         /// Turns a money value's text into a dollar string. A value with no decimal point gets
         /// ".00" added, so "12" becomes "$12.00". Anything whose digits after the point are not
-        /// exactly "00" goes through currency() to be rounded to two places first, so "12.345"
-        /// becomes "$12.35". The input must be non-null and must parse as a float in the current
-        /// culture, or currency() throws.
+        /// exactly "00" is rounded to two places through double, so "12.345" becomes "$12.35" and
+        /// "12.5" becomes "$12.50". The input must be non-null and must parse as a number in the
+        /// current culture, or double.Parse throws.
         /// </summary>
         private string convertCurrency(string value)
         {
@@ -864,7 +864,7 @@ namespace LanteLio
             // Reached only after the point is known to be present, so IndexOf never returns -1
             // here. "7.00" skips the rounding and keeps its written zeros.
             if (value.Substring(value.IndexOf(".") + 1) != "00")
-                value = currency(value).ToString();
+                value = double.Parse(value).ToString("#0.00");
             
             value = "$" + value;
             return value;
@@ -877,8 +877,8 @@ namespace LanteLio
         /// </summary>
         public float currency(string value)
         {
-            float floatValue = float.Parse(value);
-            float twoDecPlace = float.Parse(floatValue.ToString("#0.00"));
+            double doubleValue = double.Parse(value);
+            float twoDecPlace = float.Parse(doubleValue.ToString("#0.00"));
             return twoDecPlace;
         }
 

@@ -1254,10 +1254,10 @@ namespace LanteLio
                 value += ".00";
 
             // Whatever follows the first "." decides whether rounding runs. "12.00" is kept as it
-            // is and becomes "$12.00". "12.5" goes through currency() and comes back as the float
-            // 12.5, whose ToString gives "12.5", so the result is "$12.5".
+            // is and becomes "$12.00". "12.5" is rounded to two places through double and becomes
+            // "$12.50".
             if (value.Substring(value.IndexOf(".")+1) != "00")
-                value = currency(value).ToString();
+                value = double.Parse(value).ToString("#0.00");
 
             // The dollar sign is always prepended, whatever the current culture's currency symbol
             // is.
@@ -1273,9 +1273,9 @@ namespace LanteLio
         /// <returns>float</returns>
         public float currency(string value)
         {
-            // float.Parse uses the current culture, so the text must be in that culture's number
+            // double.Parse uses the current culture, so the text must be in that culture's number
             // format or this throws a FormatException.
-            float conv = float.Parse(value);
+            double conv = double.Parse(value);
             // Rounds to two decimals by formatting and parsing again. For example, 3.456 formats
             // as "3.46" and parses back as 3.46. The float result can still print with fewer than
             // two decimals.

@@ -861,7 +861,7 @@ namespace LanteLio
         /// <summary>
         /// Turns the text of a stored amount into a dollar string. A value with no decimal point
         /// gets ".00" added, so "12" becomes "$12.00". A value whose decimals are not "00" is
-        /// rounded by currency first, so "12.345" becomes "$12.35".
+        /// rounded to two places through double, so "12.345" becomes "$12.35" and "12.5" "$12.50".
         /// </summary>
         private string convertCurrency(string value)
         {
@@ -870,20 +870,20 @@ namespace LanteLio
                 value = value + ".00";
             }
             // Checks everything after the first decimal point. Only values that do not already end
-            // in exactly "00" go through the float rounding step.
+            // in exactly "00" go through the rounding step.
             if (value.Substring(value.IndexOf(".") + 1) != "00")
             {
-                value = currency(value).ToString();
+                value = double.Parse(value).ToString("#0.00");
             }
             value = "$" + value;
             return value;
         }
         /// <summary>
-        /// Parses the text as a float and rounds it to two decimal places.
+        /// Parses the text as a double and rounds it to two decimal places.
         /// </summary>
         public float currency(string value)
         {
-            float cur = float.Parse(value);
+            double cur = double.Parse(value);
             // Rounds to two decimals, then parses back to a float, so trailing zeros are not kept.
             // For example, "12.345" becomes 12.35.
             float ret = float.Parse(cur.ToString("#0.00"));

@@ -674,11 +674,11 @@ namespace LanteLio{
 		if(!value.Contains(".")) {
 			value += ".00";
 		}
-		//if the last two numbers after the decimal point are not 00 then pass it to the funtion
-		//for rounding off else just leave them and concatinate the $ symbol in front.
+		//if the last two numbers after the decimal point are not 00 then round them off to two
+		//places else just leave them and concatinate the $ symbol in front.
 		if(value.Substring(value.IndexOf(".") + 1) != "00")
 		{
-			value = currency(value).ToString("#0.00");
+			value = double.Parse(value).ToString("#0.00");
 		}
 		value = "$" + value;
 		return value;
@@ -686,7 +686,7 @@ namespace LanteLio{
 	
 	public float currency(string value) 
      {
-         float val=float.Parse(value);
+         double val=double.Parse(value);
          float newVal = float.Parse(val.ToString("#0.00"));
          return newVal;
      }

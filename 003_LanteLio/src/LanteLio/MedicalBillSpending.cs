@@ -523,7 +523,7 @@ namespace LanteLio
 			 value += ".00" ;
 		
 			 if(value.Substring(value.IndexOf(".")+1) != "00")
-			   value =  currency( value).ToString();
+			   value =  double.Parse( value).ToString("#0.00");
 			 
 			 value = "$" + value;
 			
@@ -533,8 +533,8 @@ namespace LanteLio
 				
 	   public float currency(string value)
 		{
-			//Convert the input string into a floating point value
-	        float floatWithMoreDigits = float.Parse(value);
+			//Convert the input string into a double precision value
+	        double floatWithMoreDigits = double.Parse(value);
         
 			//Round floatWithMoreDigits to two digits after the decimal point
 	        float floatWithTwoDecimalOnly = float.Parse

@@ -491,7 +491,7 @@ namespace LanteLio {
             
                 if (value.Substring(value.IndexOf(".") + 1) != "00")
                 {
-                    value = currency(value).ToString("#0.00");
+                    value = double.Parse(value).ToString("#0.00");
                 }
             
             value = "$" + value;
@@ -500,7 +500,7 @@ namespace LanteLio {
 
         public float currency(string value)
         {
-            float double_value = float.Parse(value);
+            double double_value = double.Parse(value);
             float fformatted = float.Parse(double_value.ToString("#0.00"));
             return fformatted;
         }
