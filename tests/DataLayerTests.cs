@@ -260,5 +260,23 @@ namespace Tests
                 Assert.Equal(2L, ((IRecordBase)Assert.Single(Rows(list))).GetPrimaryKeyValue());
             }
         }
+
+        [Fact]
+        public void GetFormattedValue_shows_an_unset_column_as_a_NULL_one_and_the_percent_as_a_number()
+        {
+            // A nullable column of each table class: new X(false) leaves it unset (null), new X() sets it to NULL (DBNull).
+            string[] nullable = { "Document.document_body", "MedicalBillPayment.check_nbr", "MedicalBillSpending.comment",
+                "Person.medical_history", "PersonInsurance.copay", "Insurance.email", "Url.UrlName", "MedicalCategory.medical_category",
+                "MedicalStatus.medical_status", "SpendingAccountType.spending_account_type", "Call.notes", "MedicalBill.notes",
+                "MedicalBillInsurance.insurance_notes" };
+            foreach (string[] t in nullable.Select(n => n.Split('.')))
+            {
+                Type type = typeof(Person).Assembly.GetType("LanteLio." + t[0]);
+                Field field = new Field(t[1], true);
+                Assert.Equal(((IDataRow)Activator.CreateInstance(type)).GetFormattedValue(field),
+                    ((IDataRow)Activator.CreateInstance(type, new object[] { false })).GetFormattedValue(field));
+            }
+            Assert.Equal("80", new MedicalBillInsurance { InsurancePercent = 80 }.GetFormattedValue(new Field("insurance_percent", false)));
+        }
     }
 }

@@ -386,7 +386,7 @@ namespace LanteLio {
                 case "call_time": return FormatTime(val.ToString().Substring(val.ToString().IndexOf(" ")));
 
             }
-            return val.ToString();
+            return Convert.ToString(val);
         }
 
         /// <summary>

@@ -515,7 +515,7 @@ namespace LanteLio
                 
 
                 default:
-                    return val.ToString();
+                    return Convert.ToString(val);
             }
             return "";
 

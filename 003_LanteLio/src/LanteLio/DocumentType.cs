@@ -316,7 +316,7 @@ namespace LanteLio
         {
             object Value = this.GetColumnValue(Field.Name);
 
-            return Value.ToString();
+            return Convert.ToString(Value);
         }
         #endregion
     }

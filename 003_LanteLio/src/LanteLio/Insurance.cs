@@ -828,13 +828,13 @@ namespace LanteLio
 
         /// <summary>
         /// Returns the display text for one field. The six money columns are shown as dollar
-        /// amounts through convertCurrency, and every other column uses its plain ToString(). The
-        /// column value must not be null, because ToString() is called on it before the switch.
+        /// amounts through convertCurrency, and every other column uses its plain text, empty for
+        /// a null value.
         /// </summary>
         public string GetFormattedValue(DBAccessHelp.Field Field)
         {
                 object obj = this.GetColumnValue(Field.Name);
-                string val = obj.ToString();
+                string val = Convert.ToString(obj);
                 // The case labels must match the strings in the Columns struct. A renamed money
                 // column would fall through to the plain ToString() and lose its dollar format.
                 switch (Field.Name)
@@ -846,7 +846,7 @@ namespace LanteLio
                     case "fmly_max_out_of_pocket": return convertCurrency(val); 
                     case "fmly_copay": return convertCurrency(val);
                 }
-                return obj.ToString();
+                return val;
         }
 
         /// <summary>

@@ -1224,6 +1224,12 @@ namespace LanteLio
                     return convertCurrency(obj.ToString());
                 case "total_amt_owed":
                     return convertCurrency(obj.ToString());
+                case "amt_owed":
+                    return convertCurrency(obj.ToString());
+                case "total_insur_paid":
+                    return convertCurrency(obj.ToString());
+                case "total_amt_paid":
+                    return convertCurrency(obj.ToString());
                 case "medical_category_id":
                     // Category id 0 shows as blank. Other ids load the MedicalCategory row and
                     // display its MedicalCategoryX text.
@@ -1235,9 +1241,9 @@ namespace LanteLio
                         return r.MedicalCategoryX;
                     }
                 // Any field without its own case, including ids, counts, strings and booleans, is
-                // shown with its plain ToString() text.
+                // shown with its plain text, empty for a null value.
                 default:
-                    return obj.ToString();
+                    return Convert.ToString(obj);
             }
         }
 

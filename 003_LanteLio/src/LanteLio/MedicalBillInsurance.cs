@@ -822,8 +822,8 @@ namespace LanteLio
         }
         /// <summary>
         /// Builds the display text for one field. Insurance ids show as names, the paid date shows
-        /// only its date part, and the listed amount columns get a dollar sign. Every other column
-        /// uses plain ToString.
+        /// only its date part, the listed amount columns get a dollar sign and the percent stays a
+        /// plain number. Every other column uses its plain text, empty for a null value.
         /// </summary>
         public string GetFormattedValue(Field Field)
         {
@@ -850,12 +850,16 @@ namespace LanteLio
                     return convertCurrency(val.ToString());
                 case "insurance_deduc_applied":
                     return convertCurrency(val.ToString());
-                case "insurance_percent":
+                case "insurance_deduc_after":
                     return convertCurrency(val.ToString());
+                case "insurance_covered":
+                    return convertCurrency(val.ToString());
+                case "insurance_percent":
+                    return Convert.ToString(val);
                 case "insurance_paid":
                     return convertCurrency(val.ToString());
                 default:
-                    return val.ToString();
+                    return Convert.ToString(val);
             }
         }
         /// <summary>

@@ -665,8 +665,8 @@ namespace LanteLio{
 			case "spending_reimbursed":
 				return convertCurrency(rawValue.ToString());
 		}
-		//by default return the raw value as a string
-		return rawValue.ToString();
+		//by default return the raw value as a string, empty for a null value
+		return Convert.ToString(rawValue);
 	}
 	
 	private string convertCurrency(string value)

@@ -513,7 +513,7 @@ namespace LanteLio
 					 return val.ToString();
 					default:
 
-					return val.ToString();
+					return Convert.ToString(val);
 				}
 			}
 		

@@ -293,8 +293,8 @@ namespace LanteLio
 		public string GetFormattedValue(Field Field)
 		{
 			object o = GetColumnValue(Field.Name);
-			// Throws when the column value is null, for example on an unset name.
-			return o.ToString();
+			// A null column value, for example an unset name, gives an empty string.
+			return Convert.ToString(o);
 		}
 
         #endregion

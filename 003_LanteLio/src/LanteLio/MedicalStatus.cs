@@ -270,7 +270,7 @@ namespace LanteLio
             object setVal = GetColumnValue(Field.Name);
             string retVal;
             string fldName = Field.Name;
-            retVal = setVal.ToString();
+            retVal = Convert.ToString(setVal);
             return retVal;
         }
     }

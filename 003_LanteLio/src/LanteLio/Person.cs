@@ -358,7 +358,7 @@ namespace LanteLio
 		{
 			object value = GetColumnValue(Field.Name);
 			string prop = Field.Name;
-			return value.ToString();
+			return Convert.ToString(value);
 		}
 
 

@@ -464,7 +464,7 @@ namespace LanteLio {
         public string GetFormattedValue(Field Field)
         {
             object obj = base.GetColumnValue(Field.Name);
-            string value = obj.ToString();
+            string value = Convert.ToString(obj);
             switch (Field.Name)
             {
                 case "insurance_id":
@@ -477,7 +477,7 @@ namespace LanteLio {
                 case "copay":
                     return convertCurrency(value);
             }
-            return obj.ToString();
+            return value;
         }
 
 

@@ -341,8 +341,8 @@ namespace LanteLio {
             switch (Field.Name)
             {
                 default:
-                    // Every column uses plain ToString, so a null value throws here.
-                    return Val.ToString();
+                    // Every column uses its plain text, empty for a null value.
+                    return Convert.ToString(Val);
             }
             
         }

@@ -511,7 +511,7 @@ namespace LanteLio {
         {
             object value = GetColumnValue(Field.Name);
             string propName = Field.Name;
-            return value.ToString();
+            return Convert.ToString(value);
         }
 
         #endregion

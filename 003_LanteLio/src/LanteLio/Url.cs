@@ -364,13 +364,12 @@ namespace LanteLio{
 		}
 
 		/// <summary>
-		/// Throws NullReferenceException when the column value is null, for example an unset
-		/// UrlName.
+		/// A null column value, for example an unset UrlName, gives an empty string.
 		/// </summary>
 		public string GetFormattedValue(Field Field)
 		{
 			object value = base.GetColumnValue(Field.Name);
-			return value.ToString();
+			return Convert.ToString(value);
 		}
 
 		#endregion
