@@ -278,5 +278,18 @@ namespace Tests
             }
             Assert.Equal("80", new MedicalBillInsurance { InsurancePercent = 80 }.GetFormattedValue(new Field("insurance_percent", false)));
         }
+
+        [Fact]
+        public void Setting_the_bill_flag_or_the_insurance_covered_amount_tells_the_listener_its_field()
+        {
+            List<string> changed = new List<string>();
+            MedicalBill bill = new MedicalBill();
+            MedicalBillInsurance paid = new MedicalBillInsurance();
+            ((IDataRow)bill).ValueUpdated += (sender, field) => changed.Add(field.Name);
+            ((IDataRow)paid).ValueUpdated += (sender, field) => changed.Add(field.Name);
+            bill.Flag = true;
+            paid.InsuranceCovered = 12.5f;
+            Assert.Equal(new[] { "flag", "insurance_covered" }, changed);
+        }
     }
 }

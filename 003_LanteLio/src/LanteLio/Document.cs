@@ -415,7 +415,7 @@ namespace LanteLio
                     DBAccessHelp.MasterList<long,string> masterList = (DBAccessHelp.MasterList<long,string>)field.CreateMasterList<long,string>();
                     DocumentCollection source = new DocumentController().FetchAll();
                     foreach (Document item in source)
-                        masterList.Add(item.DocumentId, item.DocumentBody);
+                        masterList.Add(item.DocumentId, item.DocumentDesc);
                 }
                 return _fields;
             }

@@ -1108,6 +1108,7 @@ namespace LanteLio
                     _fields.Add( new Field( /*fieldName*/"total_insur_paid", /*AutoIncrement*/ false, /*Readonly*/ false ) );
                     _fields.Add( new Field( /*fieldName*/"total_amt_paid", /*AutoIncrement*/ false, /*Readonly*/ false ) );
                     _fields.Add( new Field( /*fieldName*/"notes", /*AutoIncrement*/ false, /*Readonly*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"flag", /*AutoIncrement*/ false, /*Readonly*/ false ) );
                 }
                 return _fields;
             }

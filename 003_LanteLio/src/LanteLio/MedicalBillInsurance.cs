@@ -749,6 +749,7 @@ namespace LanteLio
                     _fields.Add(new Field("insurance_deduc_after", false, false));
                     _fields.Add(new Field("insurance_discount", false, false));
                     _fields.Add(new Field("insurance_percent", false, false));
+                    _fields.Add(new Field("insurance_covered", false, false));
                     // Builds a master list that maps each medical_bill_insurance_id to its
                     // medical_bill_id as text. It is filled from every row in the table at the
                     // time of first access. Rows added later do not appear until the process

@@ -424,7 +424,7 @@ namespace WindowsApplication9
             this.dbahDataGridView1.RowHeadersVisible = false;
             this.dbahDataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dbahDataGridView1.Size = new Size(610, 100);
-            SetColumns(this.dbahDataGridView1, "", "", "", "Provider", "Category", "", "", "Service Date", "Service Name", "Total Owed", "Charged", "", "", "", "", "", "", "", "", "", "");
+            SetColumns(this.dbahDataGridView1, "", "", "", "Provider", "Category", "", "", "Service Date", "Service Name", "Total Owed", "Charged", "", "", "", "", "", "", "", "", "", "", "");
             // 
             // FrmMedicalBill
             // 

@@ -527,7 +527,7 @@ namespace WindowsApplication9
             this.dbahDataGridView3.RowHeadersVisible = false;
             this.dbahDataGridView3.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dbahDataGridView3.Size = new Size(590, 98);
-            SetColumns(this.dbahDataGridView3, "", "", "", "Insurance", "Date Paid", "Check #", "", "Paid", "Claim #", "Billed", "", "", "", "", "Discount", "");
+            SetColumns(this.dbahDataGridView3, "", "", "", "Insurance", "Date Paid", "Check #", "", "Paid", "Claim #", "Billed", "", "", "", "", "Discount", "", "");
             this.lblSpendingAccount.AutoSize = true;
             this.lblSpendingAccount.Location = new Point(6, 11);
             this.lblSpendingAccount.Text = "Account";

@@ -157,7 +157,7 @@ namespace WindowsApplication9
             this.dbahDataGridView1.RowHeadersVisible = false;
             this.dbahDataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dbahDataGridView1.Size = new Size(610, 100);
-            SetColumns(this.dbahDataGridView1, "", "", "", "Provider", "", "", "", "Date", "Prescription", "Total Owed", "Cost", "", "", "Adjustments", "", "", "", "", "", "", "");
+            SetColumns(this.dbahDataGridView1, "", "", "", "Provider", "", "", "", "Date", "Prescription", "Total Owed", "Cost", "", "", "Adjustments", "", "", "", "", "", "", "", "");
             this.dbahDataGridView1.CellClick += new DataGridViewCellEventHandler(this.dbahDataGridView1_CellClick);
             this.dbahDataGridView2.CellClick += new DataGridViewCellEventHandler(this.dbahDataGridView2_CellClick);
             this.dbahDataGridView3.CellClick += new DataGridViewCellEventHandler(this.dbahDataGridView3_CellClick);
