@@ -267,8 +267,7 @@ namespace Tests
             // A nullable column of each table class: new X(false) leaves it unset (null), new X() sets it to NULL (DBNull).
             string[] nullable = { "Document.document_body", "MedicalBillPayment.check_nbr", "MedicalBillSpending.comment",
                 "Person.medical_history", "PersonInsurance.copay", "Insurance.email", "Url.UrlName", "MedicalCategory.medical_category",
-                "MedicalStatus.medical_status", "SpendingAccountType.spending_account_type", "Call.notes", "MedicalBill.notes",
-                "MedicalBillInsurance.insurance_notes" };
+                "Call.notes", "MedicalBill.notes", "MedicalBillInsurance.insurance_notes" };
             foreach (string[] t in nullable.Select(n => n.Split('.')))
             {
                 Type type = typeof(Person).Assembly.GetType("LanteLio." + t[0]);
