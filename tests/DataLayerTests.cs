@@ -182,7 +182,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Combo_filled_from_a_master_list_returns_the_key_of_the_selected_item()
+        public void Combo_filled_from_a_master_list_returns_the_key_of_the_selected_item_and_shows_a_bound_row()
         {
             ProviderController providers = new ProviderController();
             foreach (string name in new[] { "Dr. A", "Dr. B", "Dr. C" })
@@ -196,6 +196,11 @@ namespace Tests
                 Assert.Equal(new[] { "", "Dr. B", "Dr. C" }, combo.Items.Cast<string>());
                 combo.SelectedIndex = 2;
                 Assert.Equal(3L, combo.SelectedKeyValue<long, string>());
+                combo.Field = Provider.Fields[Provider.Columns.ProviderName];
+                combo.DataMember = new Provider(2L);
+                Assert.Equal("Dr. B", combo.Text);
+                combo.DataMember = new Provider(false); // a new row without defaults: its name is not set
+                Assert.Equal("", combo.Text);
             }
         }
 

@@ -73,15 +73,15 @@ namespace DBAccessHelp
 		}
 
 		/// <summary>
-		/// Loads the bound value into Text; any failure, such as a null value or unset field, is
-		/// ignored and leaves Text unchanged.
+		/// Loads the bound value into Text; a null value, such as a field not set in a new row,
+		/// shows as empty text. Any other failure is ignored and leaves Text unchanged.
 		/// </summary>
 		public IDataRow DataMember {
 			set	{
 				_dataMember = value;
 				try
 				{
-					Text = _dataMember.GetValue(_field).ToString();
+					Text = Convert.ToString(_dataMember.GetValue(_field));
 				}
 				catch {}
 			}
