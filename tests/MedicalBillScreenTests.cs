@@ -128,7 +128,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ACancelledEditOrNoteIsNotSavedByALaterPayment()
+        public void ACancelledEditNoteOrNewBillIsNotSavedByALaterPayment()
         {
             using (FrmMedicalBill f = Open())
             {
@@ -148,6 +148,11 @@ namespace Tests
                 Ui.Click(f, "btnsMyNew");
                 Assert.Equal("", new MedicalBill(1).Notes);
                 Assert.Equal("", Text(f, "lbrNotes"));
+                Fill(f, "Cancelled", "$50.00", "$0.00");
+                Ui.Click(f, "btnNotesCancel");
+                Ui.Click(f, "btnInsNew");
+                Assert.Equal(1, Bills(f));
+                Assert.Equal("Checkup", Text(f, "lbrServiceName"));
             }
         }
 

@@ -525,9 +525,14 @@ namespace WindowsApplication9
                     btnNotesEdit.Enabled = false;
                     return;
                 }
-                // Cancelling the notes' edit shows the bill as stored again and ends the edit, as
-                // the bill's own Cancel does, so no later save writes the cancelled text.
-                if (EditMode == true)
+                // Cancelling the notes of a bill being entered or edited cancels that entry or edit,
+                // as the bill's own Cancel does: the bill chosen before is shown as stored again and
+                // the entry ends, so no later save inserts the cancelled bill or writes its text.
+                if (InsertMode == true)
+                {
+                    dbahDataGridView1.Rows[editindex].Selected = true;
+                }
+                if (EditMode == true || InsertMode == true)
                 {
                     UpdateOnCancelAfterEdit();
                 }
