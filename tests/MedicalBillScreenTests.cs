@@ -226,7 +226,9 @@ namespace Tests
             using (FrmMedicalBill f = Open())
             {
                 AddBill(f, "Checkup", "$120.00", "$20.00");
-                Set(f, "cmbInsurance", "Ins One", "txtInsAmtPaid", "$30.00", "txtInsDiscount", "$10.00");
+                Set(f, "cmbInsurance", "Ins One", "txtInsAmtPaid", "$30.00", "txtInsDiscount", "$10.00", "txtInsPercent", "12.5");
+                Assert.Equal("Please enter the percent as a whole number", Ui.Click(f, "btnInsEnter"));
+                Set(f, "txtInsPercent", "80");
                 Ui.Click(f, "btnInsEnter");
                 Assert.Equal("$30.00", Text(f, "lblInsTot"));
                 Assert.Equal("$10.00", Text(f, "txtTotalDiscounts"));

@@ -286,6 +286,16 @@ namespace WindowsApplication9
                     return;
                 }
 
+                // The percent is stored as a whole number; any other text is refused here, before
+                // anything is written.
+                int InsurancePercent;
+                if (!int.TryParse(txtInsPercent.Text, out InsurancePercent))
+                {
+                    MessageBox.Show("Please enter the percent as a whole number", "Medical Bills Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    txtInsPercent.Focus();
+                    return;
+                }
+
                 if (txtTotalOwned.Text.Contains("-"))
                 {
                     DialogResult ds = MessageBox.Show("Total Owed is Negative", "Medical Bills Plus", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
@@ -327,11 +337,9 @@ namespace WindowsApplication9
 
                 if (InsEditMode == true)
                 {
-                    // txtInsDeductible is passed for two consecutive parameters. txtInsPercent
-                    // must hold an integer, or Convert throws and the whole entry is abandoned
-                    // with only a log line.
+                    // txtInsDeductible is passed for two consecutive parameters.
                     objDataManipulation.UpdateMedicalBillInsurance(Convert.ToInt32(objDataManipulation.MedicalBillInsuranceId), Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objperson.PersonId), InsuranceId,
-                        txtInsClaim.Text, objgeneral.currency(txtInsAmtBilled.Text), objgeneral.currency(txtInsNotCovered.Text), objgeneral.currency(txtCovered.Text),objgeneral.currency(txtInsCopay.Text), objgeneral.currency( txtInsDeductible.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDiscount.Text), Convert.ToInt32(txtInsPercent.Text),
+                        txtInsClaim.Text, objgeneral.currency(txtInsAmtBilled.Text), objgeneral.currency(txtInsNotCovered.Text), objgeneral.currency(txtCovered.Text),objgeneral.currency(txtInsCopay.Text), objgeneral.currency( txtInsDeductible.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDiscount.Text), InsurancePercent,
                         objgeneral.currency(txtInsAmtPaid.Text), (Convert.ToDateTime(dtpInsDatePaid.Text)), txtInsCheck.Text, txtInsComment.Text);
                     // The parent bill is rewritten after the insurance row is saved, with the
                     // insurance total counted again, so the stored totals include the row.
@@ -359,7 +367,7 @@ namespace WindowsApplication9
                     // Same argument order as the update, apart from the leading
                     // MedicalBillInsuranceId.
                     objDataManipulation.InsertMedicalBillInsurance(Convert.ToInt32(objDataManipulation.MedicalBillId), Convert.ToInt32(objperson.PersonId), InsuranceId,
-                        txtInsClaim.Text, objgeneral.currency(txtInsAmtBilled.Text),  objgeneral.currency(txtInsNotCovered.Text), objgeneral.currency(txtCovered.Text), objgeneral.currency(txtInsCopay.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDiscount.Text), Convert.ToInt32(txtInsPercent.Text),
+                        txtInsClaim.Text, objgeneral.currency(txtInsAmtBilled.Text),  objgeneral.currency(txtInsNotCovered.Text), objgeneral.currency(txtCovered.Text), objgeneral.currency(txtInsCopay.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDiscount.Text), InsurancePercent,
                         objgeneral.currency(txtInsAmtPaid.Text), (Convert.ToDateTime(dtpInsDatePaid.Text)), txtInsCheck.Text, txtInsComment.Text);
                     objDataManipulation.CheckMedicalBillInsurance(lblInsTot, txtTotalDiscounts, objDataManipulation.MedicalBillId);
                     objDataManipulation.UpdateMedicalBill(Convert.ToInt32(objDataManipulation.MedicalBillId),

@@ -583,18 +583,27 @@ namespace WindowsApplication9
                     MessageBox.Show("Please select Insurance", "Medical Bills Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
+                // The percent is stored as a whole number; any other text is refused before anything
+                // is written.
+                int percent;
+                if (!int.TryParse(txtInsPercent.Text, out percent))
+                {
+                    MessageBox.Show("Please enter the percent as a whole number", "Medical Bills Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    txtInsPercent.Focus();
+                    return;
+                }
                 int billId = BillId();
                 int personId = Convert.ToInt32(new Person(Person.Columns.PersonName, objDataManipulation.PersonName).PersonId);
                 int insuranceId = Convert.ToInt32(new Insurance(Insurance.Columns.InsuranceName, cmbInsurance.Text).InsuranceId);
                 if (InsEditMode)
                     objDataManipulation.UpdateMedicalBillInsurance(Convert.ToInt32(objDataManipulation.MedicalBillInsuranceId), billId, personId, insuranceId, txtInsClaim.Text,
                         objgeneral.currency(txtInsAmtBilled.Text), objgeneral.currency(txtInsNotCovered.Text), objgeneral.currency(txtCovered.Text), objgeneral.currency(txtInsCopay.Text),
-                        objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDiscount.Text), Convert.ToInt32(txtInsPercent.Text),
+                        objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDiscount.Text), percent,
                         objgeneral.currency(txtInsAmtPaid.Text), Convert.ToDateTime(dtpInsDatePaid.Text), txtInsCheck.Text, txtInsComment.Text);
                 else
                     objDataManipulation.InsertMedicalBillInsurance(billId, personId, insuranceId, txtInsClaim.Text,
                         objgeneral.currency(txtInsAmtBilled.Text), objgeneral.currency(txtInsNotCovered.Text), objgeneral.currency(txtCovered.Text), objgeneral.currency(txtInsCopay.Text),
-                        objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDiscount.Text), Convert.ToInt32(txtInsPercent.Text),
+                        objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDeductible.Text), objgeneral.currency(txtInsDiscount.Text), percent,
                         objgeneral.currency(txtInsAmtPaid.Text), Convert.ToDateTime(dtpInsDatePaid.Text), txtInsCheck.Text, txtInsComment.Text);
                 objFillGridview.FillMedicalBillInsuranceList(dbahDataGridView3, objDataManipulation.PersonName, billId);
                 objDataManipulation.CheckMedicalBillInsurance(lblInsTot, txtTotalDiscounts, billId);
