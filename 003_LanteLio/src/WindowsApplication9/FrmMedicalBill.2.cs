@@ -286,15 +286,9 @@ namespace WindowsApplication9
                     return;
                 }
 
-                // The percent is stored as a whole number; any other text is refused here, before
-                // anything is written.
                 int InsurancePercent;
-                if (!int.TryParse(txtInsPercent.Text, out InsurancePercent))
-                {
-                    MessageBox.Show("Please enter the percent as a whole number", "Medical Bills Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    txtInsPercent.Focus();
+                if (!InsPercent(out InsurancePercent))
                     return;
-                }
 
                 if (txtTotalOwned.Text.Contains("-"))
                 {

@@ -147,6 +147,19 @@ namespace WindowsApplication9
             txtInsPercent.Text = "0";
         }
 
+        /// <summary>
+        /// Reads the percent, which is stored as a whole number; any other text is refused with a
+        /// message, before anything is written.
+        /// </summary>
+        protected bool InsPercent(out int percent)
+        {
+            if (int.TryParse(txtInsPercent.Text, out percent))
+                return true;
+            MessageBox.Show("Please enter the percent as a whole number", "Medical Bills Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            txtInsPercent.Focus();
+            return false;
+        }
+
         protected void ClearTotal()
         {
             lblMyTot.Text = "$0.00";
@@ -583,15 +596,9 @@ namespace WindowsApplication9
                     MessageBox.Show("Please select Insurance", "Medical Bills Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                // The percent is stored as a whole number; any other text is refused before anything
-                // is written.
                 int percent;
-                if (!int.TryParse(txtInsPercent.Text, out percent))
-                {
-                    MessageBox.Show("Please enter the percent as a whole number", "Medical Bills Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    txtInsPercent.Focus();
+                if (!InsPercent(out percent))
                     return;
-                }
                 int billId = BillId();
                 int personId = Convert.ToInt32(new Person(Person.Columns.PersonName, objDataManipulation.PersonName).PersonId);
                 int insuranceId = Convert.ToInt32(new Insurance(Insurance.Columns.InsuranceName, cmbInsurance.Text).InsuranceId);
