@@ -236,8 +236,8 @@ namespace Calculator
             }
 			if(textbox.Text=="0")
 			{
-				string str = "123456789";
-				if(str.IndexOf(e.KeyChar.ToString())>=0)
+				string digits = "123456789";
+				if(digits.IndexOf(e.KeyChar.ToString())>=0)
 				{
 					textbox.Text = e.KeyChar.ToString();
 					e.Handled = true;
@@ -559,18 +559,18 @@ namespace Calculator
             if (value.Contains(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator))
             {
                 value = value.Replace("$","") ;
-                String intgr = value.Substring(value.IndexOf(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)+1);
+                String fraction = value.Substring(value.IndexOf(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)+1);
 
 
-                if (intgr.Length == 0)
+                if (fraction.Length == 0)
                 {
                     value = value + "00";
                 }
-                else if (intgr.Length == 1)
+                else if (fraction.Length == 1)
                 {
                     value = value + "0";
                 }
-               else if(intgr.Length>2)
+               else if(fraction.Length>2)
                 {
                    value= currency(value).ToString();
                 }
@@ -587,15 +587,14 @@ namespace Calculator
         public decimal currency(string value)
         {
 
-            decimal f1 = decimal.Parse(value, NumberStyles.Float | NumberStyles.AllowThousands);
+            decimal amount = decimal.Parse(value, NumberStyles.Float | NumberStyles.AllowThousands);
             // Rounds through the "#0.00" format to two decimals, which the result keeps.
-            decimal f2 = decimal.Parse(f1.ToString("#0.00"));
-            return f2;
+            return decimal.Parse(amount.ToString("#0.00"));
         }
 
 
         private string _tooltiptext = "";
-        public string TollTipText
+        public string ToolTipText
         {
             get { return _tooltiptext; }
             set { _tooltiptext = value; }
@@ -605,7 +604,7 @@ namespace Calculator
         {
             try
             {    
-            // The tooltip is set only on Load, so later changes to TollTipText are not shown.
+            // The tooltip is set only on Load, so later changes to ToolTipText are not shown.
             toolTip1.SetToolTip(txtCalculator, _tooltiptext);
             }
             catch
@@ -640,7 +639,7 @@ namespace Calculator
 			}
 			// The low 16 bits hold the key code without modifiers. Alt+Down opens the calculator,
 			// as in a combo box.
-			keyVal &=65535;
+			keyVal &=(int)Keys.KeyCode;
 			key = (Keys)keyVal;
 			if(key == Keys.Down && keyPressed == "<ALT>")
 			{
