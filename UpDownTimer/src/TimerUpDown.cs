@@ -28,7 +28,7 @@ namespace UpDownTimer
             // two characters at offsets 0, 3, 6 and 9. The selection decides which field is
             // stepped; any other selection changes nothing.
             string sTime = txtTime.SelectedText;
-            string Total;
+            string rest;
             int iTime;
             string sUpdateTime;
             // With nothing selected, the hours are stepped; a box with no hours in it (empty) is
@@ -57,7 +57,7 @@ namespace UpDownTimer
                 }
                 else
                     iTime = 1;
-                Total = txtTime.Text.Remove(0, 2);
+                rest = txtTime.Text.Remove(0, 2);
                 sUpdateTime = iTime.ToString();
                 // Pads to two digits so the later offsets stay fixed. For example, 5 becomes "05".
                 if (iTime.ToString().Length == 1)
@@ -66,7 +66,7 @@ namespace UpDownTimer
                 }
                 // Setting Text resets the selection, so the field is selected again to let the
                 // next click step it.
-                txtTime.Text = Total.Insert(0, sUpdateTime);
+                txtTime.Text = rest.Insert(0, sUpdateTime);
                 txtTime.SelectionStart = 0;
                 txtTime.SelectionLength = 2;
             }
@@ -82,13 +82,13 @@ namespace UpDownTimer
                     }
                     else
                         iTime = 0;
-                    Total = txtTime.Text.Remove(3, 2);
+                    rest = txtTime.Text.Remove(3, 2);
                     sUpdateTime = iTime.ToString();
                     if (iTime.ToString().Length == 1)
                     {
                         sUpdateTime = "0" + iTime.ToString();
                     }
-                    txtTime.Text = Total.Insert(3, sUpdateTime);
+                    txtTime.Text = rest.Insert(3, sUpdateTime);
                     txtTime.SelectionStart = 3;
                     txtTime.SelectionLength = 2;
                 }
@@ -103,13 +103,13 @@ namespace UpDownTimer
                         }
                         else
                             iTime = 0;
-                        Total = txtTime.Text.Remove(6, 2);
+                        rest = txtTime.Text.Remove(6, 2);
                         sUpdateTime = iTime.ToString();
                         if (iTime.ToString().Length == 1)
                         {
                             sUpdateTime = "0" + iTime.ToString();
                         }
-                        txtTime.Text = Total.Insert(6, sUpdateTime);
+                        txtTime.Text = rest.Insert(6, sUpdateTime);
                         txtTime.SelectionStart = 6;
                         txtTime.SelectionLength = 2;
                     }
@@ -125,8 +125,8 @@ namespace UpDownTimer
                             else
                                 sUpdateTime = "PM";
 
-                            Total = txtTime.Text.Remove(9, 2);
-                            txtTime.Text = Total.Insert(9, sUpdateTime);
+                            rest = txtTime.Text.Remove(9, 2);
+                            txtTime.Text = rest.Insert(9, sUpdateTime);
                             txtTime.SelectionStart = 9;
                             txtTime.SelectionLength = 2;
                         }
@@ -143,7 +143,7 @@ namespace UpDownTimer
 
 
             string sTime = txtTime.SelectedText;
-            string Total;
+            string rest;
             int iTime;
             string sUpdateTime;
             if (sTime.Length == 0)//no part of Time is Selected
@@ -167,13 +167,13 @@ namespace UpDownTimer
                 }
                 else
                     iTime = 12;
-                Total = txtTime.Text.Remove(0, 2);
+                rest = txtTime.Text.Remove(0, 2);
                 sUpdateTime = iTime.ToString();
                 if (iTime.ToString().Length == 1)
                 {
                     sUpdateTime = "0" + iTime.ToString();
                 }
-                txtTime.Text = Total.Insert(0, sUpdateTime);
+                txtTime.Text = rest.Insert(0, sUpdateTime);
                 txtTime.SelectionStart = 0;
                 txtTime.SelectionLength = 2;
             }
@@ -189,13 +189,13 @@ namespace UpDownTimer
                     }
                     else
                         iTime = 59;
-                    Total = txtTime.Text.Remove(3, 2);
+                    rest = txtTime.Text.Remove(3, 2);
                     sUpdateTime = iTime.ToString();
                     if (iTime.ToString().Length == 1)
                     {
                         sUpdateTime = "0" + iTime.ToString();
                     }
-                    txtTime.Text = Total.Insert(3, sUpdateTime);
+                    txtTime.Text = rest.Insert(3, sUpdateTime);
                     txtTime.SelectionStart = 3;
                     txtTime.SelectionLength = 2;
                 }
@@ -210,13 +210,13 @@ namespace UpDownTimer
                         }
                         else
                             iTime = 59;
-                        Total = txtTime.Text.Remove(6, 2);
+                        rest = txtTime.Text.Remove(6, 2);
                         sUpdateTime = iTime.ToString();
                         if (iTime.ToString().Length == 1)
                         {
                             sUpdateTime = "0" + iTime.ToString();
                         }
-                        txtTime.Text = Total.Insert(6, sUpdateTime);
+                        txtTime.Text = rest.Insert(6, sUpdateTime);
                         txtTime.SelectionStart = 6;
                         txtTime.SelectionLength = 2;
                     }
@@ -231,8 +231,8 @@ namespace UpDownTimer
                             else
                                 sUpdateTime = "PM";
 
-                            Total = txtTime.Text.Remove(9, 2);
-                            txtTime.Text = Total.Insert(9, sUpdateTime);
+                            rest = txtTime.Text.Remove(9, 2);
+                            txtTime.Text = rest.Insert(9, sUpdateTime);
                             txtTime.SelectionStart = 9;
                             txtTime.SelectionLength = 2;
                         }
