@@ -155,7 +155,7 @@ namespace LanteLio {
                 colvarNotes.ColumnName = "notes";
                 colvarNotes.DataType = DbType.String;
                 // Int32.MaxValue marks the notes column as having no practical length limit.
-                colvarNotes.MaxLength = 2147483647;
+                colvarNotes.MaxLength = int.MaxValue;
                 colvarNotes.AutoIncrement = false;
                 colvarNotes.IsNullable = true;
                 colvarNotes.IsPrimaryKey = false;
@@ -397,7 +397,7 @@ namespace LanteLio {
             // For example " 9:05:07 AM" splits into " 9:05:07 " and "AM" and is returned as
             // "09:05:07 AM".
             string timeOnly = time.Remove(time.Length - 2);
-            string format = time.Substring(time.Length - 2);
+            string timePostfix = time.Substring(time.Length - 2);
 
             string[] items = timeOnly.Split(':');
             // Pads single-digit hours, minutes and seconds with a leading zero.
@@ -410,7 +410,7 @@ namespace LanteLio {
             if(items[2].Trim().Length != 2)
                 items[2] = "0" + items[2].Trim();
 
-            return items[0].Trim() + ":" + items[1].Trim() + ":" + items[2].Trim() + " " + format;
+            return items[0].Trim() + ":" + items[1].Trim() + ":" + items[2].Trim() + " " + timePostfix;
         }
 
         #endregion

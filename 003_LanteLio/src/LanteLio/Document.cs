@@ -167,7 +167,7 @@ namespace LanteLio
 				TableSchema.TableColumn colvarDocumentBody = new TableSchema.TableColumn(schema);
 				colvarDocumentBody.ColumnName = "document_body";
 				colvarDocumentBody.DataType = DbType.String;
-				colvarDocumentBody.MaxLength = 2147483647;
+				colvarDocumentBody.MaxLength = int.MaxValue;
 				colvarDocumentBody.AutoIncrement = false;
 				colvarDocumentBody.IsNullable = true;
 				colvarDocumentBody.IsPrimaryKey = false;

@@ -764,11 +764,10 @@ namespace LanteLio
                     // the insurer's name. Two insurers with the same name still get separate
                     // entries because the key is the id.
                     MasterList<long, string> list = (MasterList<long, string>)_fields[Insurance.Columns.InsuranceId].CreateMasterList<long, string>();
-                    InsuranceController cont = new InsuranceController();
-                    InsuranceCollection ordpro = cont.FetchAll();
-                    foreach (Insurance isb in ordpro)
+                    InsuranceCollection items = new InsuranceController().FetchAll();
+                    foreach (Insurance item in items)
                     {
-                        list.Add(isb.InsuranceId, isb.InsuranceName);
+                        list.Add(item.InsuranceId, item.InsuranceName);
                     }
                 }
                 return _fields;

@@ -159,7 +159,7 @@ namespace LanteLio
 				TableSchema.TableColumn colvarMemo = new TableSchema.TableColumn(schema);
 				colvarMemo.ColumnName = "memo";
 				colvarMemo.DataType = DbType.String;
-				colvarMemo.MaxLength = 2147483647;
+				colvarMemo.MaxLength = int.MaxValue;
 				colvarMemo.AutoIncrement = false;
 				colvarMemo.IsNullable = true;
 				colvarMemo.IsPrimaryKey = false;

@@ -1087,28 +1087,28 @@ namespace LanteLio
                 if (_fields == null)
                 {
                     _fields = new Fields();
-                    _fields.Add( new Field( /*fieldName*/"medical_bill_id", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"person_id", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"service_control_nbr", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"provider_id", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"medical_category_id", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"medical_category", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"medical_status_id", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"service_date", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"service_name", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"total_amt_owed", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"amt_charge", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"amt_paid_visit", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"visit_check_nbr", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"amt_adjusted", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"amt_owed", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"tolls", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"parking", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"miles", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"total_insur_paid", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"total_amt_paid", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"notes", /*AutoIncrement*/ false, /*Readonly*/ false ) );
-                    _fields.Add( new Field( /*fieldName*/"flag", /*AutoIncrement*/ false, /*Readonly*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"medical_bill_id", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"person_id", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"service_control_nbr", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"provider_id", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"medical_category_id", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"medical_category", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"medical_status_id", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"service_date", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"service_name", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"total_amt_owed", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"amt_charge", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"amt_paid_visit", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"visit_check_nbr", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"amt_adjusted", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"amt_owed", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"tolls", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"parking", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"miles", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"total_insur_paid", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"total_amt_paid", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"notes", /*isNullable*/ false, /*hasMasterList*/ false ) );
+                    _fields.Add( new Field( /*fieldName*/"flag", /*isNullable*/ false, /*hasMasterList*/ false ) );
                 }
                 return _fields;
             }

@@ -326,7 +326,7 @@ namespace LanteLio
                 colvarInsuranceNotes.ColumnName = "insurance_notes";
                 colvarInsuranceNotes.DataType = DbType.String;
                 // Int32.MaxValue marks the notes column as having no practical length limit.
-                colvarInsuranceNotes.MaxLength = 2147483647;
+                colvarInsuranceNotes.MaxLength = int.MaxValue;
                 colvarInsuranceNotes.AutoIncrement = false;
                 colvarInsuranceNotes.IsNullable = true;
                 colvarInsuranceNotes.IsPrimaryKey = false;

@@ -653,8 +653,7 @@ namespace LanteLio{
 	public string GetFormattedValue(Field Field)
 	{
 		object rawValue = GetColumnValue(Field.Name);
-		string fieldName = Field.Name;
-		switch(fieldName)
+		switch(Field.Name)
 		{
 			case "date_paid":
 				return rawValue.ToString().Remove(rawValue.ToString().IndexOf(" "));

@@ -95,7 +95,7 @@ namespace LanteLio
             {
                 if (d.MedicalBillPaymentId.Equals((long)Id))
                 {
-                    mbillps = (MedicalBillPayment)d; 
+                    mbillps = d;
                 }
             }
             return mbillps;

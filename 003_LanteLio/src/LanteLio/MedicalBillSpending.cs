@@ -41,11 +41,10 @@ namespace LanteLio
 
 					Field _id = _fields["medical_bill_spending_id"];
 
-					var x = _id.CreateMasterList<long, string>();
-					MasterList<long, string> lst = (MasterList<long,string>)x;
-					MedicalBillSpendingCollection tmp = new MedicalBillSpendingController().FetchAll();
+					MasterList<long, string> lst = (MasterList<long,string>)_id.CreateMasterList<long, string>();
+					MedicalBillSpendingCollection coll = new MedicalBillSpendingController().FetchAll();
 
-					foreach (MedicalBillSpending t in tmp)
+					foreach (MedicalBillSpending t in coll)
 					{
 						lst.Add(t.MedicalBillSpendingId, t.PersonId.ToString());
 					}
@@ -534,11 +533,11 @@ namespace LanteLio
 	   public float currency(string value)
 		{
 			//Convert the input string into a double precision value
-	        double floatWithMoreDigits = double.Parse(value);
+	        double valueWithMoreDigits = double.Parse(value);
         
-			//Round floatWithMoreDigits to two digits after the decimal point
+			//Round valueWithMoreDigits to two digits after the decimal point
 	        float floatWithTwoDecimalOnly = float.Parse
-	        (floatWithMoreDigits.ToString("#0.00"));
+	        (valueWithMoreDigits.ToString("#0.00"));
      
 			return floatWithTwoDecimalOnly;
 		}

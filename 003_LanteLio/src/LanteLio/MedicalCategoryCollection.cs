@@ -95,7 +95,7 @@ namespace LanteLio {
 			get{ return this[index];}
 		}
 
-		//******new Returns the MedicalCategory object for the desired Id
+		// Returns the MedicalCategory object for the desired Id
 		MedicalCategory mCats;
 		/// <summary>
 		/// Scans the whole list and keeps the last match, so with duplicate ids the later row wins.

@@ -202,8 +202,7 @@ namespace LanteLio
                     _fields.Add(new DBAccessHelp.Field("medical_status", false, false));
                     DBAccessHelp.Field _currfld = _fields["medical_status_id"];
                     DBAccessHelp.MasterList<long, string> masterList = (DBAccessHelp.MasterList<long, string>)_currfld.CreateMasterList<long, string>();
-                    MedicalStatusController mstaCont = new MedicalStatusController();
-                    MedicalStatusCollection medSC = mstaCont.FetchAll();
+                    MedicalStatusCollection medSC = new MedicalStatusController().FetchAll();
                     foreach (MedicalStatus ms in medSC)
                     {
                         masterList.Add(ms.MedicalStatusId, ms.MedicalStatusX);
@@ -267,11 +266,8 @@ namespace LanteLio
 
         public string GetFormattedValue(DBAccessHelp.Field Field)
         {
-            object setVal = GetColumnValue(Field.Name);
-            string retVal;
-            string fldName = Field.Name;
-            retVal = Convert.ToString(setVal);
-            return retVal;
+            object value = GetColumnValue(Field.Name);
+            return Convert.ToString(value);
         }
     }
 }

@@ -129,7 +129,7 @@ namespace LanteLio
 				TableSchema.TableColumn colvarMedicalHistory = new TableSchema.TableColumn(schema);
 				colvarMedicalHistory.ColumnName = @"medical_history";
 				colvarMedicalHistory.DataType = DbType.String;
-				colvarMedicalHistory.MaxLength = 2147483647;
+				colvarMedicalHistory.MaxLength = int.MaxValue;
 				colvarMedicalHistory.AutoIncrement = false;
 				colvarMedicalHistory.IsNullable = true;
 				colvarMedicalHistory.IsPrimaryKey = false;
@@ -143,7 +143,7 @@ namespace LanteLio
 				TableSchema.TableColumn colvarPrescriptionHistory = new TableSchema.TableColumn(schema);
 				colvarPrescriptionHistory.ColumnName = @"prescription_history";
 				colvarPrescriptionHistory.DataType = DbType.String;
-				colvarPrescriptionHistory.MaxLength = 2147483647;
+				colvarPrescriptionHistory.MaxLength = int.MaxValue;
 				colvarPrescriptionHistory.AutoIncrement = false;
 				colvarPrescriptionHistory.IsNullable = true;
 				colvarPrescriptionHistory.IsPrimaryKey = false;
@@ -357,7 +357,6 @@ namespace LanteLio
 		public string GetFormattedValue(Field Field)
 		{
 			object value = GetColumnValue(Field.Name);
-			string prop = Field.Name;
 			return Convert.ToString(value);
 		}
 

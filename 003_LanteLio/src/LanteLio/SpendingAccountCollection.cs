@@ -48,7 +48,7 @@ namespace LanteLio
                                 // A null property value equals only a null parameter, and Equals is
                                 // type-sensitive, so a boxed int parameter never equals a long
                                 // property value.
-                                if (!object.Equals(val, (object)w.ParameterValue))
+                                if (!object.Equals(val, w.ParameterValue))
                                     remove = true;
                                 break;
                         }

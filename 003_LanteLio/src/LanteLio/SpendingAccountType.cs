@@ -406,8 +406,8 @@ namespace LanteLio {
 					_fields = new Fields();
 					_fields.Add(new Field("spending_account_type_id", false,true));
 					_fields.Add(new Field("spending_account_type", false, false));
-					Field SpendingAccountType = _fields["spending_account_type_id"];
-					MasterList<Int64,string> mstr = (MasterList<Int64,string>)SpendingAccountType.CreateMasterList<Int64, string>();
+					Field field = _fields["spending_account_type_id"];
+					MasterList<Int64,string> mstr = (MasterList<Int64,string>)field.CreateMasterList<Int64, string>();
 
 					SpendingAccountTypeCollection coll = new SpendingAccountTypeController().FetchAll();
 					foreach(SpendingAccountType rec in coll)
@@ -510,7 +510,6 @@ namespace LanteLio {
         public string GetFormattedValue(Field Field)
         {
             object value = GetColumnValue(Field.Name);
-            string propName = Field.Name;
             return Convert.ToString(value);
         }
 

@@ -14,9 +14,9 @@ namespace LanteLio {
     [Serializable]
     public class UrlCollection : ActiveList<Url, UrlCollection>, IDataRows {
         /// <summary>
-        /// The calls.
+        /// The url that ReturnRow found.
         /// </summary>
-        private Url calls;
+        private Url url;
         /// <summary>
         /// Initializes a new instance of the <see cref="LanteLio.UrlCollection"/> class.
         /// </summary>
@@ -105,12 +105,12 @@ namespace LanteLio {
         /// </summary>
         /// <returns></returns>
         public IDataRow ReturnRow(int Id) {
-            calls = null;
+            url = null;
             foreach (Url DR in this) {
                 if (DR.UrlId.Equals((long)Id))
-                    calls = DR;
+                    url = DR;
             }
-            return calls;
+            return url;
         }
     }
 }
