@@ -1036,11 +1036,11 @@ namespace BusinessAccessLayer
             }
 
             Query q1 = new Query("medical_bill_payment").WHERE("spending_account_id", spendingAccount.SpendingAccountId).BETWEEN_AND("date_paid",dt,endt);
-            MedicalBillPaymentCollection medspending1 = new MedicalBillPaymentController().FetchByQuery(q1);
+            MedicalBillPaymentCollection payments = new MedicalBillPaymentController().FetchByQuery(q1);
 
-            foreach (MedicalBillPayment spending in medspending1)
+            foreach (MedicalBillPayment payment in payments)
             {
-                paidAmt = paidAmt + spending.SpendingReimbursed;
+                paidAmt = paidAmt + payment.SpendingReimbursed;
             }
 
             float outStandAmt = spendingAccount.SpendingAmount - paidAmt;
@@ -1075,11 +1075,11 @@ namespace BusinessAccessLayer
                 }
 
                 Query q1 = new Query("medical_bill_payment").WHERE("spending_account_id", mbs.SpendingAccountId).BETWEEN_AND("date_paid",dt,endt);
-                MedicalBillPaymentCollection medspending1 = new MedicalBillPaymentController().FetchByQuery(q1);
+                MedicalBillPaymentCollection payments = new MedicalBillPaymentController().FetchByQuery(q1);
 
-                foreach (MedicalBillPayment spending in medspending1)
+                foreach (MedicalBillPayment payment in payments)
                 {
-                    paidAmt = paidAmt + spending.SpendingReimbursed;
+                    paidAmt = paidAmt + payment.SpendingReimbursed;
                 }
 
                 datepaid.Text = mbs.Datepaid.ToString().Remove(mbs.Datepaid.ToString().IndexOf(" "));
@@ -1208,10 +1208,10 @@ namespace BusinessAccessLayer
         /// </summary>
         public float currency(string value)
         {
-            double test = double.Parse(value);
-            float converttest = float.Parse(test.ToString("#0.00"));
+            double amount = double.Parse(value);
+            float rounded = float.Parse(amount.ToString("#0.00"));
 
-            return converttest;
+            return rounded;
         }
 
         /// <summary>
@@ -1631,22 +1631,19 @@ namespace BusinessAccessLayer
         public InsuranceCollection CheckInsurancelinks()
         {
             Query q = new Query("insurance").WHERE("url_addr", Comparison.NotEquals, "");
-            InsuranceCollection insurance = new InsuranceController().FetchByQuery(q);
-            return insurance;
+            return new InsuranceController().FetchByQuery(q);
         }
 
         public ProviderCollection CheckProviderlinks()
         {
             Query q = new Query("provider").WHERE("Url", Comparison.NotEquals, "");
-            ProviderCollection provider = new ProviderController().FetchByQuery(q);
-            return provider;
+            return new ProviderController().FetchByQuery(q);
         }
 
         public SpendingAccountCollection CheckSpendinglinks()
         {
             Query q = new Query("spending_account").WHERE("url_addr", Comparison.NotEquals, "");
-            SpendingAccountCollection spending = new SpendingAccountController().FetchByQuery(q);
-            return spending;
+            return new SpendingAccountController().FetchByQuery(q);
         }
         #endregion
 
@@ -1663,11 +1660,11 @@ namespace BusinessAccessLayer
         {
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\MedicalBillsPlus");
             SQLiteConnection.CreateFile(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\MedicalBillsPlus\mbplus.db");
-            string fileName1 = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\MedicalBillsPlus\mbplus.db";
-            SQLiteConnection sqlConn = new SQLiteConnection("Data Source=" + fileName1);
+            string fileName = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\MedicalBillsPlus\mbplus.db";
+            SQLiteConnection sqlConn = new SQLiteConnection("Data Source=" + fileName);
             sqlConn.Open();
             string str = File.ReadAllText(Application.StartupPath + "\\mbplusdata.sql");
-            SQLiteCommand s = new SQLiteCommand(str.ToString(), sqlConn);
+            SQLiteCommand s = new SQLiteCommand(str, sqlConn);
             s.ExecuteNonQuery();
 
             sqlConn.Close();
