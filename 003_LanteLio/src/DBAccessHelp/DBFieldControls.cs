@@ -101,12 +101,12 @@ namespace DBAccessHelp
 			{
 				_updateOnChange = value;
 				if (_updateOnChange)
-					this.TextChanged += new EventHandler(DBAHTextBox_TextChanged);
+					this.TextChanged += new EventHandler(DBAHComboBox_TextChanged);
 				else
-					this.TextChanged -= new EventHandler(DBAHTextBox_TextChanged);
+					this.TextChanged -= new EventHandler(DBAHComboBox_TextChanged);
 			}
 		}
-		private void DBAHTextBox_TextChanged(object sender, EventArgs e)
+		private void DBAHComboBox_TextChanged(object sender, EventArgs e)
 		{
 			if (_dataMember != null)
 				_dataMember.SetValue(_field, Text); 
@@ -118,9 +118,9 @@ namespace DBAccessHelp
 			{
 				_updateOnValidate = value;
 				if (_updateOnValidate)
-					this.Validated += new EventHandler(DBAHTextBox_TextChanged);
+					this.Validated += new EventHandler(DBAHComboBox_TextChanged);
 				else
-					this.Validated -= new EventHandler(DBAHTextBox_TextChanged);
+					this.Validated -= new EventHandler(DBAHComboBox_TextChanged);
 			}
 		}
 		public bool UpdateOnLeave
@@ -130,9 +130,9 @@ namespace DBAccessHelp
 			{
 				_updateOnLeave = value;
 				if (_updateOnLeave)
-					this.Leave += new EventHandler(DBAHTextBox_TextChanged);
+					this.Leave += new EventHandler(DBAHComboBox_TextChanged);
 				else
-					this.Leave -= new EventHandler(DBAHTextBox_TextChanged);
+					this.Leave -= new EventHandler(DBAHComboBox_TextChanged);
 			}
 		}
 
