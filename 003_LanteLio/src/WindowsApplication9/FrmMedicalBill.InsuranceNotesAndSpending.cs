@@ -15,7 +15,7 @@ namespace WindowsApplication9
             // unsaved bill.
             try
             {
-                bool  remarks = false;
+                bool  billInserted = false;
                
                 InsEditMode = false;
                 // EditMode and InsertMode describe the main bill, not the insurance section. Both
@@ -130,7 +130,7 @@ namespace WindowsApplication9
                         InsertMode = false;
                         // Marks a brand-new bill, so MainEditMode is cleared at the very end even
                         // though the insurance entry reopens.
-                        remarks = true;
+                        billInserted = true;
                     }
 
                     TextBoxToLabel();
@@ -211,7 +211,7 @@ namespace WindowsApplication9
                     }
                     InsNeWModeDone = false;
 
-                    if (remarks == true)
+                    if (billInserted == true)
                     {
                         MainEditMode = false;
                     }
@@ -271,10 +271,10 @@ namespace WindowsApplication9
                 // bill.
                 Calc();
 
-                int Index1 = 0;
+                int insuranceIndex = 0;
                 if (dbahDataGridView3.Rows.Count > 1)
                 {
-                    Index1 = dbahDataGridView3.SelectedRows[0].Index;
+                    insuranceIndex = dbahDataGridView3.SelectedRows[0].Index;
                 }
 
                 // An insurance name must be present. Only a pick at index above 0 resolves to an
@@ -390,7 +390,7 @@ namespace WindowsApplication9
                 // new total text.
                 objDataManipulation.CheckMedicalBillInsurance(lblInsTot, txtTotalDiscounts, objDataManipulation.MedicalBillId);
                 InsurancePaymentTotal = lblInsTot.Text;
-                objDataManipulation.EditMode(btnInsNew, btnInsEdit, btnInsEnter, btnInsCancel, dbahDataGridView3, Index1);
+                objDataManipulation.EditMode(btnInsNew, btnInsEdit, btnInsEnter, btnInsCancel, dbahDataGridView3, insuranceIndex);
                 InsDisableControls();
                 InsTextToLabel();
 
@@ -562,7 +562,7 @@ namespace WindowsApplication9
             {
                 SpnEditMode = false;
                 SpenNewModeDone = true;
-                bool remarks = false;
+                bool billInserted = false;
                 // Mirrors btnInsNew_Click. When a main bill is pending, it is saved first and a
                 // blank spending entry then opens.
                 if (EditMode == false && InsertMode == false)
@@ -656,7 +656,7 @@ namespace WindowsApplication9
                         objDataManipulation.MedicalBillId = Convert.ToInt32(objRow.GetValue(LanteLio.MedicalBill.Fields[LanteLio.MedicalBill.Columns.MedicalBillId]));
                         MedicalBillId = Convert.ToInt32(objDataManipulation.MedicalBillId);
                         InsertMode = false;
-                        remarks = true;
+                        billInserted = true;
                     }
 
                     TextBoxToLabel();
@@ -733,7 +733,7 @@ namespace WindowsApplication9
                     }
                     SpenNewModeDone = false;
 
-                    if (remarks == true)
+                    if (billInserted == true)
                     {
                         MainEditMode = false;
                     }

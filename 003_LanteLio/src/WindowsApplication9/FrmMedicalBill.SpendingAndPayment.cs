@@ -21,7 +21,7 @@ namespace WindowsApplication9
                 // SelectedRows[0] throws if the bill grid has no selected row. The outer catch
                 // only logs it, so the click then does nothing. The index is kept so the same bill
                 // can be reselected after the grid is refilled.
-                int SelectedIndex1 = dbahDataGridView1.SelectedRows[0].Index;
+                int billIndex = dbahDataGridView1.SelectedRows[0].Index;
                 // The spending-grid row index is read only when the grid has more than one row.
                 // Otherwise it stays 0 for EditMode below.
                 if (dbahDataGridView4.Rows.Count > 1)
@@ -87,10 +87,10 @@ namespace WindowsApplication9
                         Convert.ToDateTime(dtpspending.Text), txtSpnCheck.Text, txtSpnComment.Text, objgeneral.currency(txtSpnAmtPAid.Text), objgeneral.currency(LeftValue.ToString()));
 
                     // The bill list is refilled, so its old selection is gone. SelectRemoveGrid
-                    // clears it, and the row saved in SelectedIndex1 is reselected.
+                    // clears it, and the row saved in billIndex is reselected.
                     objFillGridview.FillMedicalBillList(dbahDataGridView1, objDataManipulation.PersonName);
                     objDataManipulation.SelectRemoveGrid(dbahDataGridView1);
-                    dbahDataGridView1.Rows[SelectedIndex1].Selected = true;
+                    dbahDataGridView1.Rows[billIndex].Selected = true;
                     SpnEditMode = false;
                     objFillGridview.FillMedicalBillSpendingList(dbahDataGridView4, objDataManipulation.PersonName, Convert.ToInt32(objDataManipulation.MedicalBillId));
                 }
@@ -106,7 +106,7 @@ namespace WindowsApplication9
                     
                     objFillGridview.FillMedicalBillList(dbahDataGridView1, objDataManipulation.PersonName);
                     objDataManipulation.SelectRemoveGrid(dbahDataGridView1);
-                    dbahDataGridView1.Rows[SelectedIndex1].Selected = true;
+                    dbahDataGridView1.Rows[billIndex].Selected = true;
                     objFillGridview.FillMedicalBillSpendingList(dbahDataGridView4, objDataManipulation.PersonName, Convert.ToInt32(objDataManipulation.MedicalBillId));
                     // The new spending id is taken from the last row of the refreshed grid. This
                     // relies on the list placing the newest record last. Later edits and cancels
@@ -216,7 +216,7 @@ namespace WindowsApplication9
             try
             {
                 MyEditMode = false;
-                bool Nw= false;
+                bool billInserted= false;
                 MyPayNewModeDone = true;
                 // With no bill edit or insert pending, this only opens a blank payment entry.
                 if ((!EditMode) && (!InsertMode))
@@ -311,7 +311,7 @@ namespace WindowsApplication9
                     InsertMode = false; 
                     // Marks that a new bill was just created. MainEditMode is then cleared at the
                     // end even though a payment entry is opened.
-                    Nw = true;
+                    billInserted = true;
                 }
 
                 
@@ -395,7 +395,7 @@ namespace WindowsApplication9
                     dtpDatePaid.Focus();
                 }
                 MyPayNewModeDone = false; 
-                if (Nw == true)
+                if (billInserted == true)
                 {
                     MainEditMode = false;
                 }
@@ -452,7 +452,7 @@ namespace WindowsApplication9
                 int SelectedIndex = 0;
                 // As in the spending save, this throws and is only logged if no bill row is
                 // selected.
-                int SelectedIndex1 = dbahDataGridView1.SelectedRows[0].Index;
+                int billIndex = dbahDataGridView1.SelectedRows[0].Index;
                 if (dbahDataGridView2.Rows.Count > 1)
                 {
                     SelectedIndex = dbahDataGridView2.SelectedRows[0].Index;
@@ -503,7 +503,7 @@ namespace WindowsApplication9
                     
                     objFillGridview.FillMedicalBillList(dbahDataGridView1, objDataManipulation.PersonName);
                     objDataManipulation.SelectRemoveGrid(dbahDataGridView1);
-                    dbahDataGridView1.Rows[SelectedIndex1].Selected = true;
+                    dbahDataGridView1.Rows[billIndex].Selected = true;
 
                     objFillGridview.FillMedicalBillPaymentList(dbahDataGridView2, objDataManipulation.PersonName, Convert.ToInt32(objDataManipulation.MedicalBillId),lblPaymentCount);
                     MyEditMode = false;
@@ -529,7 +529,7 @@ namespace WindowsApplication9
                     IDataRow objRow = objRows[objRows.Count - 1];
                     objDataManipulation.MedicalBillPaymentId = Convert.ToInt32(objRow.GetValue(LanteLio.MedicalBillPayment.Fields[LanteLio.MedicalBillPayment.Columns.MedicalBillPaymentId]));
                     objDataManipulation.SelectRemoveGrid(dbahDataGridView1);
-                    dbahDataGridView1.Rows[SelectedIndex1].Selected = true;
+                    dbahDataGridView1.Rows[billIndex].Selected = true;
                     MyInsertMode = false;
                 }
                 

@@ -209,20 +209,20 @@ namespace WindowsApplication9
                     IDataRow datarow = dbahDataGridView1.SelectedRow;
 
                     MedicalBillId = Convert.ToInt32(datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.MedicalBillId]));
-                    txtEpisodeOfCare.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.ServiceControlNbr]).ToString();
-                    cmbProvider.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.ProviderId]).ToString();
-                    CmbMedicalCategory.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.MedicalCategoryId]).ToString();
-                    txtServiceName.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.ServiceName]).ToString();
-                    dtservicedate.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.ServiceDate]).ToString();
-                    txtParkings.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.Parking]).ToString();
-                    txtTolls.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.Tolls]).ToString();
-                    txtcheck.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.VisitCheckNbr]).ToString();
-                    txtamtcharged.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.AmtCharge]).ToString();
-                    txtPaidatVisit.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.AmtPaidVisit]).ToString();
-                    cmbstatus.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.MedicalStatusId]).ToString();
-                    txtAmtAdjusted.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.AmtAdjusted]).ToString();
-                    txtNotes.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.Notes]).ToString();
-                    txtTotalOwned.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.TotalAmtOwed]).ToString();
+                    txtEpisodeOfCare.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.ServiceControlNbr]);
+                    cmbProvider.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.ProviderId]);
+                    CmbMedicalCategory.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.MedicalCategoryId]);
+                    txtServiceName.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.ServiceName]);
+                    dtservicedate.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.ServiceDate]);
+                    txtParkings.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.Parking]);
+                    txtTolls.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.Tolls]);
+                    txtcheck.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.VisitCheckNbr]);
+                    txtamtcharged.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.AmtCharge]);
+                    txtPaidatVisit.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.AmtPaidVisit]);
+                    cmbstatus.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.MedicalStatusId]);
+                    txtAmtAdjusted.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.AmtAdjusted]);
+                    txtNotes.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.Notes]);
+                    txtTotalOwned.Text = datarow.GetFormattedValue(MedicalBill.Fields[MedicalBill.Columns.TotalAmtOwed]);
                     TextBoxToLabel();
                     DisableControls();
                     this.Text = "Medical Bills Plus - Medical Bills Entry (" + objDataManipulation.PersonName + ")";
@@ -496,7 +496,7 @@ namespace WindowsApplication9
                     // The section totals are passed with the "$" stripped from the label text. For
                     // example, "$120.50" becomes "120.50" before currency conversion.
                     objDataManipulation.UpdateMedicalBill(
-                                Convert.ToInt32(MedicalBillId),
+                                MedicalBillId,
                                 Convert.ToInt32(person.PersonId),
                                 ProviderId,
                                 txtEpisodeOfCare.Text,
