@@ -90,22 +90,22 @@ namespace Tests
                 new InsuranceController().Delete(1);
                 dm.InsertPersonInsurance(2, 2, 0, 0, 0, true);
                 Click(f, "taskItem4_Click");
-                Assert.Equal(new[] { "New DataBase", "BackUp DataBase", "Open DataBase" }, Popup(f, "PopUpMenu2").MenuItems.Select(i => i.Text));
+                Assert.Equal(new[] { "New DataBase", "BackUp DataBase", "Open DataBase" }, Popup(f, "PopupMenuDatabase").MenuItems.Select(i => i.Text));
                 // With no entry assembly (the test domain) Application.Restart throws, logged, instead of starting a process.
                 Assert.Null(Assembly.GetEntryAssembly());
                 // New, copying the family members over and opening it; a bare name lands in the folder the dialog starts in.
-                Answer(() => Choose(f, "PopUpMenu2", "New DataBase"), "new.db", DialogResult.Yes, DialogResult.Yes);
+                Answer(() => Choose(f, "PopupMenuDatabase", "New DataBase"), "new.db", DialogResult.Yes, DialogResult.Yes);
                 Assert.True(File.Exists(Path.Combine(Data, "new.db")));
                 new DataManipulation().CreateDataBaseFile();
                 Assert.EndsWith("new.db", Db());
                 Assert.Equal("Ann", new PersonController().FetchAll().Single().PersonName);
                 PersonInsurance link = new PersonInsuranceController().FetchAll().Single();
                 Assert.Equal("Ann Ann Ins", new Person(link.PersonId).PersonName + " " + new Insurance(link.InsuranceId).InsuranceName);
-                Answer(() => Choose(f, "PopUpMenu2", "Open DataBase"), "mbplus.db");
+                Answer(() => Choose(f, "PopupMenuDatabase", "Open DataBase"), "mbplus.db");
                 new DataManipulation().CreateDataBaseFile();
                 Assert.EndsWith("mbplus.db", Db());
                 string bak = Path.Combine(Data, "bak.db");
-                Answer(() => Choose(f, "PopUpMenu2", "BackUp DataBase"), bak);
+                Answer(() => Choose(f, "PopupMenuDatabase", "BackUp DataBase"), bak);
                 Assert.Equal(File.ReadAllBytes(Path.Combine(Data, "mbplus.db")), File.ReadAllBytes(bak));
             }
         }
@@ -118,11 +118,11 @@ namespace Tests
                 string bak = Path.Combine(Data, "bak.db"), db = Path.Combine(Data, "mbplus.db");
                 File.WriteAllText(bak, "old");
                 Click(f, "taskItem4_Click");
-                Answer(() => Choose(f, "PopUpMenu2", "BackUp DataBase"), bak, DialogResult.OK);
+                Answer(() => Choose(f, "PopupMenuDatabase", "BackUp DataBase"), bak, DialogResult.OK);
                 Assert.Equal(File.ReadAllBytes(db), File.ReadAllBytes(bak));
                 byte[] stored = File.ReadAllBytes(db);
                 Assert.Equal("An Error occured when backing up the database, error:The backup file is the open database",
-                    Answer(() => Choose(f, "PopUpMenu2", "BackUp DataBase"), db, DialogResult.OK, DialogResult.OK).Last());
+                    Answer(() => Choose(f, "PopupMenuDatabase", "BackUp DataBase"), db, DialogResult.OK, DialogResult.OK).Last());
                 Assert.Equal(stored, File.ReadAllBytes(db));
             }
         }

@@ -45,9 +45,9 @@ namespace WindowsApplication9
 		protected FlatPopupMenu popupMenu;
 		private PictureBox pictureBox3;
 		private PictureBox pictureBox4;
-		protected FlatPopupMenu PopUpMenu1;
-		protected FlatPopupMenu PopUpMenu2;
-		protected FlatPopupMenu PopUpMenu3;
+		protected FlatPopupMenu PopupMenuPharmacy;
+		protected FlatPopupMenu PopupMenuDatabase;
+		protected FlatPopupMenu PopupMenuPayor;
 		private PictureBox pictureBox5;
 		private FlatPopupMenu flatPopup1;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
@@ -153,9 +153,9 @@ namespace WindowsApplication9
 			//
 			//popupMenu
 			popupMenu		= null;
-			PopUpMenu1		= null;
-			PopUpMenu2		= null;
-			PopUpMenu3		= null;
+			PopupMenuPharmacy		= null;
+			PopupMenuDatabase		= null;
+			PopupMenuPayor		= null;
 			PopupMyLink     = null;
 			PopupMenuIns    = null;
 			PopupMenuProvider = null;
@@ -289,14 +289,14 @@ namespace WindowsApplication9
 			// Menus not yet opened are still null and are skipped.
 			popupMenu.TrackPopupMenu(this, x, y);
 
-			if(PopUpMenu1 != null)
+			if(PopupMenuPharmacy != null)
 			{
-				PopUpMenu1.StartMenuTimer();
+				PopupMenuPharmacy.StartMenuTimer();
 			}
 
-			if(PopUpMenu2 != null)
+			if(PopupMenuDatabase != null)
 			{
-				PopUpMenu2.StartMenuTimer();
+				PopupMenuDatabase.StartMenuTimer();
 			}
 
 
@@ -333,9 +333,9 @@ namespace WindowsApplication9
 			}
 
 
-			if(PopUpMenu3 != null)
+			if(PopupMenuPayor != null)
 			{
-				PopUpMenu3.StartMenuTimer();
+				PopupMenuPayor.StartMenuTimer();
 			}
 			if(PopupMyLink != null)
 			{
@@ -360,20 +360,20 @@ namespace WindowsApplication9
 		/// Pharmacy popup. Each item gets its named handler and, through AddLink, menuItem_Click as
 		/// well.
 		/// </summary>
-		private void ShowPopupMenu1(int x, int y)
+		private void ShowPopupMenuPharmacy(int x, int y)
 		{
 			// lazy instantiation of the popupMenu
-			if(PopUpMenu1 == null)
+			if(PopupMenuPharmacy == null)
 			{
-				PopUpMenu1 = new FlatPopupMenu();
-				PopUpMenu1.BackGradientColor		= new GradientColor(Color.FromArgb(147, 176, 216), Color.FromArgb(230, 240, 255), LinearGradientMode.Vertical);
-				PopUpMenu1.BorderColor			= Color.FromArgb(126, 167, 224);
-				PopUpMenu1.TextColor				= Color.FromArgb(81, 125, 208);
-				PopUpMenu1.HoverBackGradientColor = new GradientColor(Color.FromArgb(147, 176, 216));
-				PopUpMenu1.HoverTextColor		= Color.FromArgb(81, 125, 208);
-				PopUpMenu1.HoverBorderColor		= Color.FromArgb(106, 147, 204);
-				PopUpMenu1.EnableBorderDrawing	= false;
-				PopUpMenu1.EnableHoverBackDrawing = false;
+				PopupMenuPharmacy = new FlatPopupMenu();
+				PopupMenuPharmacy.BackGradientColor		= new GradientColor(Color.FromArgb(147, 176, 216), Color.FromArgb(230, 240, 255), LinearGradientMode.Vertical);
+				PopupMenuPharmacy.BorderColor			= Color.FromArgb(126, 167, 224);
+				PopupMenuPharmacy.TextColor				= Color.FromArgb(81, 125, 208);
+				PopupMenuPharmacy.HoverBackGradientColor = new GradientColor(Color.FromArgb(147, 176, 216));
+				PopupMenuPharmacy.HoverTextColor		= Color.FromArgb(81, 125, 208);
+				PopupMenuPharmacy.HoverBorderColor		= Color.FromArgb(106, 147, 204);
+				PopupMenuPharmacy.EnableBorderDrawing	= false;
+				PopupMenuPharmacy.EnableHoverBackDrawing = false;
 
 				// Add more menu items here										
 				#region Add More Menu items Here
@@ -382,7 +382,7 @@ namespace WindowsApplication9
 				menuItem00.Click +=new System.EventHandler(Item_Click);
 				menuItem00.Radio = true;
 				AddLink(menuItem00, "");
-				PopUpMenu1.MenuItems.Add(menuItem00);
+				PopupMenuPharmacy.MenuItems.Add(menuItem00);
 				
 				
 				FlatMenuItem menuItem01 = new FlatMenuItem();
@@ -390,7 +390,7 @@ namespace WindowsApplication9
 				menuItem01.Click +=new System.EventHandler(Item1_Click);
 				menuItem01.Radio = true;
 				AddLink(menuItem01, "");
-				PopUpMenu1.MenuItems.Add(menuItem01);
+				PopupMenuPharmacy.MenuItems.Add(menuItem01);
 
 				
 				FlatMenuItem menuItem02 = new FlatMenuItem();
@@ -398,7 +398,7 @@ namespace WindowsApplication9
 				menuItem02.Click +=new System.EventHandler(Item2_Click);
 				menuItem02.Radio = true;
 				AddLink(menuItem02, "");
-				PopUpMenu1.MenuItems.Add(menuItem02);
+				PopupMenuPharmacy.MenuItems.Add(menuItem02);
 				
 
 				
@@ -407,7 +407,7 @@ namespace WindowsApplication9
 				menuItem03.Click +=new System.EventHandler(Item3_Click);
 				menuItem03.Radio = true;
 				AddLink(menuItem03, "");
-				PopUpMenu1.MenuItems.Add(menuItem03);
+				PopupMenuPharmacy.MenuItems.Add(menuItem03);
 			
 				
 				FlatMenuItem menuItem04 = new FlatMenuItem();
@@ -415,22 +415,22 @@ namespace WindowsApplication9
 				menuItem04.Text = "Express Scripts";
 				menuItem04.Radio = true;
 				AddLink(menuItem04, "");
-				PopUpMenu1.MenuItems.Add(menuItem04);
+				PopupMenuPharmacy.MenuItems.Add(menuItem04);
 				#endregion
 			
 			
-				PopUpMenu1.CurrentMenuItemChange += new CurrentMenuItemChangeEventHandler(menuBar_CurrentMenuItemChange);
+				PopupMenuPharmacy.CurrentMenuItemChange += new CurrentMenuItemChangeEventHandler(menuBar_CurrentMenuItemChange);
 			}
-			PopUpMenu1.TrackPopupMenu(this, x, y);
+			PopupMenuPharmacy.TrackPopupMenu(this, x, y);
 
 			if(popupMenu != null)
 			{
 				popupMenu.StartMenuTimer();
 			}
 
-			if(PopUpMenu2 != null)
+			if(PopupMenuDatabase != null)
 			{
-				PopUpMenu2.StartMenuTimer();
+				PopupMenuDatabase.StartMenuTimer();
 			}
 
 			
@@ -454,9 +454,9 @@ namespace WindowsApplication9
 			{
 				PopupHealtCare.StartMenuTimer();
 			}
-			if(PopUpMenu3 != null)
+			if(PopupMenuPayor != null)
 			{
-				PopUpMenu3.StartMenuTimer();
+				PopupMenuPayor.StartMenuTimer();
 			}
 			if(PopupMyLink != null)
 			{
@@ -478,30 +478,30 @@ namespace WindowsApplication9
 		}
 		
 		/// <summary>
-		/// Database popup, stored in PopUpMenu2 despite the method name. It is the only menu that
+		/// Database popup, stored in PopupMenuDatabase. It is the only menu that
 		/// also starts its own timer when first built.
 		/// </summary>
-		private void ShowPopupMenu3(int x, int y)
+		private void ShowPopupMenuDatabase(int x, int y)
 		{
 			// lazy instantiation of the popupMenu
-			if(PopUpMenu2 == null)
+			if(PopupMenuDatabase == null)
 			{
-				PopUpMenu2 = new FlatPopupMenu();
-				PopUpMenu2.BackGradientColor		= new GradientColor(Color.FromArgb(147, 176, 216), Color.FromArgb(230, 240, 255), LinearGradientMode.Vertical);
-				PopUpMenu2.BorderColor			= Color.FromArgb(126, 167, 224);
-				PopUpMenu2.TextColor				= Color.FromArgb(81, 125, 208);
-				PopUpMenu2.HoverBackGradientColor = new GradientColor(Color.FromArgb(147, 176, 216));
-				PopUpMenu2.HoverTextColor		= Color.FromArgb(81, 125, 208);
-				PopUpMenu2.HoverBorderColor		= Color.FromArgb(106, 147, 204);
-				PopUpMenu2.EnableBorderDrawing	= false;
-				PopUpMenu2.EnableHoverBackDrawing = false;
+				PopupMenuDatabase = new FlatPopupMenu();
+				PopupMenuDatabase.BackGradientColor		= new GradientColor(Color.FromArgb(147, 176, 216), Color.FromArgb(230, 240, 255), LinearGradientMode.Vertical);
+				PopupMenuDatabase.BorderColor			= Color.FromArgb(126, 167, 224);
+				PopupMenuDatabase.TextColor				= Color.FromArgb(81, 125, 208);
+				PopupMenuDatabase.HoverBackGradientColor = new GradientColor(Color.FromArgb(147, 176, 216));
+				PopupMenuDatabase.HoverTextColor		= Color.FromArgb(81, 125, 208);
+				PopupMenuDatabase.HoverBorderColor		= Color.FromArgb(106, 147, 204);
+				PopupMenuDatabase.EnableBorderDrawing	= false;
+				PopupMenuDatabase.EnableHoverBackDrawing = false;
 
 				FlatMenuItem menuItem11 = new FlatMenuItem();
 				menuItem11.Text = "New DataBase";
 				menuItem11.Click +=new System.EventHandler(NewToolStripMenuItem_Click);
 				menuItem11.Radio = true;
 				AddLink(menuItem11, "");
-				PopUpMenu2.MenuItems.Add(menuItem11);
+				PopupMenuDatabase.MenuItems.Add(menuItem11);
 				
 				
 				FlatMenuItem menuItem12 = new FlatMenuItem();
@@ -509,7 +509,7 @@ namespace WindowsApplication9
 				menuItem12.Click +=new System.EventHandler(BackUpToolStripMenuItem_Click);
 				menuItem12.Radio = true;
 				AddLink(menuItem12, "");
-				PopUpMenu2.MenuItems.Add(menuItem12);
+				PopupMenuDatabase.MenuItems.Add(menuItem12);
 			
 
 				
@@ -518,21 +518,21 @@ namespace WindowsApplication9
 				menuItem13.Click +=new System.EventHandler(OpenToolStripMenuItem_Click);
 				menuItem13.Radio = true;
 				AddLink(menuItem13, "");
-				PopUpMenu2.MenuItems.Add(menuItem13);
+				PopupMenuDatabase.MenuItems.Add(menuItem13);
 			
-				PopUpMenu2.CurrentMenuItemChange += new CurrentMenuItemChangeEventHandler(menuBar_CurrentMenuItemChange);
-				PopUpMenu2.StartMenuTimer();
+				PopupMenuDatabase.CurrentMenuItemChange += new CurrentMenuItemChangeEventHandler(menuBar_CurrentMenuItemChange);
+				PopupMenuDatabase.StartMenuTimer();
 			}
-			PopUpMenu2.TrackPopupMenu(this, x, y);
+			PopupMenuDatabase.TrackPopupMenu(this, x, y);
 
 			if(popupMenu != null)
 			{
 				popupMenu.StartMenuTimer();
 			}
 
-			if(PopUpMenu1 != null)
+			if(PopupMenuPharmacy != null)
 			{
-				PopUpMenu1.StartMenuTimer();
+				PopupMenuPharmacy.StartMenuTimer();
 			}
 
 			
@@ -556,9 +556,9 @@ namespace WindowsApplication9
 			{
 				PopupHealtCare.StartMenuTimer();
 			}
-			if(PopUpMenu3 != null)
+			if(PopupMenuPayor != null)
 			{
-				PopUpMenu3.StartMenuTimer();
+				PopupMenuPayor.StartMenuTimer();
 			}
 			if(PopupMyLink != null)
 			{
@@ -621,14 +621,14 @@ namespace WindowsApplication9
 				popupMenu.StartMenuTimer();
 			}
 
-			if (PopUpMenu1 != null)
+			if (PopupMenuPharmacy != null)
 			{
-				PopUpMenu1.StartMenuTimer();
+				PopupMenuPharmacy.StartMenuTimer();
 			}
 
-			if (PopUpMenu2 != null)
+			if (PopupMenuDatabase != null)
 			{
-				PopUpMenu2.StartMenuTimer();
+				PopupMenuDatabase.StartMenuTimer();
 			}
 
 
@@ -658,9 +658,9 @@ namespace WindowsApplication9
 			}
 
 
-			if (PopUpMenu3 != null)
+			if (PopupMenuPayor != null)
 			{
-				PopUpMenu3.StartMenuTimer();
+				PopupMenuPayor.StartMenuTimer();
 			}
 			if (PopupMyLink != null)
 			{
@@ -721,14 +721,14 @@ namespace WindowsApplication9
 				popupMenu.StartMenuTimer();
 			}
 
-			if(PopUpMenu1 != null)
+			if(PopupMenuPharmacy != null)
 			{
-				PopUpMenu1.StartMenuTimer();
+				PopupMenuPharmacy.StartMenuTimer();
 			}
 
-			if(PopUpMenu2 != null)
+			if(PopupMenuDatabase != null)
 			{
-				PopUpMenu2.StartMenuTimer();
+				PopupMenuDatabase.StartMenuTimer();
 			}
 
 			if(PopupRptFamilyMember != null)
@@ -747,9 +747,9 @@ namespace WindowsApplication9
 			{
 				PopupHealtCare.StartMenuTimer();
 			}
-			if(PopUpMenu3 != null)
+			if(PopupMenuPayor != null)
 			{
-				PopUpMenu3.StartMenuTimer();
+				PopupMenuPayor.StartMenuTimer();
 			}
 			if(PopupMyLink != null)
 			{
@@ -807,14 +807,14 @@ namespace WindowsApplication9
 				popupMenu.StartMenuTimer();
 			}
 
-			if(PopUpMenu1 != null)
+			if(PopupMenuPharmacy != null)
 			{
-				PopUpMenu1.StartMenuTimer();
+				PopupMenuPharmacy.StartMenuTimer();
 			}
 
-			if(PopUpMenu2 != null)
+			if(PopupMenuDatabase != null)
 			{
-				PopUpMenu2.StartMenuTimer();
+				PopupMenuDatabase.StartMenuTimer();
 			}
 
 			
@@ -834,9 +834,9 @@ namespace WindowsApplication9
 			{
 				PopupHealtCare.StartMenuTimer();
 			}
-			if(PopUpMenu3 != null)
+			if(PopupMenuPayor != null)
 			{
-				PopUpMenu3.StartMenuTimer();
+				PopupMenuPayor.StartMenuTimer();
 			}
 			if(PopupMyLink != null)
 			{
@@ -901,14 +901,14 @@ namespace WindowsApplication9
 				popupMenu.StartMenuTimer();
 			}
 
-			if(PopUpMenu1 != null)
+			if(PopupMenuPharmacy != null)
 			{
-				PopUpMenu1.StartMenuTimer();
+				PopupMenuPharmacy.StartMenuTimer();
 			}
 
-			if(PopUpMenu2 != null)
+			if(PopupMenuDatabase != null)
 			{
-				PopUpMenu2.StartMenuTimer();
+				PopupMenuDatabase.StartMenuTimer();
 			}
 
 			
@@ -928,9 +928,9 @@ namespace WindowsApplication9
 			{
 				PopupHealtCare.StartMenuTimer();
 			}
-			if(PopUpMenu3 != null)
+			if(PopupMenuPayor != null)
 			{
-				PopUpMenu3.StartMenuTimer();
+				PopupMenuPayor.StartMenuTimer();
 			}
 			if(PopupMyLink != null)
 			{
@@ -1007,14 +1007,14 @@ namespace WindowsApplication9
 				popupMenu.StartMenuTimer();
 			}
 
-			if(PopUpMenu1 != null)
+			if(PopupMenuPharmacy != null)
 			{
-				PopUpMenu1.StartMenuTimer();
+				PopupMenuPharmacy.StartMenuTimer();
 			}
 
-			if(PopUpMenu2 != null)
+			if(PopupMenuDatabase != null)
 			{
-				PopUpMenu2.StartMenuTimer();
+				PopupMenuDatabase.StartMenuTimer();
 			}
 
 			
@@ -1034,9 +1034,9 @@ namespace WindowsApplication9
 			{
 				PopUpRptBills.StartMenuTimer();
 			}		
-			if(PopUpMenu3 != null)
+			if(PopupMenuPayor != null)
 			{
-				PopUpMenu3.StartMenuTimer();
+				PopupMenuPayor.StartMenuTimer();
 			}
 			if(PopupMyLink != null)
 			{
@@ -1058,46 +1058,46 @@ namespace WindowsApplication9
 		}
 
 		/// <summary>
-		/// Payor popup, stored in PopUpMenu3. Its single entry has no click handler of its own.
+		/// Payor popup, stored in PopupMenuPayor. Its single entry has no click handler of its own.
 		/// </summary>
-		private void ShowPopupMenu2(int x, int y)
+		private void ShowPopupMenuPayor(int x, int y)
 		{
 			// lazy instantiation of the popupMenu
-			if(PopUpMenu3 == null)
+			if(PopupMenuPayor == null)
 			{
-				PopUpMenu3 = new FlatPopupMenu();
-				PopUpMenu3.BackGradientColor		= new GradientColor(Color.FromArgb(147, 176, 216), Color.FromArgb(230, 240, 255), LinearGradientMode.Vertical);
-				PopUpMenu3.BorderColor			= Color.FromArgb(126, 167, 224);
-				PopUpMenu3.TextColor				= Color.FromArgb(81, 125, 208);
-				PopUpMenu3.HoverBackGradientColor = new GradientColor(Color.FromArgb(147, 176, 216));
-				PopUpMenu3.HoverTextColor		= Color.FromArgb(81, 125, 208);
-				PopUpMenu3.HoverBorderColor		= Color.FromArgb(106, 147, 204);
-				PopUpMenu3.EnableBorderDrawing	= false;
-				PopUpMenu3.EnableHoverBackDrawing = false;
+				PopupMenuPayor = new FlatPopupMenu();
+				PopupMenuPayor.BackGradientColor		= new GradientColor(Color.FromArgb(147, 176, 216), Color.FromArgb(230, 240, 255), LinearGradientMode.Vertical);
+				PopupMenuPayor.BorderColor			= Color.FromArgb(126, 167, 224);
+				PopupMenuPayor.TextColor				= Color.FromArgb(81, 125, 208);
+				PopupMenuPayor.HoverBackGradientColor = new GradientColor(Color.FromArgb(147, 176, 216));
+				PopupMenuPayor.HoverTextColor		= Color.FromArgb(81, 125, 208);
+				PopupMenuPayor.HoverBorderColor		= Color.FromArgb(106, 147, 204);
+				PopupMenuPayor.EnableBorderDrawing	= false;
+				PopupMenuPayor.EnableHoverBackDrawing = false;
 
 				FlatMenuItem menuItem25 = new FlatMenuItem();
 				menuItem25.Text = "Ask Your Payor about connecting with us!";
 				menuItem25.Radio = true;
 				AddLink(menuItem25, "");
-				PopUpMenu3.MenuItems.Add(menuItem25);
+				PopupMenuPayor.MenuItems.Add(menuItem25);
 				
-				PopUpMenu3.CurrentMenuItemChange += new CurrentMenuItemChangeEventHandler(menuBar_CurrentMenuItemChange);
+				PopupMenuPayor.CurrentMenuItemChange += new CurrentMenuItemChangeEventHandler(menuBar_CurrentMenuItemChange);
 			}
-			PopUpMenu3.TrackPopupMenu(this, x, y);
+			PopupMenuPayor.TrackPopupMenu(this, x, y);
 
 			if(popupMenu != null)
 			{
 				popupMenu.StartMenuTimer();
 			}
 
-			if(PopUpMenu1 != null)
+			if(PopupMenuPharmacy != null)
 			{
-				PopUpMenu1.StartMenuTimer();
+				PopupMenuPharmacy.StartMenuTimer();
 			}
 
-			if(PopUpMenu2 != null)
+			if(PopupMenuDatabase != null)
 			{
-				PopUpMenu2.StartMenuTimer();
+				PopupMenuDatabase.StartMenuTimer();
 			}
 
 			
@@ -1194,14 +1194,14 @@ namespace WindowsApplication9
 				popupMenu.StartMenuTimer();
 			}
 
-			if(PopUpMenu1 != null)
+			if(PopupMenuPharmacy != null)
 			{
-				PopUpMenu1.StartMenuTimer();
+				PopupMenuPharmacy.StartMenuTimer();
 			}
 
-			if(PopUpMenu2 != null)
+			if(PopupMenuDatabase != null)
 			{
-				PopUpMenu2.StartMenuTimer();
+				PopupMenuDatabase.StartMenuTimer();
 			}
 
 		
@@ -1225,9 +1225,9 @@ namespace WindowsApplication9
 			{
 				PopupHealtCare.StartMenuTimer();
 			}
-			if(PopUpMenu3 != null)
+			if(PopupMenuPayor != null)
 			{
-				PopUpMenu3.StartMenuTimer();
+				PopupMenuPayor.StartMenuTimer();
 			}
 
 			if(PopupMenuIns != null)
@@ -1284,14 +1284,14 @@ namespace WindowsApplication9
 				popupMenu.StartMenuTimer();
 			}
 
-			if(PopUpMenu1 != null)
+			if(PopupMenuPharmacy != null)
 			{
-				PopUpMenu1.StartMenuTimer();
+				PopupMenuPharmacy.StartMenuTimer();
 			}
 
-			if(PopUpMenu2 != null)
+			if(PopupMenuDatabase != null)
 			{
-				PopUpMenu2.StartMenuTimer();
+				PopupMenuDatabase.StartMenuTimer();
 			}
 
 
@@ -1319,9 +1319,9 @@ namespace WindowsApplication9
 			{
 				PopupHealtCare.StartMenuTimer();
 			}
-			if(PopUpMenu3 != null)
+			if(PopupMenuPayor != null)
 			{
-				PopUpMenu3.StartMenuTimer();
+				PopupMenuPayor.StartMenuTimer();
 			}
 			if(PopupMyLink != null)
 			{
@@ -1377,14 +1377,14 @@ namespace WindowsApplication9
 				popupMenu.StartMenuTimer();
 			}
 
-			if(PopUpMenu1 != null)
+			if(PopupMenuPharmacy != null)
 			{
-				PopUpMenu1.StartMenuTimer();
+				PopupMenuPharmacy.StartMenuTimer();
 			}
 
-			if(PopUpMenu2 != null)
+			if(PopupMenuDatabase != null)
 			{
-				PopUpMenu2.StartMenuTimer();
+				PopupMenuDatabase.StartMenuTimer();
 			}
 
 
@@ -1412,9 +1412,9 @@ namespace WindowsApplication9
 			{
 				PopupHealtCare.StartMenuTimer();
 			}
-			if(PopUpMenu3 != null)
+			if(PopupMenuPayor != null)
 			{
-				PopUpMenu3.StartMenuTimer();
+				PopupMenuPayor.StartMenuTimer();
 			}
 			if(PopupMyLink != null)
 			{
@@ -1469,14 +1469,14 @@ namespace WindowsApplication9
 				popupMenu.StartMenuTimer();
 			}
 
-			if(PopUpMenu1 != null)
+			if(PopupMenuPharmacy != null)
 			{
-				PopUpMenu1.StartMenuTimer();
+				PopupMenuPharmacy.StartMenuTimer();
 			}
 
-			if(PopUpMenu2 != null)
+			if(PopupMenuDatabase != null)
 			{
-				PopUpMenu2.StartMenuTimer();
+				PopupMenuDatabase.StartMenuTimer();
 			}
 
 
@@ -1502,9 +1502,9 @@ namespace WindowsApplication9
 			{
 				PopupHealtCare.StartMenuTimer();
 			}
-			if(PopUpMenu3 != null)
+			if(PopupMenuPayor != null)
 			{
-				PopUpMenu3.StartMenuTimer();
+				PopupMenuPayor.StartMenuTimer();
 			}
 			if(PopupMyLink != null)
 			{
@@ -1562,7 +1562,7 @@ namespace WindowsApplication9
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.popupMenu = new MenuControls.FlatPopupMenu();
-            this.PopUpMenu1 = new MenuControls.FlatPopupMenu();
+            this.PopupMenuPharmacy = new MenuControls.FlatPopupMenu();
             this.flatPopup1 = new MenuControls.FlatPopupMenu();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.NewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1734,27 +1734,27 @@ namespace WindowsApplication9
             this.popupMenu.TabStop = false;
             this.popupMenu.TextColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
             // 
-            // PopUpMenu1
+            // PopupMenuPharmacy
             // 
-            this.PopUpMenu1.BackGradientColor = new MenuControls.GradientColor(System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(81)))), ((int)(((byte)(118))))), System.Drawing.Color.OldLace, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
-            this.PopUpMenu1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(81)))), ((int)(((byte)(118)))));
-            this.PopUpMenu1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.PopUpMenu1.DisabledTextColor = System.Drawing.Color.FromArgb(((int)(((byte)(141)))), ((int)(((byte)(151)))), ((int)(((byte)(165)))));
-            this.PopUpMenu1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
-            this.PopUpMenu1.HoverBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
-            this.PopUpMenu1.HoverFont = new System.Drawing.Font("Microsoft Sans Serif", 8F);
-            this.PopUpMenu1.HoverTextColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
-            this.PopUpMenu1.Location = new System.Drawing.Point(178, 525);
-            this.PopUpMenu1.MenuItems = flatMenuItemList9;
-            this.PopUpMenu1.MenuTimerInterval = 1000;
-            this.PopUpMenu1.Name = "popupMenu";
-            this.PopUpMenu1.ParentMenu = null;
-            this.PopUpMenu1.ParentMenuItem = null;
-            this.PopUpMenu1.SeparatorColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
-            this.PopUpMenu1.Size = new System.Drawing.Size(80, 115);
-            this.PopUpMenu1.TabIndex = 13;
-            this.PopUpMenu1.TabStop = false;
-            this.PopUpMenu1.TextColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.PopupMenuPharmacy.BackGradientColor = new MenuControls.GradientColor(System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(81)))), ((int)(((byte)(118))))), System.Drawing.Color.OldLace, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
+            this.PopupMenuPharmacy.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(81)))), ((int)(((byte)(118)))));
+            this.PopupMenuPharmacy.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.PopupMenuPharmacy.DisabledTextColor = System.Drawing.Color.FromArgb(((int)(((byte)(141)))), ((int)(((byte)(151)))), ((int)(((byte)(165)))));
+            this.PopupMenuPharmacy.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
+            this.PopupMenuPharmacy.HoverBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.PopupMenuPharmacy.HoverFont = new System.Drawing.Font("Microsoft Sans Serif", 8F);
+            this.PopupMenuPharmacy.HoverTextColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.PopupMenuPharmacy.Location = new System.Drawing.Point(178, 525);
+            this.PopupMenuPharmacy.MenuItems = flatMenuItemList9;
+            this.PopupMenuPharmacy.MenuTimerInterval = 1000;
+            this.PopupMenuPharmacy.Name = "popupMenu";
+            this.PopupMenuPharmacy.ParentMenu = null;
+            this.PopupMenuPharmacy.ParentMenuItem = null;
+            this.PopupMenuPharmacy.SeparatorColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.PopupMenuPharmacy.Size = new System.Drawing.Size(80, 115);
+            this.PopupMenuPharmacy.TabIndex = 13;
+            this.PopupMenuPharmacy.TabStop = false;
+            this.PopupMenuPharmacy.TextColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
             // 
             // flatPopup1
             // 
@@ -2716,7 +2716,7 @@ namespace WindowsApplication9
             this.Controls.Add(this.PopupMyLink);
             this.Controls.Add(this.flatPopup1);
             this.Controls.Add(this.taskPane1);
-            this.Controls.Add(this.PopUpMenu1);
+            this.Controls.Add(this.PopupMenuPharmacy);
             this.Controls.Add(this.pictureBox2);
             this.Controls.Add(this.popupMenu);
             this.Controls.Add(this.pictureBox1);
@@ -3056,7 +3056,7 @@ namespace WindowsApplication9
 		private void taskItem14_Click_1(object sender, EventArgs e)
 		{
 			// Opens the payor popup with its x position corrected for horizontal scrolling.
-			ShowPopupMenu2(175- this.HorizontalScroll.Value,102);
+			ShowPopupMenuPayor(175- this.HorizontalScroll.Value,102);
 		}
 
 		private void taskItem15_Click_1(object sender, EventArgs e)
@@ -3568,7 +3568,7 @@ namespace WindowsApplication9
             {
            
               // Opens the database popup at a fixed y of 88, corrected only for horizontal scroll.
-              this.ShowPopupMenu3(175- this.HorizontalScroll.Value, 88);
+              this.ShowPopupMenuDatabase(175- this.HorizontalScroll.Value, 88);
            
             }
             catch (Exception ex)
