@@ -185,23 +185,23 @@ namespace WindowsApplication9
 			// ShowPopupHealthCare, silently leaves that item without a click handler.
 			if (menuItem.Text == "Walgreens")
 			{
-				menuItem.Click += new System.EventHandler(Item_Click);
+				menuItem.Click += new System.EventHandler(Walgreens_Click);
 			}
 			else if (menuItem.Text == "CVS")
 				{
-					menuItem.Click +=new System.EventHandler(Item1_Click);
+					menuItem.Click +=new System.EventHandler(Cvs_Click);
 				}
 			else if (menuItem.Text == "Medco")
 				{
-					menuItem.Click +=new System.EventHandler(Item2_Click);
+					menuItem.Click +=new System.EventHandler(Medco_Click);
 				}
 			else if (menuItem.Text == "Caremark")
 				{
-					menuItem.Click +=new System.EventHandler(Item3_Click);
+					menuItem.Click +=new System.EventHandler(Caremark_Click);
 				}
 			else if (menuItem.Text == "Express Scripts")
 				{
-					menuItem.Click +=new System.EventHandler(Item4_Click);
+					menuItem.Click +=new System.EventHandler(ExpressScripts_Click);
 				}
 
 			// An empty URL is never stored. A later lookup of that text in menuItem_Click then
@@ -379,7 +379,7 @@ namespace WindowsApplication9
 				#region Add More Menu items Here
 				FlatMenuItem menuItem00 = new FlatMenuItem();
 				menuItem00.Text = "Walgreens";
-				menuItem00.Click +=new System.EventHandler(Item_Click);
+				menuItem00.Click +=new System.EventHandler(Walgreens_Click);
 				menuItem00.Radio = true;
 				AddLink(menuItem00, "");
 				PopupMenuPharmacy.MenuItems.Add(menuItem00);
@@ -387,7 +387,7 @@ namespace WindowsApplication9
 				
 				FlatMenuItem menuItem01 = new FlatMenuItem();
 				menuItem01.Text = "CVS";
-				menuItem01.Click +=new System.EventHandler(Item1_Click);
+				menuItem01.Click +=new System.EventHandler(Cvs_Click);
 				menuItem01.Radio = true;
 				AddLink(menuItem01, "");
 				PopupMenuPharmacy.MenuItems.Add(menuItem01);
@@ -395,7 +395,7 @@ namespace WindowsApplication9
 				
 				FlatMenuItem menuItem02 = new FlatMenuItem();
 				menuItem02.Text = "Medco";
-				menuItem02.Click +=new System.EventHandler(Item2_Click);
+				menuItem02.Click +=new System.EventHandler(Medco_Click);
 				menuItem02.Radio = true;
 				AddLink(menuItem02, "");
 				PopupMenuPharmacy.MenuItems.Add(menuItem02);
@@ -404,14 +404,14 @@ namespace WindowsApplication9
 				
 				FlatMenuItem menuItem03 = new FlatMenuItem();
 				menuItem03.Text = "Caremark";
-				menuItem03.Click +=new System.EventHandler(Item3_Click);
+				menuItem03.Click +=new System.EventHandler(Caremark_Click);
 				menuItem03.Radio = true;
 				AddLink(menuItem03, "");
 				PopupMenuPharmacy.MenuItems.Add(menuItem03);
 			
 				
 				FlatMenuItem menuItem04 = new FlatMenuItem();
-				menuItem04.Click +=new System.EventHandler(Item4_Click);
+				menuItem04.Click +=new System.EventHandler(ExpressScripts_Click);
 				menuItem04.Text = "Express Scripts";
 				menuItem04.Radio = true;
 				AddLink(menuItem04, "");
@@ -1360,12 +1360,12 @@ namespace WindowsApplication9
 				ProviderCollection allProvider = new ProviderController().FetchByQuery(theQuery);
 				foreach (Provider aProvider in allProvider)
 				{
-					FlatMenuItem menuItemInsurance = new FlatMenuItem();
-					menuItemInsurance.Text = aProvider.ProviderName;
-					menuItemInsurance.Radio = true;
-					AddLink(menuItemInsurance, aProvider.Url);
-					PopupMenuProvider.MenuItems.Add(menuItemInsurance);
-					menuItemInsurance.Click+=new System.EventHandler(this.ProviderLink_Click); 
+					FlatMenuItem menuItemProvider = new FlatMenuItem();
+					menuItemProvider.Text = aProvider.ProviderName;
+					menuItemProvider.Radio = true;
+					AddLink(menuItemProvider, aProvider.Url);
+					PopupMenuProvider.MenuItems.Add(menuItemProvider);
+					menuItemProvider.Click+=new System.EventHandler(this.ProviderLink_Click); 
 				}
 
 				PopupMenuProvider.CurrentMenuItemChange += new CurrentMenuItemChangeEventHandler(menuBar_CurrentMenuItemChange);
@@ -1452,12 +1452,12 @@ namespace WindowsApplication9
 				SpendingAccountCollection allSpendingAccount = new SpendingAccountController().FetchByQuery(theQuery);
 				foreach (SpendingAccount aSpendingAccount in allSpendingAccount)
 				{
-					FlatMenuItem menuItemInsurance = new FlatMenuItem();
-					menuItemInsurance.Text = aSpendingAccount.SpendingAccountName;
-					menuItemInsurance.Radio = true;
-					AddLink(menuItemInsurance, aSpendingAccount.UrlAddr);
-					PopupMenuSpending.MenuItems.Add(menuItemInsurance);
-					menuItemInsurance.Click+=new System.EventHandler(this.SpendingLink_Click); 
+					FlatMenuItem menuItemSpendingAccount = new FlatMenuItem();
+					menuItemSpendingAccount.Text = aSpendingAccount.SpendingAccountName;
+					menuItemSpendingAccount.Radio = true;
+					AddLink(menuItemSpendingAccount, aSpendingAccount.UrlAddr);
+					PopupMenuSpending.MenuItems.Add(menuItemSpendingAccount);
+					menuItemSpendingAccount.Click+=new System.EventHandler(this.SpendingLink_Click); 
 				}
 
 				PopupMenuSpending.CurrentMenuItemChange += new CurrentMenuItemChangeEventHandler(menuBar_CurrentMenuItemChange);
@@ -2773,7 +2773,7 @@ namespace WindowsApplication9
 		{
 		}
 
-		private void Item_Click(object sender, EventArgs e)
+		private void Walgreens_Click(object sender, EventArgs e)
 		{
 			try
 			{
@@ -2788,7 +2788,7 @@ namespace WindowsApplication9
 			}
 		}
 
-		private void Item1_Click(object sender, EventArgs e)
+		private void Cvs_Click(object sender, EventArgs e)
 		{
 			try
 			{
@@ -2802,7 +2802,7 @@ namespace WindowsApplication9
 			}
 		}
 
-		private void Item2_Click(object sender, EventArgs e)
+		private void Medco_Click(object sender, EventArgs e)
 		{
 			try
 			{
@@ -2816,7 +2816,7 @@ namespace WindowsApplication9
 			}
 		}
 
-		private void Item3_Click(object sender, EventArgs e)
+		private void Caremark_Click(object sender, EventArgs e)
 		{
 			try
 			{
@@ -2830,7 +2830,7 @@ namespace WindowsApplication9
 			}
 		}
 
-		private void Item4_Click(object sender, EventArgs e)
+		private void ExpressScripts_Click(object sender, EventArgs e)
 		{
 			try
 			{
@@ -3242,8 +3242,7 @@ namespace WindowsApplication9
                 FrmReportDisplay objReportForm = new FrmReportDisplay();
                 // The report form is told which fill method to run through a delegate bound to
                 // that same form instance.
-                FrmReportDisplay.DelFunction delfun=new FrmReportDisplay.DelFunction(objReportForm.FillProviderReport);
-                objReportForm.delfunc = delfun;
+                objReportForm.delfunc = new FrmReportDisplay.DelFunction(objReportForm.FillProviderReport);
                     
                 // The page title is set on the shared data object before the report form is shown.
                 objDataManipulation.PageTitle = "ElsaVio - Providers Report";
@@ -3268,9 +3267,7 @@ namespace WindowsApplication9
                 if (this.CheckEditMode()) return;
                 FrmReportDisplay objReportForm = new FrmReportDisplay();
 
-                FrmReportDisplay.DelFunction delfun=new FrmReportDisplay.DelFunction(objReportForm.FillSpendingPayment);
-                
-				objReportForm.delfunc = delfun;
+                objReportForm.delfunc = new FrmReportDisplay.DelFunction(objReportForm.FillSpendingPayment);
                 objDataManipulation.PageTitle = "ElsaVio - Spending Account Payments Report";
                 objReportForm.Height = this.Height;
                 objReportForm.Width = this.Width;
@@ -3327,8 +3324,7 @@ namespace WindowsApplication9
                 if (this.NoFamilyMembers()) return;
                 if (this.CheckEditMode()) return;
                 FrmReportDisplay objReportForm = new FrmReportDisplay();
-                FrmReportDisplay.DelFunction delfun=new FrmReportDisplay.DelFunction(objReportForm.FillInsuranceReport);
-                objReportForm.delfunc = delfun;
+                objReportForm.delfunc = new FrmReportDisplay.DelFunction(objReportForm.FillInsuranceReport);
                 objDataManipulation.PageTitle = "ElsaVio - Insurance Report";
                 objReportForm.Height = this.Height;
                 objReportForm.Width = this.Width;
@@ -3349,8 +3345,7 @@ namespace WindowsApplication9
                 if (this.NoFamilyMembers()) return;
                 if (this.CheckEditMode()) return;
                 FrmReportDisplay objReportForm = new FrmReportDisplay();
-                FrmReportDisplay.DelFunction delfun=new FrmReportDisplay.DelFunction(objReportForm.FillFamilyMember);
-                objReportForm.delfunc = delfun;
+                objReportForm.delfunc = new FrmReportDisplay.DelFunction(objReportForm.FillFamilyMember);
                     
                 objDataManipulation.PageTitle = "ElsaVio - Family Member Report";
                 objReportForm.Height = this.Height;
@@ -3372,8 +3367,7 @@ namespace WindowsApplication9
                 if (this.NoFamilyMembers()) return;
                 if (this.CheckEditMode()) return;
                 FrmReportDisplay objReportForm = new FrmReportDisplay();
-                FrmReportDisplay.DelFunction delfun=new FrmReportDisplay.DelFunction(objReportForm.FillFamilyMemberPayment);
-                objReportForm.delfunc = delfun;
+                objReportForm.delfunc = new FrmReportDisplay.DelFunction(objReportForm.FillFamilyMemberPayment);
                 objDataManipulation.PageTitle = "ElsaVio - Family Members Payments Report";
                 objReportForm.Height = this.Height;
                 objReportForm.Width = this.Width;
@@ -3431,8 +3425,7 @@ namespace WindowsApplication9
                 if (this.NoFamilyMembers()) return;
                 if (this.CheckEditMode()) return;
                 FrmReportDisplay objReportForm = new FrmReportDisplay();
-                FrmReportDisplay.DelFunction delfun=new FrmReportDisplay.DelFunction(objReportForm.FillCalls);
-                objReportForm.delfunc = delfun;
+                objReportForm.delfunc = new FrmReportDisplay.DelFunction(objReportForm.FillCalls);
                 objDataManipulation.PageTitle = "ElsaVio - Calls Report";
                 objReportForm.Height = this.Height;
                 objReportForm.Width = this.Width;
@@ -3486,8 +3479,7 @@ namespace WindowsApplication9
                 if (this.NoFamilyMembers()) return;
                 if (this.CheckEditMode()) return;
                 FrmReportDisplay objReportForm = new FrmReportDisplay();
-                FrmReportDisplay.DelFunction delfun=new FrmReportDisplay.DelFunction(objReportForm.FillSpending);
-                objReportForm.delfunc = delfun;
+                objReportForm.delfunc = new FrmReportDisplay.DelFunction(objReportForm.FillSpending);
                 objDataManipulation.PageTitle = "ElsaVio - Spending Report";
                 objReportForm.Height = this.Height;
                 objReportForm.Width = this.Width;
@@ -3614,11 +3606,11 @@ namespace WindowsApplication9
 			// Moves the popup up by 25 pixels for each link beyond three so that a long list stays
 			// on screen. For example, 5 links give an offset of 50. The "Manage Links" entry is
 			// not counted.
-			int xxx = 0;
+			int offset = 0;
 			UrlCollection myurls = new UrlController().FetchAll();
 			if (myurls.Count>3)
-				xxx = 25 * (myurls.Count-3);
-			ShowPopupMenuMyLink(175, expandoOtherLinks.Location.Y + FrmMainPanelLink.Location.Y +30 - xxx - this.VerticalScroll.Value);
+				offset = 25 * (myurls.Count-3);
+			ShowPopupMenuMyLink(175, expandoOtherLinks.Location.Y + FrmMainPanelLink.Location.Y +30 - offset - this.VerticalScroll.Value);
 		}
 		private void MyLink_Click(object obj, EventArgs e)
 		{
@@ -3684,7 +3676,7 @@ namespace WindowsApplication9
 
 		private void lnkInsurances_Click(object sender, EventArgs e)
 		{
-			int xxx = 0;
+			int offset = 0;
 			Query theQuery = new Query(Insurance.Schema);
 			theQuery.WHERE("url_addr", Comparison.NotEquals, "");
 
@@ -3692,33 +3684,33 @@ namespace WindowsApplication9
 			// Same 25-pixel shift per entry beyond three as the links menu. For example, 4
 			// insurers give 25.
 			if (allIns.Count>3)
-				xxx = 25 * (allIns.Count-3);
-			ShowPopupMenuIns(175, expandoOtherLinks.Location.Y + pnMainIns.Location.Y - xxx +30 - this.VerticalScroll.Value);
+				offset = 25 * (allIns.Count-3);
+			ShowPopupMenuIns(175, expandoOtherLinks.Location.Y + pnMainIns.Location.Y - offset +30 - this.VerticalScroll.Value);
 		}
 
 		private void lnkProviders_Click(object sender, EventArgs e)
 		{
-			int xxx = 0;
+			int offset = 0;
 			Query theQuery = new Query(Provider.Schema);
 			theQuery.WHERE("Url", Comparison.NotEquals, "");
 
 			ProviderCollection allProvider = new ProviderController().FetchByQuery(theQuery);
 			if (allProvider.Count>3)
-				xxx = 25 * (allProvider.Count-3);
-			ShowPopupMenuProvider(175, expandoOtherLinks.Location.Y + pnMainProvider.Location.Y - xxx +30 - this.VerticalScroll.Value);
+				offset = 25 * (allProvider.Count-3);
+			ShowPopupMenuProvider(175, expandoOtherLinks.Location.Y + pnMainProvider.Location.Y - offset +30 - this.VerticalScroll.Value);
 			
 		}
 
 		private void lnkSpendingAccounts_Click(object sender, EventArgs e)
 		{
-			int xxx = 0;
+			int offset = 0;
 			Query theQuery = new Query(SpendingAccount.Schema);
 			theQuery.WHERE("url_addr", Comparison.NotEquals, "");
 
 			SpendingAccountCollection allSpendingAccount = new SpendingAccountController().FetchByQuery(theQuery);
 			if (allSpendingAccount.Count>3)
-				xxx = 25 * (allSpendingAccount.Count-3);
-			ShowPopupMenuSpendingr(175, expandoOtherLinks.Location.Y + pnMainSpending.Location.Y - xxx +30 - this.VerticalScroll.Value);
+				offset = 25 * (allSpendingAccount.Count-3);
+			ShowPopupMenuSpendingr(175, expandoOtherLinks.Location.Y + pnMainSpending.Location.Y - offset +30 - this.VerticalScroll.Value);
 		}
 		
 		/// <summary>
@@ -3727,11 +3719,11 @@ namespace WindowsApplication9
 		/// </summary>
 		public void ShowMyLinks()
 		{
-			int xxx = 0;
+			int offset = 0;
 			UrlCollection myurls = new UrlController().FetchAll();
 			if (myurls.Count>3)
-				xxx = 25 * (myurls.Count-3);
-			ShowPopupMenuMyLink(175, expandoOtherLinks.Location.Y + FrmMainPanelLink.Location.Y +30 - xxx - this.VerticalScroll.Value);
+				offset = 25 * (myurls.Count-3);
+			ShowPopupMenuMyLink(175, expandoOtherLinks.Location.Y + FrmMainPanelLink.Location.Y +30 - offset - this.VerticalScroll.Value);
 		}
 
 		private void taskItem5_Click(object sender, EventArgs e)
