@@ -1,6 +1,6 @@
 /* Stand-in for user32.dll's GetWindowRect on Linux: Mono's control handles are X11 windows, so the
    rectangle is read from the X server (size from XGetWindowAttributes, screen position from
-   XTranslateCoordinates to the root window). Mapped by 001_Calculator/Calculator.dll.config. */
+   XTranslateCoordinates to the root window). Mapped by Calculator/Calculator.dll.config. */
 #include <X11/Xlib.h>
 
 typedef struct { int left, top, right, bottom; } RECT;
