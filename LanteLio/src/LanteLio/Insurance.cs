@@ -869,18 +869,6 @@ namespace LanteLio
             return value;
         }
 
-        /// <summary>
-        /// Rounds to two decimal places by formatting with "#0.00" and parsing the text back. For
-        /// example 3.14159 becomes "3.14" and then 3.14. Both Parse and ToString use the current
-        /// culture, so the value must be written with that culture's decimal separator.
-        /// </summary>
-        public float currency(string value)
-        {
-            double doubleValue = double.Parse(value);
-            float twoDecPlace = float.Parse(doubleValue.ToString("#0.00"));
-            return twoDecPlace;
-        }
-
         #endregion
 
 

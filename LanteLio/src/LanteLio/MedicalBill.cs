@@ -1273,23 +1273,6 @@ namespace LanteLio
             return value;
         }
 
-        /// <summary>
-        /// Converts a string value into a number as currency
-        /// </summary>
-        /// <param name="value">string</param>
-        /// <returns>float</returns>
-        public float currency(string value)
-        {
-            // double.Parse uses the current culture, so the text must be in that culture's number
-            // format or this throws a FormatException.
-            double conv = double.Parse(value);
-            // Rounds to two decimals by formatting and parsing again. For example, 3.456 formats
-            // as "3.46" and parses back as 3.46. The float result can still print with fewer than
-            // two decimals.
-            float newval = float.Parse(conv.ToString("#0.00"));
-            return newval;
-        }
-
 #endregion
   }
 }

@@ -883,16 +883,5 @@ namespace LanteLio
             value = "$" + value;
             return value;
         }
-        /// <summary>
-        /// Parses the text as a double and rounds it to two decimal places.
-        /// </summary>
-        public float currency(string value)
-        {
-            double cur = double.Parse(value);
-            // Rounds to two decimals, then parses back to a float, so trailing zeros are not kept.
-            // For example, "12.345" becomes 12.35.
-            float ret = float.Parse(cur.ToString("#0.00"));
-            return ret; 
-        }
 	}
 }

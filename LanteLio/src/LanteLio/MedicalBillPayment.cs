@@ -683,12 +683,6 @@ namespace LanteLio{
 		return value;
 	}
 	
-	public float currency(string value) 
-     {
-         double val=double.Parse(value);
-         float newVal = float.Parse(val.ToString("#0.00"));
-         return newVal;
-     }
 #endregion		
 
   }

@@ -530,17 +530,6 @@ namespace LanteLio
 		
 		}
 				
-	   public float currency(string value)
-		{
-			//Convert the input string into a double precision value
-	        double valueWithMoreDigits = double.Parse(value);
-        
-			//Round valueWithMoreDigits to two digits after the decimal point
-	        float floatWithTwoDecimalOnly = float.Parse
-	        (valueWithMoreDigits.ToString("#0.00"));
-     
-			return floatWithTwoDecimalOnly;
-		}
 		#endregion
 	}
 }

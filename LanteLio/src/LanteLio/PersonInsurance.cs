@@ -498,12 +498,6 @@ namespace LanteLio {
             return value;
         }
 
-        public float currency(string value)
-        {
-            double double_value = double.Parse(value);
-            float fformatted = float.Parse(double_value.ToString("#0.00"));
-            return fformatted;
-        }
         #endregion
 
         #region Methods Not Implemented
