@@ -256,10 +256,21 @@ namespace LanteLio {
     #endregion
     #region DB Helpers
     /// <summary>
-    /// Shared entry points for building queries against the local database; each method only
+    /// Shared entry points for building queries against the local database; each query method only
     /// forwards to the current Repository and adds no behaviour of its own.
     /// </summary>
     public static class DB {
+        /// <summary>
+        /// The property of the row that a where's column names, for the collections' Filter: the
+        /// field of the entity's Columns that holds the column's name (in any case) is named as its
+        /// property; a name that is no column is taken as the property's own name.
+        /// </summary>
+        public static System.Reflection.PropertyInfo ColumnProperty(System.Type columns, object row, string columnName) {
+            System.Reflection.FieldInfo fi = System.Array.Find(columns.GetFields(),
+                f => string.Equals((string)f.GetValue(null), columnName, System.StringComparison.OrdinalIgnoreCase));
+            return row.GetType().GetProperty(fi != null ? fi.Name : columnName);
+        }
+
         private static SubSonic.ISubSonicRepository _repository;
         public static SubSonic.ISubSonicRepository Repository {
             get {

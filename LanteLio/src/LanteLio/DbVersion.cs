@@ -31,9 +31,7 @@ namespace LanteLio {
                 // column's name is named as its property.
                 foreach (SubSonic.Where w in this.wheres) {
                     bool remove = false;
-                    System.Reflection.FieldInfo fi = Array.Find(typeof(DbVersion.Columns).GetFields(),
-                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
-                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
+                    System.Reflection.PropertyInfo pi = DB.ColumnProperty(typeof(DbVersion.Columns), o, w.ColumnName);
                     if (pi.CanRead) {
                         object val = pi.GetValue(o, null);
                         // Only equality comparisons are applied; any other comparison keeps the

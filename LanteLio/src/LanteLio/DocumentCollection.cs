@@ -30,9 +30,7 @@ public DocumentCollection Filter()
                     bool remove = false;
                     // A where names a database column, as the controllers' Where does, or a property;
                     // the field of Columns that holds the column's name is named as its property.
-                    FieldInfo fi = Array.Find(typeof(Document.Columns).GetFields(),
-                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
-                    PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
+                    PropertyInfo pi = DB.ColumnProperty(typeof(Document.Columns), o, w.ColumnName);
                     if (pi.CanRead)
                     {
                         object val = pi.GetValue(o, null);

@@ -30,9 +30,7 @@ namespace LanteLio {
                     bool remove = false;
                     // Where clauses hold column names such as "medical_category_id" (or property
                     // names); the field of Columns that holds a column's name is named as its property.
-                    System.Reflection.FieldInfo fi = Array.Find(typeof(MedicalCategory.Columns).GetFields(),
-                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
-                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
+                    System.Reflection.PropertyInfo pi = DB.ColumnProperty(typeof(MedicalCategory.Columns), o, w.ColumnName);
                     if (pi.CanRead) {
                         object val = pi.GetValue(o, null);
                         // Only Equals comparisons are applied; any other comparison keeps the row.

@@ -27,9 +27,7 @@ namespace LanteLio {
                     bool remove = false;
                     // A where names a database column, as the controllers' Where does, or a property;
                     // the field of Columns that holds the column's name is named as its property.
-                    System.Reflection.FieldInfo fi = Array.Find(typeof(MedicalPaymentStatus.Columns).GetFields(),
-                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
-                    System.Reflection.PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
+                    System.Reflection.PropertyInfo pi = DB.ColumnProperty(typeof(MedicalPaymentStatus.Columns), o, w.ColumnName);
                     if (pi.CanRead) {
                         object val = pi.GetValue(o, null);
                         switch (w.Comparison) {

@@ -35,9 +35,7 @@ namespace LanteLio
                     remove = false;
                     // A where names a database column, as the controllers' Where does, or a property;
                     // the field of Columns that holds the column's name is named as its property.
-                    FieldInfo fi = Array.Find(typeof(Provider.Columns).GetFields(),
-                        f => String.Equals((string)f.GetValue(null), Filter.ColumnName, StringComparison.OrdinalIgnoreCase));
-                    PropertyInfo filter = row.GetType().GetProperty(fi != null ? fi.Name : Filter.ColumnName);
+                    PropertyInfo filter = DB.ColumnProperty(typeof(Provider.Columns), row, Filter.ColumnName);
                     if (filter.CanRead)
                     {
                         object value = filter.GetValue(row, null);

@@ -35,9 +35,7 @@ namespace LanteLio
                     bool remove = false;
                     // A where names a database column, as the controllers' Where does, or a property;
                     // the field of Columns that holds the column's name is named as its property.
-                    FieldInfo fi = Array.Find(typeof(SpendingAccount.Columns).GetFields(),
-                        f => String.Equals((string)f.GetValue(null), w.ColumnName, StringComparison.OrdinalIgnoreCase));
-                    PropertyInfo pi = o.GetType().GetProperty(fi != null ? fi.Name : w.ColumnName);
+                    PropertyInfo pi = DB.ColumnProperty(typeof(SpendingAccount.Columns), o, w.ColumnName);
                     if (pi.CanRead)
                     {
                         // Only Equals comparisons are evaluated; a where with any other comparison
