@@ -419,11 +419,6 @@ namespace Calculator
                     calculatorForm.Value = this.Value;
                     dot = dot == "." && txtCalculator.Text.Contains(".") ? "." : "";
                     count = dot == "." ? txtCalculator.Text.Length - txtCalculator.Text.IndexOf(".") - 1 : 0;
-               
-                    if (txtCalculator.Text.Length == 1)
-                    {
-                        return; 
-                    } 
                     return;
                 }
 
