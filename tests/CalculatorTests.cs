@@ -125,6 +125,21 @@ namespace Tests
         }
 
         [Fact]
+        public void AnAmountTypedWithTheCaretBeforeTheDollarBecomesTheAmount()
+        {
+            CalculatorBox box;
+            using (var f = NewForm(out box))
+            {
+                box.txtCalculator.Focus();
+                box.txtCalculator.Select(0, 0);
+                Type(box.txtCalculator, "12.5");
+                f.Controls["other"].Focus();
+                Application.DoEvents();
+                Assert.Equal("$12.50", box.txtCalculator.Text);
+            }
+        }
+
+        [Fact]
         public void AResultKeepsItsFractionWhereTheDecimalSeparatorIsAComma()
         {
             var culture = System.Threading.Thread.CurrentThread.CurrentCulture;

@@ -245,6 +245,9 @@ namespace Calculator
 
 				}
 			}
+			// A key typed before the "$" takes the place of the amount, as when the text is selected.
+			if(textbox.SelectionStart==0 && textbox.SelectionLength==0 && textbox.Text.StartsWith("$") && !char.IsControl(e.KeyChar))
+				textbox.SelectAll();
 			// Builds the text this keystroke would produce, so it can be rejected before the box
 			// changes.
 			text = textbox.Text;
