@@ -121,6 +121,11 @@ namespace Tests
                 // The point taken and typed again: the decimal key enters the fraction once more.
                 Type(box, "5+", "12.3\b\b.5=");
                 Assert.Equal("$17.5", box.txtCalculator.Text);
+                // Right after opening, Backspace goes on from the amount shown.
+                box.Text = "$12.75";
+                ((Button)box.Controls["btnDownArrow"]).PerformClick();
+                Type(Popup(box), "\b\b4=");
+                Assert.Equal("$12.4", box.txtCalculator.Text);
             }
         }
 

@@ -175,6 +175,9 @@ namespace Calculator
 				this.Value = 0;
 			}
 			
+			// The amount shown is the number being entered, so a Backspace typed first goes on
+			// from its fraction; a digit typed first starts a new number.
+			dot = txtCalculator.Text.Contains(".") ? "." : "";
 			this.SetAutoLocation();
 			
 			calculatorForm.Show();

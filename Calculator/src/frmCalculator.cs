@@ -397,12 +397,15 @@ namespace Calculator
 					SetResult(0);
 					break;
 				default:
-					// A new number starts from the box's "$0.00", so the digit replaces the zero.
+					// A new number starts from the box's "$0.00", so the digit replaces the zero;
+					// after a Backspace, typing goes on from what is left.
 					if (newEntry && (char.IsDigit(key) || key == '.'))
 					{
 						newEntry = false;
 						SetResult(0);
 					}
+					if (key == (char)Keys.Back)
+						newEntry = false;
 					OnNumberKeyPressed(key);
 					break;
 			}
